@@ -1,0 +1,154 @@
+using System;
+using System.Windows.Forms;
+using System.Collections;
+namespace Global
+{
+    /// <summary>
+    /// Maps a request key to a new form instance; the key's runtime type selects the family of
+    /// screens and, for int keys, its value selects the screen.
+    /// </summary>
+    public class FactoryForm
+    {
+        /// <summary>
+        /// Returns null when the key matches no branch, including unlisted int values, so callers
+        /// must check before showing the result. A null t throws on GetType.
+        /// </summary>
+        public static Object GetInstance(Object t, ArrayList list)
+        {
+            // Type checks use exact runtime type, so a boxed value of another enum or a long with
+            // the same number falls through to null.
+            if (t.GetType() == typeof(GlobalInfo.PersonalUseType))
+            {
+                // Without a list, 对私 still receives the null list, unlike the other two personal
+                // screens, which use their list-free constructors.
+                if (list == null)
+                {
+                    if ((GlobalInfo.PersonalUseType)t == GlobalInfo.PersonalUseType.跨行公转私)
+                    {
+
+                        return new BatchFileGenerationTools.PersionalPaymentFormKuaHangGongZhuanSi((GlobalInfo.PersonalUseType)t);
+                    }
+                    else if ((GlobalInfo.PersonalUseType)t == GlobalInfo.PersonalUseType.对私)
+                    {
+                        return new BatchFileGenerationTools.PersionalPaymentFormGeRen((GlobalInfo.PersonalUseType)t, list);
+                    }
+                    return new BatchFileGenerationTools.PersonPaymentForm((GlobalInfo.PersonalUseType)t);
+                }
+                else
+                {
+                    if ((GlobalInfo.PersonalUseType)t == GlobalInfo.PersonalUseType.跨行公转私)
+                    {
+                        return new BatchFileGenerationTools.PersionalPaymentFormKuaHangGongZhuanSi((GlobalInfo.PersonalUseType)t, list);
+                    }
+                    else if ((GlobalInfo.PersonalUseType)t == GlobalInfo.PersonalUseType.对私)
+                    {
+                        return new BatchFileGenerationTools.PersionalPaymentFormGeRen((GlobalInfo.PersonalUseType)t, list);
+                    }
+                    return new BatchFileGenerationTools.PersonPaymentForm((GlobalInfo.PersonalUseType)t, list);
+                }
+            }
+            // Corporate payment entry; a non-null list is handed to the form along with the use
+            // type.
+            if (t.GetType() == typeof(GlobalInfo.UseType))
+            {
+                if (list == null)
+                {
+                    return new BatchFileGenerationTools.PaymentForm((GlobalInfo.UseType)t);
+                }
+                else
+                {
+                    return new BatchFileGenerationTools.PaymentForm((GlobalInfo.UseType)t, list);
+                }
+            }
+            // Int codes are not contiguous: 0, 1, 5 to 12, 15 and 20 are handled; any other int
+            // returns null.
+            if (t.GetType() == typeof(int))
+            {
+                if ((int)t == 0)
+                {
+                    return new BatchFileGenerationTools.GrpMngForm();
+                }
+                else if ((int)t == 5)
+                {
+                    if (list == null)
+                    {
+                        return new BatchFileGenerationTools.SalaryForm();
+                    }
+                    else
+                    {
+                        return new BatchFileGenerationTools.SalaryForm(list);
+                    }
+                }
+                else if ((int)t == 6)
+                {
+                    return new BatchFileGenerationTools.SalaryModelForm();
+                }
+                else if ((int)t == 7)
+                {
+                    return new BatchFileGenerationTools.StaffMngForm();
+                }
+                else if ((int)t == 8)
+                {
+                    // Codes 8 to 11 all open the same history form, passing the code through so it
+                    // can tell the four cases apart.
+                    return new BatchFileGenerationTools.HDataForm(8);
+                }
+                else if ((int)t == 9)
+                {
+                    return new BatchFileGenerationTools.HDataForm(9);
+                }
+                else if ((int)t == 10)
+                {
+                    return new BatchFileGenerationTools.HDataForm(10);
+                }
+                else if ((int)t == 11)
+                {
+                    return new BatchFileGenerationTools.HDataForm(11);
+                }
+                else if ((int)t == 1)
+                {
+                    return new BatchFileGenerationTools.HDataImportWebForm();
+                }
+                else if ((int)t == 15)
+                {
+                    return new BatchFileGenerationTools.PaymentGrpMngForm();
+                }
+                else if ((int)t == 12)
+                {
+                    if (list == null)
+                    {
+                        return new BatchFileGenerationTools.CorporationFinancialaffairsForm();
+                    }
+                    return new BatchFileGenerationTools.CorporationFinancialaffairsForm(list);
+                }
+                else if ((int)t == 20)
+                {
+                    // Code 20 always opens single payment entry as 对公 and passes the list even
+                    // when it is null.
+                    return new BatchFileGenerationTools.PaymentForm_OneByOne(GlobalInfo.UseType.对公, list);
+                }
+            }
+            else
+            {
+                // Payee and payment management screens ignore the list.
+                if (t.GetType() == typeof(GlobalInfo.PayeeType))
+                {
+                    return new BatchFileGenerationTools.PayeeMngListForm();
+                }
+                if (t.GetType() == typeof(GlobalInfo.PersonalPayeeType))
+                {
+                    return new BatchFileGenerationTools.PersonalPayeeMngForm();
+                }
+                if (t.GetType() == typeof(GlobalInfo.PaymentMngType))
+                {
+                    return new BatchFileGenerationTools.PaymentMngForm();
+                }
+                if (t.GetType() == typeof(GlobalInfo.PersonalPaymentMngType))
+                {
+                    return new BatchFileGenerationTools.PersonalPaymentMngForm();
+                }
+            }
+            return null;
+        }
+    }
+}

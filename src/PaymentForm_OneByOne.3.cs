@@ -1,0 +1,825 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using Global;
+using System.Collections;
+using System.Collections.Specialized;
+namespace BatchFileGenerationTools
+{
+	// Token: 0x0200000B RID: 11
+	public partial class PaymentForm_OneByOne : Form
+	{
+		/// <summary>
+		/// Doubles every single quote so the value can sit inside a '...' SQL literal, e.g. O'Neil
+		/// becomes O''Neil. Null passes through, and string.Format renders it as an empty literal.
+		/// </summary>
+		private static string EscapeSqlValue(string value)
+		{
+			return value == null ? null : value.Replace("'", "''");
+		}
+
+		// Token: 0x06000045 RID: 69 RVA: 0x00002DF8 File Offset: 0x00000FF8
+		private bool GetPayeeinfo_TransBySubCorPanel(ref StructPayeeInfor payeeinfo)
+		{
+			// The combo text is expected as "account/name". Fewer than two parts means no payee
+			// can be resolved, so it returns false. Any parts after the second are ignored.
+			string[] array = this.comboBoxCount_PanelTransBySubCor.Text.Split(new char[]
+			{
+				'/'
+			});
+			bool result;
+			if (array.Length < 2)
+			{
+				result = false;
+			}
+			else
+			{
+				payeeinfo.m_strPayeeCount = array[0];
+				payeeinfo.m_strPayeeCountName = array[1];
+				string strSql = string.Format("SELECT * FROM xbft_payee_Corporation WHERE payee_name = '{0}' AND payee_count = '{1}'", EscapeSqlValue(payeeinfo.m_strPayeeCountName), EscapeSqlValue(payeeinfo.m_strPayeeCount));
+				DataSet dataSet = GlobalInfo.dbOper.ExecuteDataSet(strSql);
+				string text = "";
+				bool flag = true;
+				if (dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
+				{
+					// The first row of type "c" wins and returns straight away, without saving or
+					// updating. A row of type "o" whose stored TransWay equals the chosen route
+					// ends the search. Rows of any other type are skipped.
+					foreach (DataRow row in dataSet.Tables[0].Rows)
+					{
+						text = row["payee_type"].ToString();
+						if (text == "c")
+						{
+							payeeinfo.m_strBankType = text;
+							payeeinfo.m_strBankinfo = row["payee_bankname"].ToString();
+							payeeinfo.m_strBankRout = row["TransWay"].ToString();
+							payeeinfo.m_strCardType = row["payee_cmbc_type"].ToString();
+							payeeinfo.m_strCountType = row["WhetherCorporation"].ToString();
+							payeeinfo.m_strCurrency = row["payee_MoneyType"].ToString();
+							flag = false;
+							result = true;
+							return result;
+						}
+						if (text == "o")
+						{
+							payeeinfo.m_strCountType = row["WhetherCorporation"].ToString();
+							payeeinfo.m_strCurrency = row["payee_MoneyType"].ToString();
+							payeeinfo.m_strBankType = text;
+							// Both route and bank are required for an "o" payee. A blank field
+							// shows a tooltip and returns false before anything is written.
+							if (this.comboBoxPayRout_PanelTransBySubCor.Text.Trim() == "")
+							{
+								GlobalInfo.ShowToolTip("错误", "请选择一个汇路！", this.comboBoxPayRout_PanelTransBySubCor, 3000);
+								result = false;
+								return result;
+							}
+							if (this.textBoxBank_PanelTransBySubCor.Text.Trim() == "")
+							{
+								GlobalInfo.ShowToolTip("错误", "请选择一个开户行！", this.textBoxBank_PanelTransBySubCor, 3000);
+								result = false;
+								return result;
+							}
+							payeeinfo.m_strBankRout = this.comboBoxPayRout_PanelTransBySubCor.Text.Trim();
+							// The bank field is stored as "bank/joint-number". Comparing it with
+							// payee_bankname decides whether the stored row is out of date, so
+							// this format must match what was saved earlier.
+							payeeinfo.m_strBankinfo = this.textBoxBank_PanelTransBySubCor.Text.Trim() + "/" + this.textBoxLianHangHao_TransBySubCorPanel.Text.Trim();
+							if (payeeinfo.m_strBankRout == row["TransWay"].ToString())
+							{
+								if (payeeinfo.m_strBankinfo != row["payee_bankname"].ToString())
+								{
+									this.UpdatePayeeinfo_TransBySubCorPanel(ref payeeinfo);
+								}
+								flag = false;
+								break;
+							}
+						}
+					}
+					// The flag stays true when no "o" row matched the chosen route, or no "c" row
+					// was found. The entry is then stored as a new row, keyed by name, account and
+					// route.
+					if (flag)
+					{
+						this.SavePayeeinfo_TransBySubCorPanel(ref payeeinfo);
+					}
+					// This is true both when an existing route was matched and after a new row was
+					// inserted. Only a missing payee or an empty route or bank field gives false.
+					result = true;
+				}
+				else
+				{
+					// A payee must already exist under this exact name and account. No rows at all
+					// gives false, and nothing is inserted.
+					result = false;
+				}
+			}
+			return result;
+		}
+
+		// Token: 0x06000046 RID: 70 RVA: 0x00003028 File Offset: 0x00001228
+		private void SavePayeeinfo_TransBySubCorPanel(ref StructPayeeInfor payeeinfo)
+		{
+			// The new payee_id comes from GetIDMaxNum(2). The note is always the fixed text "选择"
+			// and grp_id is always "00000".
+			string IDMaxNum = GlobalInfo.GetIDMaxNum(2);
+			string strSql = "INSERT INTO xbft_payee_Corporation (payee_id, payee_name, payee_type, payee_cmbc_type, payee_count, note, grp_id,TransWay,payee_bankname,WhetherCorporation) VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '00000','{6}','{7}','{8}')";
+			string strSql2 = string.Format(strSql, new object[] { EscapeSqlValue(IDMaxNum), EscapeSqlValue(payeeinfo.m_strPayeeCountName), EscapeSqlValue(payeeinfo.m_strBankType), EscapeSqlValue(payeeinfo.m_strCardType), EscapeSqlValue(payeeinfo.m_strPayeeCount), "选择", EscapeSqlValue(payeeinfo.m_strBankRout), EscapeSqlValue(payeeinfo.m_strBankinfo), EscapeSqlValue(payeeinfo.m_strCountType) });
+			// A return of -1 is taken as failure and rolls back the open transaction. The caller
+			// is not told, so GetPayeeinfo_TransBySubCorPanel still returns true.
+			bool flag = GlobalInfo.dbOper.ExecuteNonQuery(strSql2) == -1;
+			if (flag)
+			{
+				GlobalInfo.dbOper.RollbackTransaction();
+			}
+		}
+
+		// Token: 0x06000047 RID: 71 RVA: 0x000030AC File Offset: 0x000012AC
+		private void UpdatePayeeinfo_TransBySubCorPanel(ref StructPayeeInfor payeeinfo)
+		{
+			// The row is matched on name, account and route together, so other routes for the same
+			// payee keep their bank text. The phone column is overwritten at the same time.
+			string strSql = "UPDATE xbft_payee_Corporation SET payee_bankname ='{3}',payee_phone = '{4}' WHERE payee_name = '{0}' AND payee_count = '{1}' AND TransWay = '{2}'";
+			string strSql2 = string.Format(strSql, new object[] { EscapeSqlValue(payeeinfo.m_strPayeeCountName), EscapeSqlValue(payeeinfo.m_strPayeeCount), EscapeSqlValue(payeeinfo.m_strBankRout), EscapeSqlValue(payeeinfo.m_strBankinfo), EscapeSqlValue(payeeinfo.m_strPhone) });
+			bool flag = GlobalInfo.dbOper.ExecuteNonQuery(strSql2) == -1;
+			if (flag)
+			{
+				GlobalInfo.dbOper.RollbackTransaction();
+			}
+		}
+
+		// Token: 0x06000048 RID: 72 RVA: 0x0000310E File Offset: 0x0000130E
+		public PaymentForm_OneByOne(GlobalInfo.UseType t)
+		{
+			this.InitializeComponent();
+			this.useType = t;
+		}
+
+		// Token: 0x06000049 RID: 73 RVA: 0x00003127 File Offset: 0x00001327
+		public PaymentForm_OneByOne(GlobalInfo.UseType t, ArrayList a)
+		{
+			this.InitializeComponent();
+			// The new ArrayList is replaced at once. The field then refers to the caller's list,
+			// which InitForm clears, so the caller sees it emptied.
+			this.list = new ArrayList();
+			this.list = a;
+			this.useType = t;
+		}
+
+		// Token: 0x0600004B RID: 75 RVA: 0x00003158 File Offset: 0x00001358
+		private void PaymentForm_OneByOne_Load(object sender, EventArgs e)
+		{
+			try
+			{
+				this.InitForm();
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
+		}
+
+		// Token: 0x0600004C RID: 76 RVA: 0x00003190 File Offset: 0x00001390
+		private void InitForm()
+		{
+			this.labelCount.Visible = true;
+			this.comboBoxCount.Visible = true;
+			this.labelCountAdd.Visible = false;
+			this.textBoxCountAdd.Visible = false;
+			this.labelCountName.Visible = false;
+			this.textBoxCountName.Visible = false;
+			this.groupBoxBank.Visible = false;
+			this.labelPaymentACName.Visible = false;
+			this.label8.Visible = true;
+			this.textBoxRemark.Visible = true;
+			this.buttonPayeeGroup.Visible = false;
+			this.comboBoxCurrency.SelectedIndex = 0;
+			StringCollection stringCollection = new StringCollection();
+			StringCollection stringCollection2 = new StringCollection();
+			string[] useList = GetUseList(this.useType, true);
+			stringCollection.AddRange(useList);
+			this.radioButtonSel.Checked = true;
+			this.radioButtonInsert.Checked = false;
+			bool flag = this.useType == GlobalInfo.UseType.对公;
+			if (flag)
+			{
+				stringCollection2.Add("对公账户");
+				this.labelCellPhoneNum.Visible = true;
+				this.textBoxEvouchno.Visible = true;
+				// The corporate list keeps only the first 16 uses and adds "其它". GetUseList must
+				// return at least 16 entries here. Otherwise the index throws, and the Load
+				// handler shows the message.
+				string[] array = new string[16];
+				for (int i = 0; i < 16; i++)
+				{
+					array[i] = useList[i];
+				}
+				stringCollection.Clear();
+				stringCollection.AddRange(array);
+				stringCollection.Add("其它");
+			}
+			else
+			{
+				bool flag2 = this.useType == GlobalInfo.UseType.对私;
+				if (flag2)
+				{
+					stringCollection2.AddRange(new string[]
+					{
+						"卡",
+						"折",
+						"信用卡",
+						"对公账户"
+					});
+					this.labelCellPhoneNum.Visible = true;
+					this.textBoxEvouchno.Visible = true;
+				}
+				else
+				{
+					bool flag3 = this.useType == GlobalInfo.UseType.费用报销;
+					if (flag3)
+					{
+						stringCollection2.AddRange(new string[]
+						{
+							"民生卡",
+							"活期一本通"
+						});
+						this.labelCellPhoneNum.Visible = false;
+						this.textBoxEvouchno.Visible = false;
+						this.radioBtnCorporation.Visible = false;
+						this.radioBtnCorporation.Enabled = false;
+						this.radioBtn_Persional.Visible = false;
+						this.radioBtn_Persional.Enabled = false;
+					}
+					else
+					{
+						bool flag4 = this.useType == GlobalInfo.UseType.跨行公转私;
+						if (flag4)
+						{
+							this.labelCellPhoneNum.Visible = true;
+							this.textBoxEvouchno.Visible = true;
+							this.columnHeaderRout.Text = "汇路";
+							this.buttonInqPayee.Visible = false;
+							this.buttonPayeeGroup.Visible = true;
+							this.labelBankRout.Visible = false;
+							this.comboBoxPayRout.Visible = false;
+							this.comboBoxPayRout.SelectedIndex = 0;
+							this.comboBoxPayRout.Enabled = false;
+						}
+					}
+				}
+			}
+			this.comboBoxUseType.Items.Clear();
+			foreach (string items in stringCollection)
+			{
+				this.comboBoxUseType.Items.Add(items);
+			}
+			// Index 0 needs at least one use entry. Every branch above fills the collection from
+			// useList, so it is never empty unless useList is.
+			this.comboBoxUseType.SelectedIndex = 0;
+			bool flag5 = this.list != null && this.list.Count > 0;
+			if (flag5)
+			{
+				// Only the first element is read, and it must be a string or the cast throws. The
+				// list is then cleared so later loads do not replay it. The mode radio buttons are
+				// locked because the entry source is fixed.
+				this.initListView((string)this.list[0]);
+				this.list.Clear();
+				this.radioBtnOneByeOne.Enabled = false;
+				this.radioBtnBatch.Enabled = false;
+			}
+			this.comboBoxTransType.SelectedIndex = 0;
+			// Voucher-number boxes on every panel accept at most 8 characters.
+			this.textBoxEvouchno_PanelAuthrize_BoKuan.MaxLength = 8;
+			this.textBoxEvouchno_PanelAuthrize_ShouKuan.MaxLength = 8;
+			this.textBoxEvouchno_PanelTransBySubCor.MaxLength = 8;
+			this.textBoxEvouchno.MaxLength = 8;
+		}
+
+		// Token: 0x06000054 RID: 84 RVA: 0x000037AD File Offset: 0x000019AD
+		private void textBoxCountAdd_TextChanged(object sender, EventArgs e)
+		{
+			
+		}
+
+		// Token: 0x06000055 RID: 85 RVA: 0x000037AD File Offset: 0x000019AD
+		private void textBoxCountAdd_Leave(object sender, EventArgs e)
+		{
+			GlobalInfo.HideToolTip(this.textBoxCountAdd);
+		}
+
+		// Token: 0x06000056 RID: 86 RVA: 0x000037BC File Offset: 0x000019BC
+		private void textBoxCountAdd_KeyDown(object sender, KeyEventArgs e)
+		{
+			GlobalInfo.HideToolTip(this.textBoxCountAdd);
+			bool flag = e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Right || e.KeyCode == Keys.Left;
+			if (!flag)
+			{
+				bool flag2 = e.KeyCode == Keys.C && e.Control;
+				if (!flag2)
+				{
+					bool flag3 = e.KeyCode == Keys.V && e.Control;
+					if (!flag3)
+					{
+						// The quote key is always blocked in this box.
+						bool flag4 = e.KeyCode == Keys.OemQuotes;
+						if (flag4)
+						{
+							e.SuppressKeyPress = true;
+							e.Handled = true;
+						}
+						else
+						{
+							// Shift with a digit-row key, or with minus, gives a symbol, so it is
+							// blocked. Unshifted digits fall through to the check below.
+							bool flag5 = ((int)e.KeyCode > 47 && (int)e.KeyCode < 65) || ((int)e.KeyCode > 95 && (int)e.KeyCode < 106) || e.KeyCode == Keys.OemMinus;
+							if (flag5)
+							{
+								bool shift = e.Shift;
+								if (shift)
+								{
+									e.SuppressKeyPress = true;
+									e.Handled = true;
+									return;
+								}
+							}
+							// Letters, both digit rows and minus are allowed. Any other key, such
+							// as space or punctuation, is suppressed.
+							bool flag6 = ((int)e.KeyCode > 47 && (int)e.KeyCode < 91) || ((int)e.KeyCode > 95 && (int)e.KeyCode < 106) || e.KeyCode == Keys.OemMinus;
+							if (flag6)
+							{
+								e.SuppressKeyPress = false;
+								e.Handled = false;
+							}
+							else
+							{
+								e.SuppressKeyPress = true;
+								e.Handled = true;
+							}
+						}
+					}
+				}
+			}
+		}
+
+		// Token: 0x0600005E RID: 94 RVA: 0x00003AA4 File Offset: 0x00001CA4
+		private void radioButtonSel_CheckedChanged(object sender, EventArgs e)
+		{
+			bool @checked = this.radioButtonSel.Checked;
+			if (@checked)
+			{
+				this.labelCount.Visible = true;
+				this.comboBoxCount.Visible = true;
+				this.labelCountAdd.Visible = false;
+				this.textBoxCountAdd.Visible = false;
+				this.labelCountName.Visible = false;
+				this.textBoxCountName.Visible = false;
+				this.buttonFind.Visible = true;
+				this.payeeType = GlobalInfo.SelectType.Select;
+				this.groupBoxCMBC.Visible = false;
+				this.groupBoxBank.Visible = false;
+				this.buttonInqPayee.Visible = true;
+				this.radioBtnTaHangduigong.Enabled = false;
+				this.radioBtnTahangDuisi.Enabled = false;
+			}
+			else
+			{
+				bool checked2 = this.radioButtonInsert.Checked;
+				if (checked2)
+				{
+					this.labelCount.Visible = false;
+					this.comboBoxCount.Visible = false;
+					this.labelCountAdd.Visible = true;
+					this.textBoxCountAdd.Visible = true;
+					this.labelCountName.Visible = true;
+					this.textBoxCountName.Visible = true;
+					this.payeeType = GlobalInfo.SelectType.Insert;
+					this.comboBoxPayRout.Enabled = true;
+					this.buttonFind.Visible = true;
+					this.groupBoxCMBC.Visible = true;
+					this.listViewExDev.SelectedItems.Clear();
+					this.radioButtonCMBC.Checked = true;
+					this.radioButtonOther.Checked = false;
+					this.groupBoxBank.Visible = false;
+					this.buttonInqPayee.Visible = false;
+					this.radioBtnTaHangduigong.Enabled = true;
+					this.radioBtnTahangDuisi.Enabled = true;
+				}
+			}
+		}
+
+		// Token: 0x0600005F RID: 95 RVA: 0x00003C30 File Offset: 0x00001E30
+		private void textBoxAmount_TextChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				// An invalid amount loses its last character. Setting Text raises TextChanged
+				// again, so trimming repeats until the text validates or is empty.
+				bool flag = !GlobalInfo.NameValidate(this.textBoxAmount, "金额");
+				if (flag)
+				{
+					bool flag2 = this.textBoxAmount.Text.Length > 1;
+					if (flag2)
+					{
+						this.textBoxAmount.Text = this.textBoxAmount.Text.Remove(this.textBoxAmount.Text.Length - 1);
+					}
+					else
+					{
+						this.textBoxAmount.Text = "";
+					}
+					// Setting Text moves the caret to the start, so it is put back at the end for
+					// further typing.
+					this.textBoxAmount.SelectionStart = this.textBoxAmount.Text.Length;
+				}
+				else
+				{
+					bool flag3 = string.IsNullOrEmpty(this.textBoxAmount.Text);
+					if (flag3)
+					{
+						this.textBoxAmountInWords.Text = "";
+					}
+					else
+					{
+						bool flag4 = !GlobalInfo.NameValidate(this.textBoxAmount, "金额");
+						if (flag4)
+						{
+							this.textBoxAmountInWords.Text = "";
+						}
+						else
+						{
+							// Converting to words needs a parseable decimal. A parse failure lands
+							// in the catch and shows the amount tooltip.
+							Money money = new Money(decimal.Parse(this.textBoxAmount.Text));
+							this.textBoxAmountInWords.Text = money.ToString();
+						}
+					}
+				}
+			}
+			catch
+			{
+				GlobalInfo.ShowToolTip("错误", "请正确输入金额！", this.textBoxAmount, 3000);
+			}
+		}
+
+		// Token: 0x06000060 RID: 96 RVA: 0x00003DA4 File Offset: 0x00001FA4
+		private void textBoxAmount_Leave(object sender, EventArgs e)
+		{
+			GlobalInfo.HideToolTip(this.textBoxAmount);
+			bool flag = this.textBoxAmount.Text.Trim().Length > 0;
+			if (flag)
+			{
+				// Pads the amount to two decimals on leaving the box: "12" becomes "12.00", ".5"
+				// becomes "0.50" and "3.1" becomes "3.10".
+				bool flag2 = -1 == this.textBoxAmount.Text.Trim().IndexOf('.');
+				if (flag2)
+				{
+					this.textBoxAmount.Text = this.textBoxAmount.Text.Trim() + ".00";
+				}
+				else
+				{
+					bool flag3 = this.textBoxAmount.Text.Trim().IndexOf('.') == 0;
+					if (flag3)
+					{
+						this.textBoxAmount.Text = "0" + this.textBoxAmount.Text;
+					}
+					// The loop counts on its own copy of the fraction, so it appends one "0" per
+					// missing digit. A fraction of two or more digits is left unchanged.
+					for (string text = this.textBoxAmount.Text.Trim().Substring(this.textBoxAmount.Text.Trim().IndexOf('.') + 1); text.Length < 2; text += "0")
+					{
+						this.textBoxAmount.Text += "0";
+					}
+				}
+			}
+		}
+
+		// Token: 0x06000061 RID: 97 RVA: 0x00003EC4 File Offset: 0x000020C4
+		private void textBoxAmount_KeyDown(object sender, KeyEventArgs e)
+		{
+			GlobalInfo.HideToolTip(this.textBoxAmount);
+			bool flag = e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Right || e.KeyCode == Keys.Left || ((e.KeyCode == Keys.C && e.Control) || (e.KeyCode == Keys.V && e.Control));
+			if (flag)
+			{
+				// Editing and clipboard keys always pass and are remembered as non-typing input.
+				this.m_bAmountBackspaceOrDelete = true;
+			}
+			else
+			{
+				bool flag2 = e.KeyCode == Keys.OemQuotes;
+				if (flag2)
+				{
+					e.SuppressKeyPress = true;
+					e.Handled = true;
+				}
+				else
+				{
+					this.m_bAmountBackspaceOrDelete = false;
+					// KeyValue is used as a character. Number-pad digits 0-9 appear as '`' to 'i',
+					// and the pad decimal point as 'n'. This is why those ranges are let through
+					// below alongside '0' to '9'.
+					this.m_strKeyinput = (char)e.KeyValue;
+					bool flag3 = this.textBoxAmount.SelectionLength > 0;
+					if (flag3)
+					{
+						e.SuppressKeyPress = false;
+						e.Handled = false;
+					}
+					else
+					{
+						string text = this.textBoxAmount.Text.Trim();
+						bool flag4 = text.IndexOf('.') != -1;
+						if (flag4)
+						{
+							string[] array = text.Split(new char[]
+							{
+								'.'
+							});
+							// Once two decimals exist, typing after the point is blocked. Typing
+							// before the point is still allowed.
+							bool flag5 = array.Length > 1 && array[1].Length >= 2 && this.textBoxAmount.SelectionStart > text.IndexOf('.');
+							if (flag5)
+							{
+								e.SuppressKeyPress = true;
+								e.Handled = true;
+							}
+						}
+						else
+						{
+							// Without a point, the integer part stops growing after 13 characters.
+							// A key that replaces a selection skips this and the decimal limit.
+							bool flag6 = text.Length > 12;
+							if (flag6)
+							{
+								e.SuppressKeyPress = true;
+								e.Handled = true;
+							}
+						}
+						// The main and pad decimal-point keys are let through at this step.
+						bool flag7 = this.m_strKeyinput == (char)Keys.OemPeriod || this.m_strKeyinput == 'n';
+						if (flag7)
+						{
+							e.SuppressKeyPress = false;
+							e.Handled = false;
+						}
+						else
+						{
+							// Keys outside '0' to '9' and outside the pad range '`' to 'i' are
+							// suppressed.
+							bool flag8 = this.m_strKeyinput <= '/' || this.m_strKeyinput >= ':';
+							if (flag8)
+							{
+								bool flag9 = this.m_strKeyinput <= '_' || this.m_strKeyinput >= 'j';
+								if (flag9)
+								{
+									e.SuppressKeyPress = true;
+									e.Handled = true;
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+
+		// Token: 0x06000062 RID: 98 RVA: 0x00004118 File Offset: 0x00002318
+		private bool checkListViewItem(ListView listview, ref decimal Amount)
+		{
+			string text = "";
+			string text2 = "";
+			string text3 = "";
+			bool result;
+			try
+			{
+				// Each row must have a route when its bank type is 他行. Each amount must be nonzero
+				// and have at most two validated decimals. The first failing row is selected and
+				// checking stops.
+				foreach (ListViewItem listViewItem in listview.Items)
+				{
+					string text4 = listViewItem.SubItems[this.columnHeaderName.Index].Text;
+					text = listViewItem.SubItems[this.columnHeaderBankType.Index].Text;
+					text2 = listViewItem.SubItems[this.columnHeaderRout.Index].Text;
+					text3 = listViewItem.SubItems[this.columnHeaderAmount.Index].Text;
+					string text5 = listViewItem.SubItems[this.columnHeaderUse.Index].Text;
+					bool flag = text == "他行" && text2 == "";
+					if (flag)
+					{
+						GlobalInfo.ShowToolTip("错误", "请修改他行收款人汇路信息！", this.textBoxAmount, 3000);
+						listViewItem.Selected = true;
+						result = false;
+						return result;
+					}
+					bool flag2 = decimal.Parse(text3) == 0 || !GlobalInfo.NameValidate(text3, this.listViewExDev, "两位小数");
+					if (flag2)
+					{
+						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
+						listViewItem.Selected = true;
+						result = false;
+						return result;
+					}
+					// Amount is a running total shared by the caller. Rows summed before a failure
+					// stay added, which is harmless only because the caller aborts on false.
+					Amount += decimal.Parse(text3);
+				}
+			}
+			catch (FormatException)
+			{
+				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
+				result = false;
+				return result;
+			}
+			catch (OverflowException)
+			{
+				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
+				result = false;
+				return result;
+			}
+			catch (ArgumentException)
+			{
+				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
+				result = false;
+				return result;
+			}
+			return true;
+		}
+
+		// Token: 0x06000063 RID: 99 RVA: 0x00004470 File Offset: 0x00002670
+		private bool checkListViewItem_SubCor(ListView listview, ref decimal Amount)
+		{
+			string text = "";
+			string text2 = "";
+			string text3 = "";
+			bool result;
+			try
+			{
+				foreach (ListViewItem listViewItem in listview.Items)
+				{
+					string text4 = listViewItem.SubItems[this.columnHeaderName_PanelTransBySubCor.Index].Text;
+					text = listViewItem.SubItems[this.columnHeaderBankType_PanelTransBySubCor.Index].Text;
+					text2 = listViewItem.SubItems[this.columnHeaderRout_PanelTransBySubCor.Index].Text;
+					text3 = listViewItem.SubItems[this.columnHeaderAmount_PanelTransBySubCor.Index].Text;
+					string text5 = listViewItem.SubItems[this.columnHeaderUse_PanelTransBySubCor.Index].Text;
+					bool flag = text == "他行" && text2 == "";
+					if (flag)
+					{
+						GlobalInfo.ShowToolTip("错误", "请修改他行收款人汇路信息！", this.textBoxAmount, 3000);
+						listViewItem.Selected = true;
+						result = false;
+						return result;
+					}
+					// This works like checkListViewItem but reads the subsidiary panel's columns.
+					// Only the zero or decimals tooltip points at the panel's own amount box.
+					bool flag2 = decimal.Parse(text3) == 0 || !GlobalInfo.NameValidate(text3, this.listViewExDev_panelTransbySubCor, "两位小数");
+					if (flag2)
+					{
+						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount_PanelTransBySubCor, 3000);
+						listViewItem.Selected = true;
+						result = false;
+						return result;
+					}
+					Amount += decimal.Parse(text3);
+				}
+			}
+			catch (FormatException)
+			{
+				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
+				result = false;
+				return result;
+			}
+			catch (OverflowException)
+			{
+				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
+				result = false;
+				return result;
+			}
+			catch (ArgumentException)
+			{
+				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
+				result = false;
+				return result;
+			}
+			result = true;
+			return result;
+		}
+
+		// Token: 0x06000064 RID: 100 RVA: 0x00004728 File Offset: 0x00002928
+		private bool checkListViewItem_FeiYongBaoXiao(ListView listview, ref decimal Amount)
+		{
+			string text = "";
+			bool result;
+			try
+			{
+				foreach (ListViewItem listViewItem in listview.Items)
+				{
+					text = listViewItem.SubItems[this.columnHeaderAmount_FeiYongBaoXiao.Index].Text;
+					// Expense rows have no route column, so only the amount rule applies.
+					bool flag = decimal.Parse(text) == 0 || !GlobalInfo.NameValidate(text, this.listViewExDev, "两位小数");
+					if (flag)
+					{
+						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
+						listViewItem.Selected = true;
+						result = false;
+						return result;
+					}
+					Amount += decimal.Parse(text);
+				}
+			}
+			catch (FormatException)
+			{
+				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
+				result = false;
+				return result;
+			}
+			catch (OverflowException)
+			{
+				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
+				result = false;
+				return result;
+			}
+			catch (ArgumentException)
+			{
+				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
+				result = false;
+				return result;
+			}
+			result = true;
+			return result;
+		}
+
+		// Token: 0x06000065 RID: 101 RVA: 0x00004980 File Offset: 0x00002B80
+		private void buttonMakeFile_Click(object sender, EventArgs e)
+		{
+			// At least one entry in any of the five lists is required before a file can be made.
+			bool flag = this.listViewExDev.Items.Count + this.listViewExDev_PanelAuthrize_ShouKuan.Items.Count + this.listViewExDev_PanelAuthrize_BoKuan.Items.Count + this.listViewExDev_panelTransbySubCor.Items.Count + this.listViewExDev_FeiYongBaoXiao.Items.Count < 1;
+			if (flag)
+			{
+				GlobalInfo.ShowToolTip("错误", "请先定制批量转账信息！", this.textBoxAmount, 3000);
+			}
+			else
+			{
+				ArrayList arrayList = new ArrayList();
+				decimal num = 0m;
+				bool flag2 = this.listViewExDev.Items.Count > 0;
+				if (flag2)
+				{
+					// The lists are checked in a fixed order, and the first failure stops the run.
+					// SelectedIndex 0 to 4 switches to the transfer type whose list failed, so
+					// this order must match comboBoxTransType's items.
+					bool flag3 = !this.checkListViewItem(this.listViewExDev, ref num);
+					if (flag3)
+					{
+						this.comboBoxTransType.SelectedIndex = 0;
+						return;
+					}
+					arrayList.Add(this.listViewExDev);
+				}
+				flag2 = (this.listViewExDev_PanelAuthrize_ShouKuan.Items.Count > 0);
+				if (flag2)
+				{
+					bool flag4 = !this.checkListViewItem(this.listViewExDev_PanelAuthrize_ShouKuan, ref num);
+					if (flag4)
+					{
+						this.comboBoxTransType.SelectedIndex = 1;
+						return;
+					}
+					arrayList.Add(this.listViewExDev_PanelAuthrize_ShouKuan);
+				}
+				flag2 = (this.listViewExDev_PanelAuthrize_BoKuan.Items.Count > 0);
+				if (flag2)
+				{
+					bool flag5 = !this.checkListViewItem(this.listViewExDev_PanelAuthrize_BoKuan, ref num);
+					if (flag5)
+					{
+						this.comboBoxTransType.SelectedIndex = 2;
+						return;
+					}
+					arrayList.Add(this.listViewExDev_PanelAuthrize_BoKuan);
+				}
+				flag2 = (this.listViewExDev_panelTransbySubCor.Items.Count > 0);
+				if (flag2)
+				{
+					bool flag6 = !this.checkListViewItem_SubCor(this.listViewExDev_panelTransbySubCor, ref num);
+					if (flag6)
+					{
+						this.comboBoxTransType.SelectedIndex = 3;
+						return;
+					}
+					arrayList.Add(this.listViewExDev_panelTransbySubCor);
+				}
+				flag2 = (this.listViewExDev_FeiYongBaoXiao.Items.Count > 0);
+				if (flag2)
+				{
+					bool flag7 = !this.checkListViewItem_FeiYongBaoXiao(this.listViewExDev_FeiYongBaoXiao, ref num);
+					if (flag7)
+					{
+						this.comboBoxTransType.SelectedIndex = 4;
+						return;
+					}
+					arrayList.Add(this.listViewExDev_FeiYongBaoXiao);
+				}
+				// num is the total of all checked lists together. Only lists that held rows are
+				// passed on.
+				FileForm_OneByOne fileForm_OneByOne = new FileForm_OneByOne(arrayList, num, 2, 1);
+				fileForm_OneByOne.useType = this.useType;
+				fileForm_OneByOne.ShowDialog();
+			}
+		}
+	}
+}
