@@ -11,8 +11,6 @@ using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
 using Crownwood.DotNetMagic.Common;
-using XPTable.Editors;
-using XPTable.Models;
 
 namespace BatchFileGenerationTools
 {

@@ -5,7 +5,7 @@ using System.Data;
 
 using CustomListView;
 
-using BatchFileGenerationTools.Global;
+using Global;
 
 namespace BatchFileGenerationTools
 {

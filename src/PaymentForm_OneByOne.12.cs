@@ -5,9 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections.Specialized;
 using System.Data;
-using XPTable.Models;
-using XPTable;
-using XPTable.Editors;
 using Microsoft.Office.Interop.Excel;
 namespace BatchFileGenerationTools
 {

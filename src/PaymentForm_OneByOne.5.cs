@@ -6,17 +6,11 @@ using System.IO;
 using System.IO.Compression;
 using System.Text;
 using System.Windows.Forms;
-using XPTable.Editors;
-using XPTable.Events;
-using XPTable.Models;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
 using Excel = Microsoft.Office.Interop.Excel;
-using BatchFileGenerationTools.Global;
 using CustomListView;
-using BatchFileGenerationTools.CYTANOBatchAPI;
 
-using BatchFileGenerationTools.Syemnu;
 
 using Global;
 

@@ -4,7 +4,7 @@ using System.Collections.Specialized;
 using System.Windows.Forms;
 using System.Data;
 using BatchFileGenerationTools;
-using BatchFileGenerationTools.Global;
+using Global;
 namespace BatchFileGenerationTools {
     public partial class PaymentForm_OneByOne : System.Windows.Forms.Form {
         private void initListView(string strHistoryFileName) {

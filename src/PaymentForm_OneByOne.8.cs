@@ -5,7 +5,7 @@ using System.Data;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using BatchFileGenerationTools.Global;
+using Global;
 namespace BatchFileGenerationTools
 {
     public partial class PaymentForm_OneByOne : Form

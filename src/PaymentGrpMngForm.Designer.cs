@@ -30,7 +30,7 @@ namespace BatchFileGenerationTools
         {
             this.buttonMod = new System.Windows.Forms.Button();
             this.buttonAdd = new System.Windows.Forms.Button();
-            this.listViewExDev = new BatchFileGenerationTools.CustomListView.ListViewEx();
+            this.listViewExDev = new CustomListView.ListViewEx();
             this.columnHeaderNum = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.columnHeaderGrp = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.columnHeaderType = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));

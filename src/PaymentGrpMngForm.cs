@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using BatchFileGenerationTools.CustomListView;
-using BatchFileGenerationTools.Global;
+using CustomListView;
+using Global;
 
 namespace BatchFileGenerationTools
 {

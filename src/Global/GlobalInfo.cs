@@ -26,10 +26,14 @@ namespace Global
 		public enum PersonalPayeeType{CYTANO=0, Other};
 		public enum PayeeType{CYTANO=0, Other};
 		public enum DevType{CYTANO=0, Other};
-		public enum UseType{对公=0, 对私, 费用报销, 跨行公转私};
+		public enum UseType{对公=0, 对私, 费用报销, 跨行公转私, 其他, Pay, 代发工资};
 		public enum PersonalUseType{对公=0, 对私, 费用报销, 跨行公转私};
 		public enum FileType{txt=0, excel};
-		public enum SelectType{Select=0, Insert};
+		public enum SelectType{Select=0, Insert, SelectAgainOne};
+		public enum PayType{转账=2, 代发工资=5, 企业财务室=12};
+		public enum TableType{CORPORATION=21};
+		public enum DBTableId{授权_企业汇款=21};
+		public class PaymentType{public const int Corporation = 3; public const int Newcomer = 4;}
 		public const int ADD_ACTION = 0;
 		public const int MOD_ACTION = 1;
 		public const int DEL_ACTION = 2;
@@ -58,6 +62,8 @@ namespace Global
 		public const int PAYMENT_CORPORATION_ONEBYONE = 20;	//企业版本批量批量制单
 		public const int PAYMENT_IMAGE = 21;//收付款管理图标
 		public const int KUAHANGGONGZHAUNSI = 22;//跨行公转私
+		public const int xbft_payee = PAYEE_IMAGE;
+		public const int xbft_paymentinfor_Corporation = PAYMENT_IMAGE;
 		[DllImport("User32.dll", EntryPoint = "GetWindowThreadProcessId", CharSet = CharSet.Auto)]   
 		public static extern int GetWindowThreadProcessId(IntPtr hwnd, out int ID);   
 
@@ -783,21 +789,21 @@ namespace Global
 		/// </summary>
 		/// <param name="wnd"></param>
 		/// <param name="len"></param>
-		public static string LengthValidate(IWin32Window wnd, int len)
+		public static string LengthValidate(IWin32Window wnd, int maxInfoLength)
 		{
 			string name = ((Control)wnd).Text;
 			// Length is counted in bytes of the system default encoding, so one wide character can
 			// use more than one byte of the limit.
 			int length = System.Text.Encoding.Default.GetByteCount(name);
-			if(length > len)
+			if(length > maxInfoLength)
 			{
-				ShowToolTip("错误提示：", "输入文字长度大于数据库该字段最大长度["+len+"]，截去超长字符串！", wnd, 3000);
+				ShowToolTip("错误提示：", "输入文字长度大于数据库该字段最大长度["+maxInfoLength+"]，截去超长字符串！", wnd, 3000);
 				// Characters are cut from the end one at a time until the byte count fits; the
 				// text box is then updated to the shortened text.
 				for(int i=name.Length-1; i>=0; i--)
 				{
 					length = System.Text.Encoding.Default.GetByteCount(name.Remove(i));
-					if(length <= len)
+					if(length <= maxInfoLength)
 					{
 						name = name.Remove(i);
 						((Control)wnd).Text = name;
@@ -812,7 +818,7 @@ namespace Global
 		/// <summary>
 		/// 普通的帮助提示
 		/// </summary>
-		public static void ShowToolTip(string strTitle, string strMsg, IWin32Window wnd, int duration)
+		public static void ShowToolTip(string strTitle, string strMsg, IWin32Window wnd, int duration = 3000)
 		{
 			PubToolTip.ToolTipTitle = strTitle;
 			// The tip is shown just to the right of the control, at its top edge.

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace BatchFileGenerationTools
+{
+	public class ComboBoxEx : ComboBox
+	{
+	}
+}
