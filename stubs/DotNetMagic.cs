@@ -27,10 +27,7 @@ namespace Crownwood.DotNetMagic.Common
 	public static class ColorHelper
 	{
 		// Every style of this stand-in is valid, so the style comes back unchanged.
-		public static VisualStyle ValidateStyle(VisualStyle style)
-		{
-			return style;
-		}
+		public static VisualStyle ValidateStyle(VisualStyle style) { return style; }
 	}
 }
 
@@ -85,11 +82,7 @@ namespace Crownwood.DotNetMagic.Controls
 		// Designer settings of the original's menus, shortcuts and splitters. Only CloseMenuText has an effect.
 		public bool AtLeastOneLeaf { get; set; }
 		public bool AutoCalculateDirty { get; set; }
-		public string CloseMenuText
-		{
-			get { return leaf.TabControl.CloseMenuText; }
-			set { leaf.TabControl.CloseMenuText = value; }
-		}
+		public string CloseMenuText { get { return leaf.TabControl.CloseItem.Text; } set { leaf.TabControl.CloseItem.Text = value; } }
 		public string MoveNextMenuText { get; set; }
 		public string MovePreviousMenuText { get; set; }
 		public string NewHorizontalMenuText { get; set; }
@@ -107,20 +100,9 @@ namespace Crownwood.DotNetMagic.Controls
 		public VisualStyle Style { get; set; }
 
 		// There is always exactly one leaf.
-		public TabGroupLeaf ActiveLeaf
-		{
-			get { return leaf; }
-		}
-
-		public TabGroupLeaf FirstLeaf()
-		{
-			return leaf;
-		}
-
-		public TabGroupLeaf NextLeaf(TabGroupLeaf current)
-		{
-			return null;
-		}
+		public TabGroupLeaf ActiveLeaf { get { return leaf; } }
+		public TabGroupLeaf FirstLeaf() { return leaf; }
+		public TabGroupLeaf NextLeaf(TabGroupLeaf current) { return null; }
 
 		public void BeginInit()
 		{
@@ -145,16 +127,11 @@ namespace Crownwood.DotNetMagic.Controls
 		// Raised once, after the designer code has subscribed.
 		void AnnounceTabControl()
 		{
-			if (announced)
+			if (!announced && TabControlCreated != null)
 			{
-				return;
+				TabControlCreated(this, leaf.TabControl);
 			}
 			announced = true;
-			TabControlCreatedHandler handler = TabControlCreated;
-			if (handler != null)
-			{
-				handler(this, leaf.TabControl);
-			}
 		}
 	}
 
@@ -162,24 +139,13 @@ namespace Crownwood.DotNetMagic.Controls
 	{
 		readonly TabControl tabControl = new TabControl();
 
-		internal TabGroupLeaf()
-		{
-		}
-
-		public TabControl TabControl
-		{
-			get { return tabControl; }
-		}
-
-		public TabPageCollection TabPages
-		{
-			get { return tabControl.TabPages; }
-		}
+		public TabControl TabControl { get { return tabControl; } }
+		public TabPageCollection TabPages { get { return tabControl.TabPages; } }
 	}
 
 	public class TabPageCollection : IEnumerable<TabPage>
 	{
-		readonly List<TabPage> pages = new List<TabPage>();
+		internal readonly List<TabPage> List = new List<TabPage>();
 		readonly TabControl owner;
 
 		internal TabPageCollection(TabControl owner)
@@ -187,36 +153,16 @@ namespace Crownwood.DotNetMagic.Controls
 			this.owner = owner;
 		}
 
-		public int Count
-		{
-			get { return pages.Count; }
-		}
-
-		public TabPage this[int index]
-		{
-			get { return pages[index]; }
-		}
-
 		public void Add(TabPage page)
 		{
-			pages.Add(page);
+			List.Add(page);
 			owner.Attach(page);
-		}
-
-		internal int IndexOf(TabPage page)
-		{
-			return pages.IndexOf(page);
-		}
-
-		internal void RemoveAt(int index)
-		{
-			pages.RemoveAt(index);
 		}
 
 		// A copy is enumerated, so a loop may select or close pages.
 		public IEnumerator<TabPage> GetEnumerator()
 		{
-			return ((IEnumerable<TabPage>)pages.ToArray()).GetEnumerator();
+			return ((IEnumerable<TabPage>)List.ToArray()).GetEnumerator();
 		}
 
 		IEnumerator IEnumerable.GetEnumerator()
@@ -229,11 +175,12 @@ namespace Crownwood.DotNetMagic.Controls
 	// It is hidden while it has no pages, so the TabbedGroups' background shows. A Panel, so docking keeps to Padding.
 	public class TabControl : Panel
 	{
+		internal readonly ToolStripMenuItem CloseItem = new ToolStripMenuItem("Close");
 		readonly ToolStrip strip = new ToolStrip();
 		readonly ContextMenuStrip menu = new ContextMenuStrip();
-		readonly ToolStripMenuItem closeItem = new ToolStripMenuItem("Close");
 		readonly TabPageCollection pages;
 		TabPage selected;
+		int top, bottom, left, right;
 
 		public TabControl()
 		{
@@ -241,57 +188,30 @@ namespace Crownwood.DotNetMagic.Controls
 			strip.Dock = DockStyle.Top;
 			strip.GripStyle = ToolStripGripStyle.Hidden;
 			strip.ContextMenuStrip = menu;
-			menu.Items.Add(closeItem);
+			menu.Items.Add(CloseItem);
 			menu.Opening += delegate(object sender, CancelEventArgs e) { e.Cancel = selected == null; };
-			closeItem.Click += delegate { ClosePage(selected); };
+			CloseItem.Click += delegate { ClosePage(selected); };
 			Controls.Add(strip);
 			Visible = false;
 		}
 
-		public TabPageCollection TabPages
-		{
-			get { return pages; }
-		}
+		public TabPageCollection TabPages { get { return pages; } }
+		public TabPage SelectedTab { get { return selected; } }
 
-		public TabPage SelectedTab
-		{
-			get { return selected; }
-		}
-
-		internal string CloseMenuText
-		{
-			get { return closeItem.Text; }
-			set { closeItem.Text = value; }
-		}
-
-		// The four offsets are the gap around the header strip and the page, kept as Padding.
-		public int ControlTopOffset
-		{
-			get { return Padding.Top; }
-			set { Padding = new Padding(Padding.Left, value, Padding.Right, Padding.Bottom); }
-		}
-
-		public int ControlBottomOffset
-		{
-			get { return Padding.Bottom; }
-			set { Padding = new Padding(Padding.Left, Padding.Top, Padding.Right, value); }
-		}
-
-		public int ControlLeftOffset
-		{
-			get { return Padding.Left; }
-			set { Padding = new Padding(value, Padding.Top, Padding.Right, Padding.Bottom); }
-		}
-
-		public int ControlRightOffset
-		{
-			get { return Padding.Right; }
-			set { Padding = new Padding(Padding.Left, Padding.Top, value, Padding.Bottom); }
-		}
+		// The four offsets are the gap around the header strip and the page, applied as Padding.
+		public int ControlTopOffset { set { top = value; ApplyOffsets(); } }
+		public int ControlBottomOffset { set { bottom = value; ApplyOffsets(); } }
+		public int ControlLeftOffset { set { left = value; ApplyOffsets(); } }
+		public int ControlRightOffset { set { right = value; ApplyOffsets(); } }
 
 		// Stored only; the strip's own overflow button lists the tabs that do not fit.
 		public bool ShowArrows { get; set; }
 		public bool ShowDropSelect { get; set; }
+
+		void ApplyOffsets()
+		{
+			Padding = new Padding(left, top, right, bottom);
+		}
 
 		internal void Attach(TabPage page)
 		{
@@ -369,20 +289,20 @@ namespace Crownwood.DotNetMagic.Controls
 		// Removes the page, selects its neighbour and disposes the page's control.
 		void ClosePage(TabPage page)
 		{
-			int index = pages.IndexOf(page);
+			int index = pages.List.IndexOf(page);
 			if (index < 0)
 			{
 				return;
 			}
-			pages.RemoveAt(index);
+			pages.List.RemoveAt(index);
 			strip.Items.Remove(page.Header);
 			page.Header.Dispose();
 			if (page == selected)
 			{
 				selected = null;
-				if (pages.Count > 0)
+				if (pages.List.Count > 0)
 				{
-					Select(pages[Math.Min(index, pages.Count - 1)]);
+					Select(pages.List[Math.Min(index, pages.List.Count - 1)]);
 				}
 			}
 			if (page.Control != null)
@@ -391,7 +311,7 @@ namespace Crownwood.DotNetMagic.Controls
 			}
 			page.Owner = null;
 			page.Dispose();
-			Visible = pages.Count > 0;
+			Visible = pages.List.Count > 0;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -408,10 +328,10 @@ namespace Crownwood.DotNetMagic.Controls
 	// Scroll, Controls and Height the callers use.
 	public class TabPage : Panel
 	{
-		Control control;
 		internal TabControl Owner;
 		internal ToolStripButton Header;
 		internal bool SelectRequested;
+		Control control;
 
 		public TabPage(string title, Control control, int imageIndex)
 		{
