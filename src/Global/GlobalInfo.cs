@@ -289,46 +289,46 @@ namespace Global
 			{
 				// Default template; nType picks a different file below. The value 5 is
 				// SALARY_IMAGE.
-				string strCSPath = Application.StartupPath +  @".\Template\批量制单模板.xls";
+				string strCSPath = Application.StartupPath +  @"\Template\批量制单模板.xls";
 				//评价导出	转账数据
 				if(nType == 5)
 				{
-					strCSPath = Application.StartupPath +  @".\Template\代发工资模板.xls";
+					strCSPath = Application.StartupPath +  @"\Template\代发工资模板.xls";
 				}
 				//历史数据维护界面中的财务室生成数据
 				else if(nType == GlobalInfo.QYCWS_IMAGE)
 				{
-					strCSPath = Application.StartupPath +  @".\Template\企业财务室模版.xls";
+					strCSPath = Application.StartupPath +  @"\Template\企业财务室模版.xls";
 				}
 				//历史数据维护界面中的本行生成数据
 				else if(nType == GlobalInfo.PAYEE_CYTANO_IMAGE)
 				{
-					strCSPath = Application.StartupPath +  @".\Template\本行.xls";
+					strCSPath = Application.StartupPath +  @"\Template\本行.xls";
 				}
 				//历史数据维护界面中的他行生成数据	他行就是指的本行之外的银行 不是指某某银行之类的系统联行号哪里的他行
 				else if(nType == GlobalInfo.PAYEE_OTHER_IMAGE)
 				{
-					strCSPath = Application.StartupPath +  @".\Template\他行.xls";
+					strCSPath = Application.StartupPath +  @"\Template\他行.xls";
 				}
 				else if(nType == GlobalInfo.PAYMENTGRP_MNG_IMAGE)
 				{
-					strCSPath = Application.StartupPath +  @".\Template\付款账号模板.xls";
+					strCSPath = Application.StartupPath +  @"\Template\付款账号模板.xls";
 				}
 				else if(nType == GlobalInfo.PAYEEGRP_MNG_CORPORATION)
 				{
-					strCSPath = Application.StartupPath +  @".\Template\收款单位导出模版.xls";
+					strCSPath = Application.StartupPath +  @"\Template\收款单位导出模版.xls";
 				}
 				else if(nType == GlobalInfo.PAYMENTGRP_MNG_CORPORATION)
 				{
-					strCSPath = Application.StartupPath +  @".\Template\签约账户模板.xls";
+					strCSPath = Application.StartupPath +  @"\Template\签约账户模板.xls";
 				}
 				else if(nType == GlobalInfo.PAYMENT_CORPORATION)
 				{
-					strCSPath = Application.StartupPath +  @".\Template\企业批量制单文件.xls";
+					strCSPath = Application.StartupPath +  @"\Template\企业批量制单文件.xls";
 				}
 				else if(nType == GlobalInfo.KUAHANGGONGZHAUNSI)
 				{
-					strCSPath = Application.StartupPath +  @".\Template\pilianggongzhuansi.xls";
+					strCSPath = Application.StartupPath +  @"\Template\pilianggongzhuansi.xls";
 				}
 
 				if (!File.Exists(strCSPath))
