@@ -792,7 +792,7 @@ namespace BatchFileGenerationTools
 
 		private void ToolStripMenuItemBX_Click(object sender, EventArgs e)
 		{
-			ListContentInit("企业财务室制单", Global.GlobalInfo.UseType.财务室);
+			ListContentInit("企业财务室制单", Global.GlobalInfo.QYCWS_IMAGE);
 		}
 
 		private void ToolStripMenuItemPayeeCYTANO_Click(object sender, EventArgs e)
@@ -802,27 +802,27 @@ namespace BatchFileGenerationTools
 
 		private void ToolStripMenuItemPayeeGrp_Click(object sender, EventArgs e)
 		{
-			ListContentInit("群组管理", Global.GlobalInfo.PayeeType.GrpMng);
+			ListContentInit("群组管理", Global.GlobalInfo.GRP_MNG_IMAGE);
 		}
 		
 		private void ToolStripMenuItemSalaryFile_Click(object sender, EventArgs e)
 		{
-			ListContentInit("代发工资制单", Global.GlobalInfo.UseType.代发工资);	
+			ListContentInit("代发工资制单", Global.GlobalInfo.SALARY_IMAGE);	
 		}
 
 		private void ToolStripMenuItemModel_Click(object sender, EventArgs e)
 		{
-			ListContentInit("工资单模板维护", Global.GlobalInfo.UseType.工资单模板维护);
+			ListContentInit("工资单模板维护", Global.GlobalInfo.SALARY_MODEL_IMAGE);
 		}
 
 		private void ToolStripMenuItemStaff_Click(object sender, EventArgs e)
 		{
-			ListContentInit("员工信息维护", Global.GlobalInfo.UseType.员工信息维护);
+			ListContentInit("员工信息维护", Global.GlobalInfo.STAFF_IMAGE);
 		}
 
 		private void ToolStripMenuItemHDataMng_Click(object sender, EventArgs e)
 		{
-			ListContentInit("历史数据维护", Global.GlobalInfo.UseType.历史数据维护);
+			ListContentInit("历史数据维护", Global.GlobalInfo.HDATA_IMAGE);
 		}
 
 		/// <summary>
@@ -846,18 +846,18 @@ namespace BatchFileGenerationTools
 
 		private void ToolStripMenuItemBXData_Click(object sender, EventArgs e)
 		{
-			ListContentInit("企业财务室制单历史数据查询", Global.GlobalInfo.UseType.财务室历史数据查询);
+			ListContentInit("企业财务室制单历史数据查询", Global.GlobalInfo.HDATA_QYCWS_IMAGE);
 
 		}
 
 		private void ToolStripMenuItemHDataInq_Click(object sender, EventArgs e)
 		{
-			ListContentInit("批量制单历史数据查询", Global.GlobalInfo.UseType.批量制单历史数据查询);
+			ListContentInit("批量制单历史数据查询", Global.GlobalInfo.HDATA_PAY_IMAGE);
 		}
 
 		private void ToolStripMenuItemSHDataInq_Click(object sender, EventArgs e)
 		{
-			ListContentInit("代发工资历史数据查询", Global.GlobalInfo.UseType.代发工资历史数据查询);
+			ListContentInit("代发工资历史数据查询", Global.GlobalInfo.HDATA_SALARY_IMAGE);
 		}
 
 		private void ToolStripMenuItem_PaymentInforMaintain_Click(object sender, EventArgs e)
@@ -880,7 +880,7 @@ namespace BatchFileGenerationTools
 
 		private void ToolStripMenuItem_HD_QUERY_Click(object sender, EventArgs e)
 		{
-			ListContentInit("代发工资历史数据查询", Global.GlobalInfo.UseType.历史数据维护);
+			ListContentInit("代发工资历史数据查询", Global.GlobalInfo.HDATA_IMAGE);
 		}
 
 		/// <summary>

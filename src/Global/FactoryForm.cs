@@ -13,7 +13,7 @@ namespace Global
         /// Returns null when the key matches no branch, including unlisted int values, so callers
         /// must check before showing the result. A null t throws on GetType.
         /// </summary>
-        public static Object GetInstance(Object t, ArrayList list)
+        public static Object GetInstance(Object t, ArrayList list = null)
         {
             // Type checks use exact runtime type, so a boxed value of another enum or a long with
             // the same number falls through to null.
