@@ -18,7 +18,8 @@ namespace BatchFileGenerationTools.Tests
 		[Fact]
 		public void StartOnAnEmptyFolderBuildsTheDatabase()
 		{
-			Assert.Contains(Ui.StartupMessages, m => m.StartsWith("初始化成功"));
+			// XBFT.sql creates xbft_bank_mng, so the routing table is filled once, with no error on the way.
+			Assert.Equal(new[] {"初始化成功！欢迎使用示例银行商户版网银批量转账文件生成工具！"}, Ui.StartupMessages);
 			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_option WHERE options = 'bshowwelcomedlg' AND value = '1'"));
 			Assert.Equal("未分组", GlobalInfo.GetRelatedString("00000", "grp_id", "grp_name", "xbft_grp_mng"));
 			Assert.Equal(4, Ui.Count("SELECT count(*) FROM xbft_model_item WHERE model_id = '00000'"));

@@ -13,13 +13,6 @@ namespace BatchFileGenerationTools.Tests
 		}
 
 		[Fact]
-		public void FirstStartLoadsTheRoutingTableOnceWithoutErrors()
-		{
-			// XBFT.sql creates xbft_bank_mng, so the ProcessForm run right after the script fills it.
-			Assert.Equal(new[] {"初始化成功！欢迎使用示例银行商户版网银批量转账文件生成工具！"}, Ui.StartupMessages);
-		}
-
-		[Fact]
 		public void VersionChoiceAndShowSettingPersistBetweenClicksAndStarts()
 		{
 			// MainForm keeps one VersionSelectForm, made before the database opens.
