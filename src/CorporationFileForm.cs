@@ -333,16 +333,19 @@ namespace BatchFileGenerationTools
                     strFullFileName += "_" + strBatchNum + strFileFormat;
 
                     // When generation fails, the message is shown and DialogResult.None keeps the
-                    // dialog open, but the batch is still written to the database below.
+                    // dialog open; nothing is recorded.
                     if (!GlobalInfo.GenFile(list, strFullFileName, fileType, 19))//生成文件函数
                     {
                         MessageBox.Show("生成文件失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         DialogResult = DialogResult.None;
+                        return;
                     }
 
                     // The recorded name carries the kind code after the batch number, for example
-                    // "工资_B3.txt", while the file on disk has no code.
+                    // "工资_B3.txt", while the file in the chosen folder has no code; the copy in the
+                    // data folder has the recorded name, as in split mode.
                     strFiles = strFileAllName + "_" + strBatchNum + strFiles + strFileFormat;
+                    System.IO.File.Copy(strFullFileName, appPath + strFiles, true);
                 }
                 else
                 {

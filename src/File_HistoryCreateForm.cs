@@ -277,12 +277,13 @@ namespace BatchFileGenerationTools
                     strSql = " INSERT INTO  ";
                     ArrayList a = new ArrayList();
                     // Column 0 is skipped. The insert reads a[0]..a[8], so fewer than 10 columns
-                    // throws ArgumentOutOfRangeException.
+                    // throws ArgumentOutOfRangeException. The grid has no reserve flag or client
+                    // number, so those two columns stay empty.
                     for (int i = 1; i < listViewExDev.Columns.Count; i++)
                     {
                         a.Add(lvi.SubItems[listViewExDev.Columns[i].Index].Text);
                     }
-                    strSql += string.Format("xbft_hd_TransRecord Values({0},'{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}')",
+                    strSql += string.Format("xbft_hd_TransRecord (Record_id, PaymentAC, PayeeName, PayeeAC, PayeeType, Amount, use, BankName, TransWay, PayeePhone, filetime_batchnum) Values({0},'{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}')",
                         nCount, EscapeSql(a[0]), EscapeSql(a[1]), EscapeSql(a[2]), EscapeSql(a[3]), EscapeSql(a[4]), EscapeSql(a[5]), EscapeSql(a[6]), EscapeSql(a[7]), EscapeSql(a[8]), strTime + '_' + strBatchNum);
 
                     try

@@ -66,7 +66,7 @@ namespace BatchFileGenerationTools
             string strSql = "";
             // A null name becomes an empty string, and single quotes are doubled so the name stays
             // inside the SQL string literal.
-            strSql = string.Format("SELECT * FROM telvafen_hd_TransRecord WHERE filetime_batchnum = '{0}'", (m_strFileName ?? "").Replace("'", "''"));
+            strSql = string.Format("SELECT * FROM xbft_hd_TransRecord WHERE filetime_batchnum = '{0}'", (m_strFileName ?? "").Replace("'", "''"));
             DataSet ds = Global.GlobalInfo.dbOper.ExecuteDataSet(strSql);
             // With no result table, the grid gets no columns at all.
             if (ds.Tables.Count <= 0)
@@ -130,7 +130,7 @@ namespace BatchFileGenerationTools
         private void getDaiFaGongzi_HistoryData()
         {
             string strSql = "";
-            strSql = string.Format("SELECT * FROM telvafen_hd_salaryrecord WHERE filetime_batchnum = '{0}'", (m_strFileName ?? "").Replace("'", "''")) ;
+            strSql = string.Format("SELECT * FROM xbft_hd_salaryrecord WHERE filetime_batchnum = '{0}'", (m_strFileName ?? "").Replace("'", "''")) ;
             DataSet ds = Global.GlobalInfo.dbOper.ExecuteDataSet(strSql);
             if (ds.Tables.Count <= 0)
                 return;

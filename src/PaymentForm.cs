@@ -112,8 +112,9 @@ namespace BatchFileGenerationTools
             string[] useItems = GetUseList(useType, true);
             useRange.AddRange(useItems);
 
-            // A fresh header on each call; row code checks Columns.Contains(columnPhoneNum) before
-            // writing or reading its cell.
+            // A fresh header on each call, replacing the one a previous call added; row code checks
+            // Columns.Contains(columnPhoneNum) before writing or reading its cell.
+            listViewExDev.Columns.RemoveByKey("columnPhoneNum");
             columnPhoneNum = new ColumnHeader();
             columnPhoneNum.Width = 100;
             columnPhoneNum.Text = "企业自制凭证号";
@@ -595,7 +596,8 @@ namespace BatchFileGenerationTools
                         return;
                     }
 
-                    // The total is complete only when every row passed; it is handed to FileForm.
+                    // The total is complete only when every row passed; it is handed to the file
+                    // dialog.
                     sum += Decimal.Parse(strAmount);
                 }
             }
@@ -616,7 +618,7 @@ namespace BatchFileGenerationTools
             }
 
             //生成批量转账文件
-            FileForm FileFormObj = new FileForm(this.listViewExDev, sum, 2, 1);
+            CorporationFileForm FileFormObj = new CorporationFileForm(this.listViewExDev, sum, 2, 1);
             FileFormObj.useType = useType;
             // Shown modally, so this handler returns only after the file dialog closes.
             FileFormObj.ShowDialog();
@@ -1530,6 +1532,10 @@ namespace BatchFileGenerationTools
                         }
                     }
 
+                    // The payee and bank radios set below rebuild the use list and select its first
+                    // entry, so the row's use is put back after them.
+                    string strRowUse = this.comboBoxUseType.Text;
+
                     // set accountAC info
                     if (this.radioBtnPaymentSel.Checked)
                     {
@@ -1605,6 +1611,12 @@ namespace BatchFileGenerationTools
                     }
 
                     this.textBoxClientNO.Text = tempItem.SubItems[columnHeaderClientNO.Index].Text;
+
+                    if (-1 == this.comboBoxUseType.Items.IndexOf(strRowUse))
+                    {
+                        this.comboBoxUseType.Items.Add(strRowUse);
+                    }
+                    this.comboBoxUseType.Text = strRowUse;
 
 
                 }
@@ -2874,9 +2886,10 @@ namespace BatchFileGenerationTools
         private void UpdatePayeeinfo(ref StructPayeeInfor payeeinfo)
         {
             //构造SQL语句
-            string strSQlCommand = string.Format("UPDATE xbft_payee_Corporation SET payee_bankname ='{3}',payee_phone = '{4}' WHERE payee_name = '{0}' AND payee_count = '{1}' AND TransWay = '{2}'",
-                                    EscapeSql(payeeinfo.m_strPayeeCountName), EscapeSql(payeeinfo.m_strPayeeCount), EscapeSql(payeeinfo.m_strBankRout), EscapeSql(payeeinfo.m_strBankinfo), EscapeSql(payeeinfo.m_strPhone));
-            // Only bank info and phone change; name, account and route form the key.
+            string strSQlCommand = string.Format("UPDATE xbft_payee_Corporation SET payee_bankname ='{3}' WHERE payee_name = '{0}' AND payee_count = '{1}' AND TransWay = '{2}'",
+                                    EscapeSql(payeeinfo.m_strPayeeCountName), EscapeSql(payeeinfo.m_strPayeeCount), EscapeSql(payeeinfo.m_strBankRout), EscapeSql(payeeinfo.m_strBankinfo));
+            // Only bank info changes; name, account and route form the key. This form has no
+            // phone input, so the stored phone is kept.
             if (-1 == GlobalInfo.dbOper.ExecuteNonQuery(strSQlCommand))
             {
                 GlobalInfo.dbOper.RollbackTransaction();
