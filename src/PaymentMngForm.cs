@@ -75,7 +75,6 @@ namespace BatchFileGenerationTools
                 lvItem.SubItems.Add(comboBoxHuoqiKongZhiFlag.Text);
                 lvItem.SubItems.Add(comboBoxProxyAccount.Text);
                 lvItem.SubItems.Add(comboBoxAuthorize.Text);                     
-                Global.GlobalInfo.GetIDMaxNum((int)Global.GlobalInfo.TableType.CORPORATION);         
                 // 添加到视图    
                 lvItem.SubItems.Add(strID);     
                 listViewExDev.Items.Add(lvItem); 

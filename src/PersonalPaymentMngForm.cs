@@ -100,6 +100,7 @@ namespace BatchFileGenerationTools
                 ListViewItem lvItem = new ListViewItem((nIndex + 1).ToString());
                 lvItem.SubItems.Add(this.textBoxName.Text);
                 lvItem.SubItems.Add(this.textBoxCount.Text);
+                lvItem.SubItems.Add(strID);
                 this.listViewExDev.Items.Add(lvItem);
 
                 // Inputs are emptied after a successful add; the selection and button states stay
@@ -189,7 +190,7 @@ namespace BatchFileGenerationTools
             }
             else
             {
-                strID = this.listViewExDev.SelectedItems[0].SubItems[this.columnHeaderNum.Index].Text;
+                strID = this.listViewExDev.SelectedItems[0].SubItems[this.columnHeaderID.Index].Text;
                 strSQL = "UPDATE xbft_paymentinfor SET " +
                             "payment_name = " + "'" + EscapeSql(strName) + "'," +
                             "payment_account = " + "'" + EscapeSql(strAccount) + "' " +
@@ -541,6 +542,7 @@ namespace BatchFileGenerationTools
                         lvItem = new ListViewItem(nIndex.ToString());
                         lvItem.SubItems.Add(strName);
                         lvItem.SubItems.Add(strAccount);
+                        lvItem.SubItems.Add(row["payment_id"].ToString());
                         this.listViewExDev.Items.Add(lvItem);
                     }
                 }
