@@ -261,6 +261,9 @@ namespace BatchFileGenerationTools
             {
                 if (paymentInquire.strPayeeInfor != "")
                 {
+                    // 下拉列表只能显示已有的项，先加入查询结果再选中
+                    if (comboBoxCount.Items.IndexOf(paymentInquire.strPayeeInfor) == -1)
+                        comboBoxCount.Items.Add(paymentInquire.strPayeeInfor);
                     comboBoxCount.Text = paymentInquire.strPayeeInfor;
                 }
             }

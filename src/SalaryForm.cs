@@ -41,10 +41,12 @@ namespace BatchFileGenerationTools
                 string strSql = string.Format(@"SELECT model_name, model_id FROM xbft_model");
                 DataSet ds = GlobalInfo.dbOper.ExecuteDataSet(strSql);
                 // Binding the table and selecting the first template lets
-                // comboBoxModel_SelectedValueChanged build the list columns.
-                this.comboBoxModel.DataSource = ds.Tables[0];
+                // comboBoxModel_SelectedValueChanged build the list columns. The members are set
+                // before the source, so the first SelectedValueChanged already carries the model_id
+                // (Mono raises no further one when ValueMember is set afterwards).
                 this.comboBoxModel.DisplayMember = "model_name";
                 this.comboBoxModel.ValueMember = "model_id";
+                this.comboBoxModel.DataSource = ds.Tables[0];
 
                 // With no templates the list is left with no columns.
                 if (this.comboBoxModel.Items.Count > 0)

@@ -21,6 +21,8 @@ namespace BatchFileGenerationTools
         public SalaryModelForm()
         {
             InitializeComponent();
+            // 工资单项目名称双击后就地输入
+            listViewExItems.AddEditableCell(-1, columnHeaderItem.Index);
         }
 
         /// <summary>

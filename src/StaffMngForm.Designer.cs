@@ -188,6 +188,7 @@ namespace BatchFileGenerationTools
             this.buttonFind.TabIndex = 32;
             this.buttonFind.Text = "查询";
             this.buttonFind.UseVisualStyleBackColor = true;
+            this.buttonFind.Click += new System.EventHandler(this.buttonInquire_Click);
             // 
             // label2
             // 

@@ -16,6 +16,8 @@ CREATE TABLE xbft_hd_TransRecord_OneByOne(Record_id int NOT NULL, ordertype char
 CREATE TABLE xbft_hd_salaryrecord(record_id int NOT NULL, PaymentAC char(100) NULL, employee_id char(50) NULL, employee_name char(50) NULL, employee_account char(50) NULL, employee_salary char(20) NULL, filetime_batchnum char(21) NULL);
 CREATE TABLE xbft_hd_CorporationFinancialaffairsrecord(Record_id int NOT NULL, PaymentAC char(100) NULL, employee_id char(50) NULL, employee_name char(50) NULL, employee_account char(50) NULL, employee_salary char(20) NULL, employee_UseType char(100) NULL, filetime_batchnum char(21) NULL);
 INSERT INTO xbft_option (options, value) VALUES ('bshowwelcomedlg', '1');
+INSERT INTO xbft_model (model_id, model_name) VALUES ('00000', '默认模板');
+INSERT INTO xbft_model_item (model_id, model_index, model_item) VALUES ('00000', 1, '员工编号'), ('00000', 2, '员工姓名'), ('00000', 3, '工资账号'), ('00000', 4, '实发工资');
 INSERT INTO xbft_model (model_id, model_name) VALUES ('00001', '企业财务室模板');
 INSERT INTO xbft_model_item (model_id, model_index, model_item) VALUES ('00001', 1, '收款账号');
 INSERT INTO xbft_model_item (model_id, model_index, model_item) VALUES ('00001', 2, '收款户名');
