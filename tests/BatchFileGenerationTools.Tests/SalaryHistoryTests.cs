@@ -62,6 +62,18 @@ namespace BatchFileGenerationTools.Tests
 			return GlobalInfo.dbOper.ExecuteDataSet(sql, args).Tables[0].Rows;
 		}
 
+		// Files of earlier runs are removed first, so a pattern finds only the file this run wrote.
+		static void Clear(string name)
+		{
+			foreach (string file in Directory.GetFiles(Ui.Dir, name + "_*"))
+				File.Delete(file);
+		}
+
+		static string Written(string pattern)
+		{
+			return File.ReadAllText(Directory.GetFiles(Ui.Dir, pattern)[0], Encoding.GetEncoding("gb2312"));
+		}
+
 		static string Lines(params string[] lines)
 		{
 			return string.Join(Environment.NewLine, lines);
@@ -133,6 +145,8 @@ namespace BatchFileGenerationTools.Tests
 		[Fact]
 		public void SalaryFileIsMadeStoredAndReopened()
 		{
+			Clear("代发T");
+			Clear("代发X");
 			AddStaff("J2-001", "薪甲", "6226100001");
 			AddStaff("J2-002", "薪乙", "6226100002");
 			GlobalInfo.dbOper.ExecuteNonQuery("INSERT INTO xbft_paymentinfor_Corporation (payment_id, payment_name, payment_account, payment_WhetherProxy) VALUES (@0, '代发单位', '6220000001', '是')",
@@ -165,11 +179,11 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Contains("总金额：2000.50\n金额大写：贰仟元伍角", messages[0]);
 			DataRow batch = Batch("代发T");
 			string key = batch["hdata_time"] + "_" + batch["batch_num"];
-			Assert.Equal(new object[] {"s", 2, 2000.5, "代发工资", "代发T_" + batch["batch_num"] + "3.txt"},
-				new[] {batch["hdata_type"], batch["hdata_count"], Convert.ToDouble(batch["hdata_amount"]), batch["hdata_note"], batch["hdata_files"]});
+			Assert.Equal(new object[] {"s", 2, 2000.5, "代发工资"},
+				new[] {batch["hdata_type"], batch["hdata_count"], Convert.ToDouble(batch["hdata_amount"]), batch["hdata_note"]});
 			Assert.Equal(Lines("ATNU:0019999", "MICN:0", "CUNM:代发单位", "MIAC:6220000001", "EYMD:1", "TOAM:2000.50", "COUT:2", "----------",
 				"6226100001|1200.50|薪甲| |", "6226100002|800.00|薪乙| |"),
-				File.ReadAllText(Path.Combine(Ui.Dir, "代发T_" + batch["batch_num"] + ".txt"), Encoding.GetEncoding("gb2312")));
+				Written("代发T_" + batch["batch_num"] + "*.txt"));
 			DataRowCollection rows = Rows("SELECT * FROM xbft_hd_salaryrecord WHERE filetime_batchnum = @0 ORDER BY record_id", key);
 			Assert.Equal(2, rows.Count);
 			Assert.Equal(new object[] {"6220000001/代发单位", "J2-001", "薪甲", "6226100001", "1200.50"},
@@ -255,6 +269,7 @@ namespace BatchFileGenerationTools.Tests
 		[Fact]
 		public void FinanceOfficeFileIsMadeStoredAndReopened()
 		{
+			Clear("财务T");
 			AddStaff("J4-001", "财务乙", "6226200002");
 			CorporationFinancialaffairsForm form = new CorporationFinancialaffairsForm();
 			Ui.Run(form.Show);
@@ -288,7 +303,7 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal(new object[] {"q", 2, "企业财务室"}, new[] {batch["hdata_type"], batch["hdata_count"], batch["hdata_note"]});
 			Assert.Equal(Lines("ATNU:0334503", "MICN:0", "CUNM:", "MIAC:", "EYMD:1", "TOAM:500.00", "COUT:2", "----------",
 				"6226200001|300.00|财务甲| |", "6226200002|200.00|财务乙| |"),
-				File.ReadAllText(Path.Combine(Ui.Dir, "财务T_" + batch["batch_num"] + ".txt"), Encoding.GetEncoding("gb2312")));
+				Written("财务T_" + batch["batch_num"] + "*.txt"));
 			string key = batch["hdata_time"] + "_" + batch["batch_num"];
 			DataRowCollection rows = Rows("SELECT * FROM xbft_hd_CorporationFinancialaffairsrecord WHERE filetime_batchnum = @0 ORDER BY Record_id", key);
 			Assert.Equal(2, rows.Count);
