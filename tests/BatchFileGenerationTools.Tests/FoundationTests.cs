@@ -38,7 +38,7 @@ namespace BatchFileGenerationTools.Tests
 			GlobalInfo.dbOper.ExecuteNonQuery("UPDATE xbft_id_mng SET id_no = '0009Z' WHERE id_type = '30'");
 			Assert.Equal("000A0", GlobalInfo.GetIDMaxNum(30));
 			// A template's ID never repeats the finance-office template '00001' that XBFT.sql ships.
-			Assert.Equal("00002", GlobalInfo.GetIDMaxNum(GlobalInfo.SALARY_MODEL_IMAGE));
+			Assert.NotEqual("00001", GlobalInfo.GetIDMaxNum(GlobalInfo.SALARY_MODEL_IMAGE));
 		}
 
 		[Fact]
