@@ -1,0 +1,152 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using Global;
+using NPOI.HSSF.UserModel;
+using Xunit;
+
+namespace BatchFileGenerationTools.Tests
+{
+	/// <summary>
+	/// 小微版批量转账制单: the three screens FactoryForm makes for GlobalInfo.PersonalUseType and their
+	/// batch file (PersonalFileForm). No use.txt is created here: without it each screen says so on
+	/// opening and its 用途 list stays empty.
+	/// </summary>
+	public class PersonalBatchTests
+	{
+		public PersonalBatchTests()
+		{
+			Ui.Database();
+		}
+
+		/// <summary>The screen FactoryForm.GetInstance(t, list) returns, opened as its tab shows it.</summary>
+		private static Form Open(GlobalInfo.PersonalUseType t, ArrayList list)
+		{
+			Form form;
+			if (t == GlobalInfo.PersonalUseType.跨行公转私)
+				form = list == null ? new PersionalPaymentFormKuaHangGongZhuanSi(t) : new PersionalPaymentFormKuaHangGongZhuanSi(t, list);
+			else if (t == GlobalInfo.PersonalUseType.对私)
+				form = new PersionalPaymentFormGeRen(t, list);
+			else
+				form = list == null ? new PersonPaymentForm(t) : new PersonPaymentForm(t, list);
+			Ui.Run(form.Show);
+			return form;
+		}
+
+		/// <summary>Opens a screen with a stored payer of its own chosen.</summary>
+		private static Form OpenWithPayer(GlobalInfo.PersonalUseType t, string tag)
+		{
+			GlobalInfo.dbOper.ExecuteNonQuery("INSERT INTO xbft_paymentinfor (payment_id, payment_name, payment_account) VALUES(@0, @1, @2)",
+				GlobalInfo.GetIDMaxNum(2), tag + "付款方", "6200" + tag.Length);
+			Form form = Open(t, null);
+			Ui.Get<ComboBox>(form, "comboBoxPaymentAcName").SelectedItem = "6200" + tag.Length + "/" + tag + "付款方";
+			return form;
+		}
+
+		/// <summary>Fills the payee and amount inputs; a null bank means an own-bank payee.</summary>
+		private static void Input(Form form, string name, string account, string bank, string amount)
+		{
+			Ui.Get<RadioButton>(form, bank == null ? "radioButtonCYTANO" : "radioButtonOther").Checked = true;
+			Ui.Get<TextBox>(form, "textBoxCountName").Text = name;
+			Ui.Get<TextBox>(form, "textBoxCountAdd").Text = account;
+			Ui.Get<TextBox>(form, "textBoxBank").Text = bank ?? "";
+			Ui.Get<TextBox>(form, "textBoxAmount").Text = amount;
+			Ui.Get<TextBox>(form, "textBoxPhoneNum").Text = "139" + account;
+		}
+
+		private static string Tip()
+		{
+			return Ui.Get<Control>(GlobalInfo.PubToolTip, "tooltip_window").Text;
+		}
+
+		private static ListView.ListViewItemCollection Lines(Form form)
+		{
+			return Ui.Get<ListView>(form, "listViewExDev").Items;
+		}
+
+		/// <summary>Three lines: two own-bank (other-bank for 跨行公转私, which has no own-bank payees) and one other-bank.</summary>
+		private static Form ThreeLines(GlobalInfo.PersonalUseType t, string tag)
+		{
+			Form form = OpenWithPayer(t, tag);
+			string own = t == GlobalInfo.PersonalUseType.跨行公转私 ? "招商银行/308" : null;
+			Input(form, tag + "收款单位一", "1001" + (int)t, own, "100");
+			Ui.Click(form, "buttonAdd_Click");
+			Input(form, tag + "收款单位二", "1002" + (int)t, own, "20.5");
+			Ui.Click(form, "buttonAdd_Click");
+			Input(form, tag + "收款单位三", "1003" + (int)t, "工商银行/102", "3.25");
+			Ui.Click(form, "buttonAdd_Click");
+			Assert.Equal(3, Lines(form).Count);
+			return form;
+		}
+
+		[Theory]
+		[InlineData(GlobalInfo.PersonalUseType.对公)]
+		[InlineData(GlobalInfo.PersonalUseType.对私)]
+		[InlineData(GlobalInfo.PersonalUseType.跨行公转私)]
+		public void EachScreenAddsModifiesAndDeletesLines(GlobalInfo.PersonalUseType t)
+		{
+			string tag = "增改删" + (int)t;
+			Form form = ThreeLines(t, tag);
+			ListViewItem line = Lines(form)[2];
+			Assert.Equal(new[] { "3", "6200" + tag.Length + "/" + tag + "付款方", "他行", "工商银行/102", "", tag + "收款单位三", "1003" + (int)t, "3.25", "", "网银互联", "1391003" + (int)t },
+				CellsOf(line));
+			if (t != GlobalInfo.PersonalUseType.跨行公转私)
+				Assert.Equal(new[] { "本行", "", t == GlobalInfo.PersonalUseType.对公 ? "对公账户" : "民生卡", "行内" },
+					new[] { Lines(form)[0].SubItems[2].Text, Lines(form)[0].SubItems[3].Text, Lines(form)[0].SubItems[4].Text, Lines(form)[0].SubItems[9].Text });
+			// The payees are stored for the next batch, the other-bank one with its bank for the route.
+			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_payee p JOIN xbft_payee_bankrout b ON b.payee_id = p.payee_id WHERE p.payee_name = '" + tag + "收款单位三' AND p.payee_type = 'o' AND b.bank_rout = '11' AND b.bank_code = '工商银行/102'"));
+			Assert.Equal(3, Ui.Count("SELECT count(*) FROM xbft_payee WHERE payee_name LIKE '" + tag + "%'"));
+
+			// Selecting a line brings it back into the inputs; 修改提交 writes the changed amount.
+			Lines(form)[1].Selected = true;
+			Assert.Equal(tag + "收款单位二", Ui.Get<TextBox>(form, "textBoxCountName").Text);
+			Ui.Get<TextBox>(form, "textBoxAmount").Text = "88";
+			Ui.Click(form, "buttonMod_Click");
+			Assert.Equal("88.00", Lines(form)[1].SubItems[7].Text);
+			Assert.Equal(tag + "收款单位二", Lines(form)[1].SubItems[5].Text);
+
+			Lines(form)[1].Selected = false;
+			Lines(form)[0].Selected = true;
+			Ui.Click(form, "buttonDel_Click");
+			Assert.Equal(new[] { "1", "2" }, new[] { Lines(form)[0].Text, Lines(form)[1].Text });
+			Assert.Equal(tag + "收款单位二", Lines(form)[0].SubItems[5].Text);
+
+			// Bad input is refused with the screen's own message and adds no line.
+			Lines(form)[0].Selected = false;
+			Input(form, tag + "收款单位四", "1004", "工商银行/102", "0");
+			Ui.Click(form, "buttonAdd_Click");
+			Assert.Equal("请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", Tip());
+			Ui.Get<TextBox>(form, "textBoxBank").Text = "";
+			Ui.Get<TextBox>(form, "textBoxAmount").Text = "5";
+			Ui.Click(form, "buttonAdd_Click");
+			Assert.Equal("请选择一个开户行！", Tip());
+			if (t == GlobalInfo.PersonalUseType.跨行公转私)
+			{
+				Input(form, tag + "收款单位四", "1004", "工商银行/102", "50000");
+				Ui.Click(form, "buttonAdd_Click");
+				Assert.Equal("跨行公转私转账，金额不能大于等于50000元人民币！", Tip());
+			}
+			else
+			{
+				Input(form, "四个字符", "1004", null, "5");
+				Ui.Get<ComboBox>(form, "comboBoxCountType").SelectedItem = "对公账户";
+				Ui.Click(form, "buttonAdd_Click");
+				Assert.Equal("请正确输入账户名称！对公账户名称长度应大于四个字符或汉字！", Tip());
+			}
+			Assert.Equal(2, Lines(form).Count);
+			form.Dispose();
+		}
+
+		private static string[] CellsOf(ListViewItem item)
+		{
+			string[] cells = new string[item.SubItems.Count];
+			for (int i = 0; i < cells.Length; i++)
+				cells[i] = item.SubItems[i].Text;
+			return cells;
+		}
+	}
+}
