@@ -21,7 +21,7 @@ namespace BatchFileGenerationTools
         private static readonly string[] CardNames = { "民生卡", "活期一本通", "对公账户" };
         private static readonly string[] CardCodes = { "c", "a", "p" };
 
-        protected GlobalInfo.PersonalUseType useType;
+        private GlobalInfo.PersonalUseType useType;
         /// <summary>Set when a stored batch is reopened: list[0] is its "time_batch" key.</summary>
         private ArrayList list;
 
@@ -386,7 +386,7 @@ namespace BatchFileGenerationTools
             foreach (DataRow row in ds.Tables[0].Rows)
             {
                 int nCard = Array.IndexOf(CardCodes, row[2].ToString());
-                if ((row[1].ToString() == "o" && radioButtonOther.Enabled) || (nCard >= 0 && comboBoxCountType.Items.Contains(CardNames[nCard])))
+                if (row[1].ToString() == "o" || (nCard >= 0 && comboBoxCountType.Items.Contains(CardNames[nCard])))
                 {
                     comboBoxCount.Items.Add(row[0].ToString());
                 }
@@ -494,8 +494,8 @@ namespace BatchFileGenerationTools
         {
             this.SuspendLayout();
             Put(this, new Label(), "版本：", 16, 8, 0);
-            this.radioBtnCorporation = Put(this, new RadioButton(), "企业版", 60, 6, 0);
-            this.radioBtn_Persional = Put(this, new RadioButton { Checked = true }, "个人版", 130, 6, 0);
+            this.radioBtnCorporation = Put(this, new RadioButton(), "企业版", 60, 4, 65);
+            this.radioBtn_Persional = Put(this, new RadioButton { Checked = true }, "个人版", 130, 4, 65);
             this.radioBtnCorporation.CheckedChanged += new EventHandler(this.radioBtnCorporation_CheckedChanged);
 
             this.groupBox1 = Put(this, new GroupBox { Height = 228 }, "录入信息", 12, 30, 1129);
@@ -518,8 +518,8 @@ namespace BatchFileGenerationTools
             this.comboBoxCount.SelectedIndexChanged += new EventHandler(this.comboBoxCount_SelectedIndexChanged);
 
             this.groupBoxCYTANO = Put(groupBox1, new GroupBox { Height = 45 }, "类型", 794, 19, 321);
-            this.radioButtonCYTANO = Put(groupBoxCYTANO, new RadioButton(), "本行", 10, 18, 0);
-            this.radioButtonOther = Put(groupBoxCYTANO, new RadioButton(), "他行", 62, 18, 0);
+            this.radioButtonCYTANO = Put(groupBoxCYTANO, new RadioButton(), "本行", 10, 14, 50);
+            this.radioButtonOther = Put(groupBoxCYTANO, new RadioButton(), "他行", 62, 14, 50);
             this.labelCountType = Put(groupBoxCYTANO, new Label(), "账户类型：", 115, 20, 0);
             this.comboBoxCountType = Put(groupBoxCYTANO, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, "", 180, 16, 130);
             this.radioButtonCYTANO.CheckedChanged += new EventHandler(this.radioButtonCYTANO_CheckedChanged);

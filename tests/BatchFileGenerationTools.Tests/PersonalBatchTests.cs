@@ -40,10 +40,10 @@ namespace BatchFileGenerationTools.Tests
 		/// <summary>Opens a screen with a stored payer of its own chosen.</summary>
 		private static Form OpenWithPayer(GlobalInfo.PersonalUseType t, string tag)
 		{
-			GlobalInfo.dbOper.ExecuteNonQuery("INSERT INTO xbft_paymentinfor (payment_id, payment_name, payment_account) VALUES(@0, @1, @2)",
-				GlobalInfo.GetIDMaxNum(2), tag + "付款方", "6200" + tag.Length);
+			string id = GlobalInfo.GetIDMaxNum(2);
+			GlobalInfo.dbOper.ExecuteNonQuery("INSERT INTO xbft_paymentinfor (payment_id, payment_name, payment_account) VALUES(@0, @1, @2)", id, tag + "付款方", "6200" + id);
 			Form form = Open(t, null);
-			Ui.Get<ComboBox>(form, "comboBoxPaymentAcName").SelectedItem = "6200" + tag.Length + "/" + tag + "付款方";
+			Ui.Get<ComboBox>(form, "comboBoxPaymentAcName").SelectedItem = "6200" + id + "/" + tag + "付款方";
 			return form;
 		}
 
@@ -91,9 +91,11 @@ namespace BatchFileGenerationTools.Tests
 		{
 			string tag = "增改删" + (int)t;
 			Form form = ThreeLines(t, tag);
-			ListViewItem line = Lines(form)[2];
-			Assert.Equal(new[] { "3", "6200" + tag.Length + "/" + tag + "付款方", "他行", "工商银行/102", "", tag + "收款单位三", "1003" + (int)t, "3.25", "", "网银互联", "1391003" + (int)t },
-				CellsOf(line));
+			string payer = Ui.Get<ComboBox>(form, "comboBoxPaymentAcName").Text;
+			string use = Ui.Get<ComboBox>(form, "comboBoxUseType").Text;
+			Assert.EndsWith("/" + tag + "付款方", payer);
+			Assert.Equal(new[] { "3", payer, "他行", "工商银行/102", "", tag + "收款单位三", "1003" + (int)t, "3.25", use, "网银互联", "1391003" + (int)t },
+				CellsOf(Lines(form)[2]));
 			if (t != GlobalInfo.PersonalUseType.跨行公转私)
 				Assert.Equal(new[] { "本行", "", t == GlobalInfo.PersonalUseType.对公 ? "对公账户" : "民生卡", "行内" },
 					new[] { Lines(form)[0].SubItems[2].Text, Lines(form)[0].SubItems[3].Text, Lines(form)[0].SubItems[4].Text, Lines(form)[0].SubItems[9].Text });
@@ -138,6 +140,103 @@ namespace BatchFileGenerationTools.Tests
 				Assert.Equal("请正确输入账户名称！对公账户名称长度应大于四个字符或汉字！", Tip());
 			}
 			Assert.Equal(2, Lines(form).Count);
+			form.Dispose();
+		}
+
+		/// <summary>生成文件 through PersonalFileForm into the test folder; returns the messages shown.</summary>
+		private static List<string> MakeFile(Form form, string name, bool bExcel)
+		{
+			return Ui.Run(() => Ui.Click(form, "buttonMakeFile_Click"), (Action<Form>)(dialog =>
+			{
+				Ui.Get<TextBox>(dialog, "textBoxPath").Text = Ui.Dir + "\\";
+				Ui.Get<TextBox>(dialog, "textBoxFileName").Text = name;
+				Ui.Get<RadioButton>(dialog, bExcel ? "radioButtonExcel" : "radioButtonTxt").Checked = true;
+				// Clicked once this step has returned, so the messages it shows are answered in turn.
+				dialog.BeginInvoke(new Action(Ui.Get<Button>(dialog, "buttonOK").PerformClick));
+			}));
+		}
+
+		/// <summary>The xbft_hdata row of the batch whose file name starts with name.</summary>
+		private static DataRow Batch(string name)
+		{
+			DataTable table = GlobalInfo.dbOper.ExecuteDataSet("SELECT * FROM xbft_hdata WHERE hdata_files LIKE @0", name + "_%").Tables[0];
+			Assert.Equal(1, table.Rows.Count);
+			return table.Rows[0];
+		}
+
+		[Theory]
+		[InlineData(GlobalInfo.PersonalUseType.对公, "pBPublic", "0")]
+		[InlineData(GlobalInfo.PersonalUseType.对私, "pBPrivate", "1")]
+		[InlineData(GlobalInfo.PersonalUseType.跨行公转私, "pBKuaHangGongZhuan", "1")]
+		public void MakeFileWritesTheLinesAndRecordsTheBatch(GlobalInfo.PersonalUseType t, string strType, string strDigit)
+		{
+			string tag = "制单" + (int)t;
+			Form form = ThreeLines(t, tag);
+			string use = Ui.Get<ComboBox>(form, "comboBoxUseType").Text;
+			List<string> messages = MakeFile(form, "pb" + (int)t, false);
+
+			DataRow batch = Batch("pb" + (int)t);
+			Assert.Equal(new object[] { strType, 3, "123.75", "pb" + (int)t + "_" + batch["batch_num"] + strDigit + ".txt" },
+				new[] { batch["hdata_type"], batch["hdata_count"], batch["hdata_amount"], batch["hdata_files"] });
+			Assert.Equal(new[] { "您的“pb" + (int)t + "”批量文件生成成功!\n总笔数：3笔\n总金额：123.75\n金额大写：壹佰贰拾叁元柒角伍分\n文件格式：.txt" }, messages.GetRange(messages.Count - 1, 1));
+			string own = t == GlobalInfo.PersonalUseType.跨行公转私 ? "他行" : t == GlobalInfo.PersonalUseType.对公 ? "对公账户" : "民生卡";
+			string ownRout = t == GlobalInfo.PersonalUseType.跨行公转私 ? "11,308" : "0,00000";
+			string n = Environment.NewLine;
+			Assert.Equal("1001" + (int)t + "," + own + "," + tag + "收款单位一,100.00," + use + "," + ownRout + ",1391001" + (int)t + n
+				+ "1002" + (int)t + "," + own + "," + tag + "收款单位二,20.50," + use + "," + ownRout + ",1391002" + (int)t + n
+				+ "1003" + (int)t + ",他行," + tag + "收款单位三,3.25," + use + ",11,102,1391003" + (int)t + n,
+				File.ReadAllText(Path.Combine(Ui.Dir, batch["hdata_files"].ToString()), Encoding.GetEncoding("gb2312")));
+
+			DataTable lines = GlobalInfo.dbOper.ExecuteDataSet("SELECT PayeeName, PayeeAC, PayeeType, Amount, use, BankName, TransWay, PayeePhone FROM xbft_hd_TransRecord_business WHERE filetime_batchnum = @0 ORDER BY Record_id",
+				batch["hdata_time"] + "_" + batch["batch_num"]).Tables[0];
+			Assert.Equal(3, lines.Rows.Count);
+			Assert.Equal(new object[] { tag + "收款单位三", "1003" + (int)t, "", "3.25", use, "工商银行/102", "网银互联", "1391003" + (int)t }, lines.Rows[2].ItemArray);
+			form.Dispose();
+		}
+
+		[Theory]
+		[InlineData(GlobalInfo.PersonalUseType.对公, typeof(PersonPaymentForm))]
+		[InlineData(GlobalInfo.PersonalUseType.对私, typeof(PersionalPaymentFormGeRen))]
+		[InlineData(GlobalInfo.PersonalUseType.跨行公转私, typeof(PersionalPaymentFormKuaHangGongZhuanSi))]
+		public void ReopenedBatchShowsItsLinesInTheRightScreen(GlobalInfo.PersonalUseType t, Type screen)
+		{
+			Form form = ThreeLines(t, "重开" + (int)t);
+			MakeFile(form, "re" + (int)t, false);
+			DataRow batch = Batch("re" + (int)t);
+
+			// As HDataForm opens it: the type recorded for the batch and the list ["<time>_<batch>"].
+			Assert.Equal(new[] { "pBPublic", "pBPrivate", "", "pBKuaHangGongZhuan" }[(int)t], batch["hdata_type"]);
+			Form reopened = Open(t, new ArrayList { batch["hdata_time"] + "_" + batch["batch_num"] });
+			Assert.IsType(screen, reopened);
+			Assert.Equal(3, Lines(reopened).Count);
+			for (int i = 0; i < 3; i++)
+			{
+				string[] cells = CellsOf(Lines(form)[i]);
+				cells[1] = "";
+				Assert.Equal(cells, CellsOf(Lines(reopened)[i]));
+			}
+			form.Dispose();
+			reopened.Dispose();
+		}
+
+		[Fact]
+		public void KuaHangGongZhuanSiMakesAnExcelFileFromItsTemplate()
+		{
+			Form form = ThreeLines(GlobalInfo.PersonalUseType.跨行公转私, "表格");
+			// Under Mono the COM clean-up after the save throws, so only the file is checked here.
+			MakeFile(form, "xls3", true);
+			string[] files = Directory.GetFiles(Ui.Dir, "xls3_*1.xls");
+			Assert.Single(files);
+			using (FileStream stream = File.OpenRead(files[0]))
+			{
+				NPOI.SS.UserModel.ISheet sheet = new HSSFWorkbook(stream).GetSheetAt(0);
+				Assert.Equal("收款账号", sheet.GetRow(1).GetCell(0).StringCellValue);
+				Assert.Equal("10013", sheet.GetRow(2).GetCell(0).StringCellValue.TrimStart('\''));
+				Assert.Equal(new[] { "10033", "他行", "表格收款单位三", "3.25" }, new[] {
+					sheet.GetRow(4).GetCell(0).StringCellValue, sheet.GetRow(4).GetCell(1).StringCellValue,
+					sheet.GetRow(4).GetCell(2).StringCellValue, sheet.GetRow(4).GetCell(3).StringCellValue });
+				Assert.Null(sheet.GetRow(5));
+			}
 			form.Dispose();
 		}
 
