@@ -356,22 +356,19 @@ namespace BatchFileGenerationTools
             textBoxPhoneNum.Text = cells[10].Text;
         }
 
-        private static void FillCombo(ComboBox comboBox, DataSet ds)
-        {
-            comboBox.Items.Clear();
-            if (ds.Tables.Count > 0)
-            {
-                foreach (DataRow row in ds.Tables[0].Rows)
-                {
-                    comboBox.Items.Add(row[0].ToString());
-                }
-            }
-        }
-
         /// <summary>Stored payers, as "account/name".</summary>
         private void comboBoxPaymentAcName_DropDown(object sender, EventArgs e)
         {
-            FillCombo(comboBoxPaymentAcName, GlobalInfo.dbOper.ExecuteDataSet("SELECT payment_account || '/' || payment_name FROM xbft_paymentinfor"));
+            DataSet ds = GlobalInfo.dbOper.ExecuteDataSet("SELECT payment_account || '/' || payment_name FROM xbft_paymentinfor");
+            comboBoxPaymentAcName.Items.Clear();
+            if (ds.Tables.Count == 0)
+            {
+                return;
+            }
+            foreach (DataRow row in ds.Tables[0].Rows)
+            {
+                comboBoxPaymentAcName.Items.Add(row[0].ToString());
+            }
         }
 
         /// <summary>Stored payees of the account types this use type allows, and every other-bank payee.</summary>

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Global;
@@ -140,6 +141,21 @@ namespace BatchFileGenerationTools.Tests
 				Assert.Equal("请正确输入账户名称！对公账户名称长度应大于四个字符或汉字！", Tip());
 			}
 			Assert.Equal(2, Lines(form).Count);
+			form.Dispose();
+		}
+
+		[Fact]
+		public void StoredPayeeFillsTheInputsOfTheNextBatch()
+		{
+			ThreeLines(GlobalInfo.PersonalUseType.对私, "存").Dispose();
+			Form form = OpenWithPayer(GlobalInfo.PersonalUseType.对公, "存对公");
+			ComboBox payees = Ui.Get<ComboBox>(form, "comboBoxCount");
+			// 对公 offers company accounts and other-bank payees, not the 民生卡 ones.
+			Assert.DoesNotContain("10011/存收款单位一", payees.Items.Cast<string>());
+			payees.SelectedItem = "10031/存收款单位三";
+			Assert.True(Ui.Get<RadioButton>(form, "radioButtonOther").Checked);
+			Assert.Equal(new[] { "存收款单位三", "10031", "工商银行/102", "13910031" }, new[] { Ui.Get<TextBox>(form, "textBoxCountName").Text,
+				Ui.Get<TextBox>(form, "textBoxCountAdd").Text, Ui.Get<TextBox>(form, "textBoxBank").Text, Ui.Get<TextBox>(form, "textBoxPhoneNum").Text });
 			form.Dispose();
 		}
 
