@@ -6,7 +6,7 @@ using Global;
 namespace BatchFileGenerationTools
 {
 	/// <summary>
-	/// 付款方查询：在 xbft_paymentinfor_Corporation 中按账号或户名查找，选中一个后以“账号/户名”返回给发起查询的界面
+	/// 付款方查询：在付款方表中按账号或户名查找，选中一个后以“账号/户名”返回给发起查询的界面
 	/// </summary>
 	public class PaymentInquireForm : Form
 	{
@@ -21,13 +21,19 @@ namespace BatchFileGenerationTools
 		protected string strAuthorize = "";
 
 		/// <summary>
-		/// 查询类型：4 查授权企业（本行授权为“是”）；3 及未设置时查付款方（全部付款账户）
+		/// 付款方所在的表：企业版 xbft_paymentinfor_Corporation，小微个人版 xbft_paymentinfor
+		/// </summary>
+		private string strTable = "xbft_paymentinfor_Corporation";
+
+		/// <summary>
+		/// 查询类型：4 查授权企业（本行授权为“是”）；GlobalInfo.PaymentType.Newcomer 查小微个人版付款方；3 及未设置时查企业版付款方（全部付款账户）
 		/// </summary>
 		public int PaymentType
 		{
 			set
 			{
 				strAuthorize = (value == 4) ? "是" : "";
+				strTable = (value == GlobalInfo.PaymentType.Newcomer) ? "xbft_paymentinfor" : "xbft_paymentinfor_Corporation";
 			}
 		}
 
@@ -75,7 +81,8 @@ namespace BatchFileGenerationTools
 		/// </summary>
 		private int InquirePayment()
 		{
-			DataSet ds = GlobalInfo.dbOper.ExecuteDataSet("SELECT payment_account, payment_name FROM xbft_paymentinfor_Corporation WHERE (@0 = '' OR payment_WhetherAuthorize = @0) AND (payment_account LIKE @1 OR payment_name LIKE @1) ORDER BY payment_id",
+			DataSet ds = GlobalInfo.dbOper.ExecuteDataSet(string.Format("SELECT payment_account, payment_name FROM {0} WHERE {1}(payment_account LIKE @1 OR payment_name LIKE @1) ORDER BY payment_id",
+				strTable, strAuthorize == "" ? "" : "payment_WhetherAuthorize = @0 AND "),
 				strAuthorize, "%" + textBoxInquire.Text.Trim() + "%");
 			if (ds.Tables.Count != 1)
 			{

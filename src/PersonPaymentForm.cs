@@ -452,6 +452,7 @@ namespace BatchFileGenerationTools
         private void buttonQueryPayment_Click(object sender, EventArgs e)
         {
             PaymentInquireForm paymentInfor = new PaymentInquireForm();
+            paymentInfor.PaymentType = GlobalInfo.PaymentType.Newcomer;
             if (DialogResult.OK == paymentInfor.ShowDialog() && "" != paymentInfor.strPaymentInfor)
             {
                 SelectText(comboBoxPaymentAcName, paymentInfor.strPaymentInfor);

@@ -257,9 +257,9 @@ namespace BatchFileGenerationTools
                     if (!Global.GlobalInfo.GenFile(arrayList, fileTmp, fileType, ntype))
                     {
                         MessageBox.Show(null, "生成文件失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        // DialogResult.None keeps the dialog open, but execution carries on and
-                        // still records the batch in the database.
+                        // DialogResult.None keeps the dialog open; nothing is recorded.
                         this.DialogResult = DialogResult.None;
+                        return;
                     }
 
                     strFilename = strTmp + "_" + strBatchNum + strType + strFileExtendName;
@@ -273,6 +273,7 @@ namespace BatchFileGenerationTools
                     {
                         MessageBox.Show(null, "生成文件失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.DialogResult = DialogResult.None;
+                        return;
                     }
 
                     string fileTmpTaHang = fileTmp + "_他行" + strBatchNum + strType + strFileExtendName;
@@ -280,6 +281,7 @@ namespace BatchFileGenerationTools
                     {
                         MessageBox.Show(null, "生成文件失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.DialogResult = DialogResult.None;
+                        return;
                     }
 
                     string fileTemp = strTemPath + strTmp + "_本行" + strBatchNum + strType + strFileExtendName;
@@ -397,7 +399,7 @@ namespace BatchFileGenerationTools
                         arrayList.Add(item.SubItems[listViewExDev.Columns[i].Index].Text);
                     }
                     strCommand += string.Format("xbft_hd_salaryrecord Values({0},'{1}','{2}','{3}','{4}','{5}','{6}')"
-                        , iID, SqlQuote(arrayList[0]), SqlQuote(arrayList[1]), SqlQuote(arrayList[2]), SqlQuote(arrayList[3]), SqlQuote(arrayList[4]), SqlQuote(strTime + '_' + strBatchNum));
+                        , iID, "", SqlQuote(arrayList[0]), SqlQuote(arrayList[1]), SqlQuote(arrayList[2]), SqlQuote(arrayList[3]), SqlQuote(strTime + '_' + strBatchNum));
                     try
                     {
                         if (Global.GlobalInfo.dbOper.ExecuteNonQuery(strCommand) == -1)

@@ -33,7 +33,7 @@ namespace Global
 		public enum PayType{转账=2, 代发工资=5, 企业财务室=12};
 		public enum TableType{CORPORATION=21};
 		public enum DBTableId{授权_企业汇款=21};
-		public class PaymentType{public const int Corporation = 3; public const int Newcomer = 4;}
+		public class PaymentType{public const int Corporation = 3; public const int Newcomer = 5;}
 		public const int ADD_ACTION = 0;
 		public const int MOD_ACTION = 1;
 		public const int DEL_ACTION = 2;
