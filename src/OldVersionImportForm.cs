@@ -741,14 +741,15 @@ namespace BatchFileGenerationTools
 					{
                         sClientNo = dr["payee_ClientNO"].ToString();
                         sPayeeType = dr["payee_cytano_type"].ToString();
-                        // Same account type mapping as the Excel export: c→1, a→2, cc→3, p→empty.
+                        // Account type codes are written as the texts ImportTxtFile_Corporation reads
+                        // back: c→卡, a→折, cc→信用卡, p→empty.
                         if (sPayeeType == "c")
                         {
-                            sPayeeType = "1";
+                            sPayeeType = "卡";
                         }
                         else if (sPayeeType == "a")
                         {
-                            sPayeeType = "2";
+                            sPayeeType = "折";
                         }
                         else if (sPayeeType == "p")
                         {
@@ -756,7 +757,7 @@ namespace BatchFileGenerationTools
                         }
                         else if (sPayeeType == "cc")
                         {
-                            sPayeeType = "3";
+                            sPayeeType = "信用卡";
                         }
                         sWhetherCorporation = dr["WhetherCorporation"].ToString();
                         sMoneyType = dr["payee_type"].ToString();
@@ -776,6 +777,8 @@ namespace BatchFileGenerationTools
 						}
                         sPhone = dr["payee_phone"].ToString();
                         sEmail = dr["payee_Email"].ToString();
+                        sTransWay = dr["payee_MoneyType"].ToString();
+                        sBankRout = dr["TransWay"].ToString();
 					    #region 直接复制录入
 						Data_File.WriteLine(sClientNo+"|"+
 							sAccountCode+"|"+

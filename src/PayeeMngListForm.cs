@@ -15,7 +15,7 @@ namespace BatchFileGenerationTools
         GlobalInfo.PayeeType payeeType = GlobalInfo.PayeeType.CYTANO;
         public bool bModifiedFlag = false;
         /// <summary>
-        /// Written by SaveInfo and read when a new row is added to the list.
+        /// Written by SaveInfo.
         /// </summary>
         string strID;
 
@@ -132,7 +132,7 @@ namespace BatchFileGenerationTools
                     item.SubItems.Add(structPayeeInfor.m_strBankRout);//汇路
                 }
                 item.SubItems.Add(structPayeeInfor.m_strRemark);
-                item.SubItems.Add(strID);
+                item.SubItems.Add(structPayeeInfor.m_strID);
                 item.SubItems.Add(structPayeeInfor.m_strPhone);
                 item.SubItems.Add(structPayeeInfor.m_strEmail);
                 item.SubItems.Add(structPayeeInfor.m_strBianHao);
