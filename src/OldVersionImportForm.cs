@@ -337,6 +337,11 @@ namespace BatchFileGenerationTools
 				else
 					MessageBox.Show("导出文件失败！");
 			}
+			finally
+			{
+				// An import that stopped part-way returns with its transaction still open; its rows are dropped.
+				Global.GlobalInfo.dbOper.RollbackTransaction();
+			}
 		}
 
         /// <summary>

@@ -325,10 +325,12 @@ namespace BatchFileGenerationTools
             // groupBox3 账号类型
             //
             this.radioBtnType_Corporation.AutoSize = true;
+            this.radioBtnType_Corporation.Size = new System.Drawing.Size(60, 16);
             this.radioBtnType_Corporation.Location = new System.Drawing.Point(20, 18);
             this.radioBtnType_Corporation.Text = "对公";
             this.radioBtnType_Corporation.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             this.radioBtnType_Personal.AutoSize = true;
+            this.radioBtnType_Personal.Size = new System.Drawing.Size(60, 16);
             this.radioBtnType_Personal.Location = new System.Drawing.Point(90, 18);
             this.radioBtnType_Personal.Text = "对私";
             this.radioBtnType_Personal.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
@@ -341,10 +343,12 @@ namespace BatchFileGenerationTools
             // groupBox4 银行类型
             //
             this.radioButtonCYTANO.AutoSize = true;
+            this.radioButtonCYTANO.Size = new System.Drawing.Size(60, 16);
             this.radioButtonCYTANO.Location = new System.Drawing.Point(20, 18);
             this.radioButtonCYTANO.Text = "本行";
             this.radioButtonCYTANO.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             this.radioButtonOther.AutoSize = true;
+            this.radioButtonOther.Size = new System.Drawing.Size(60, 16);
             this.radioButtonOther.Location = new System.Drawing.Point(90, 18);
             this.radioButtonOther.Text = "他行";
             this.radioButtonOther.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);

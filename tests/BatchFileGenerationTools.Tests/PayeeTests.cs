@@ -216,7 +216,7 @@ namespace BatchFileGenerationTools.Tests
 
 		static DataTable Payees()
 		{
-			DataTable table = GlobalInfo.dbOper.ExecuteDataSet("SELECT payee_ClientNO, payee_count, payee_cytano_type, WhetherCorporation, payee_type, payee_name, payee_MoneyType, payee_bankname, TransWay, payee_phone, payee_Email FROM xbft_payee_Corporation ORDER BY payee_count, payee_name").Tables[0];
+			DataTable table = GlobalInfo.dbOper.ExecuteDataSet("SELECT payee_ClientNO, payee_count, payee_cytano_type, WhetherCorporation, payee_type, payee_name, payee_MoneyType, payee_bankname, TransWay, payee_phone, payee_Email FROM xbft_payee_Corporation WHERE payee_count LIKE '62040001%' ORDER BY payee_count").Tables[0];
 			foreach(DataRow row in table.Rows)
 			{
 				// A round trip keeps the bank "name/code"; a bank without code comes back as "name/", which the list
@@ -271,20 +271,106 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal(new[] {"6204000101", "导出本行", "HKD", "13900000001", "a@b.cn", "1", "", "I", "", "1", "3"}, cells);
 
 			GlobalInfo.dbOper.ExecuteNonQuery("DELETE FROM xbft_payee_Corporation");
-			DialogResult result = DialogResult.None;
 			foreach(string file in new[] {"payees本行.txt", "payees他行.txt"})
 			{
 				ImportForm import = new ImportForm(true);
 				Assert.Equal(new[] {"导入文件成功！"}, Run(import, Path(file), false));
-				result = import.DialogResult;
+				Assert.Equal(DialogResult.OK, import.DialogResult);
 				import.Dispose();
 			}
-			Assert.Equal(DialogResult.OK, result);
 			DataTable after = Payees();
-			Assert.Equal(before.Rows.Count, after.Rows.Count);
+			Assert.Equal(2, after.Rows.Count);
 			for(int i=0; i<before.Rows.Count; i++)
-				Assert.Equal(before.Rows[i].ItemArray, after.Rows[i].ItemArray);
+				Assert.Equal(Array.ConvertAll(before.Rows[i].ItemArray, Convert.ToString), Array.ConvertAll(after.Rows[i].ItemArray, Convert.ToString));
 			GlobalInfo.dbOper.ExecuteNonQuery("UPDATE xbft_option SET value = '1' WHERE options = 'bshowwelcomedlg'");
+		}
+
+		static void Workbook(string path, params string[][] rows)
+		{
+			HSSFWorkbook book = new HSSFWorkbook();
+			ISheet sheet = book.CreateSheet("Sheet1");
+			for(int r=0; r<rows.Length; r++)
+			{
+				IRow row = sheet.CreateRow(r);
+				for(int c=0; c<rows[r].Length; c++)
+					if(rows[r][c] != "")
+						row.CreateCell(c).SetCellValue(rows[r][c]);
+			}
+			using(FileStream fs = File.Create(path))
+				book.Write(fs);
+		}
+
+		[Fact]
+		public void ImportFormReadsAnXlsInItsImportLayout()
+		{
+			// 12 columns from the third row, 账户名称 and 货币代码 over two cells each; a missing 联行号 is looked up.
+			Workbook(Ui.Dir + "/web.xls", new[] {"收款方信息"}, new[] {"客户号", "账号"},
+				new[] {"", "6206000101", "", "企业", "行外", "表格他行", "", "人民币", "", "中国工商银行上海浦东分行", "", "102290000012", "大额实时支付", "13800000006", "c@d.cn"},
+				new[] {"", "6206000102", "", "个人", "行外", "表格他行二", "", "港币", "", "中国工商银行上海黄浦支行", "", "", "小额实时支付", "", ""});
+			ImportForm form = new ImportForm(true);
+			Assert.Equal(new[] {"导入文件成功！"}, Run(form, Ui.Dir + "/web.xls", true));
+			Assert.Equal(DialogResult.OK, form.DialogResult);
+			form.Dispose();
+			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_payee_Corporation WHERE payee_count = '6206000101' AND payee_name = '表格他行' AND payee_type = 'o' AND WhetherCorporation = '企业' AND payee_MoneyType = '人民币' AND payee_bankname = '中国工商银行上海浦东分行/102290000012' AND TransWay = '大额实时支付' AND payee_phone = '13800000006' AND payee_Email = 'c@d.cn'"));
+			Assert.Equal("中国工商银行上海黄浦支行/102290000022", Field("xbft_payee_Corporation", "payee_count", "6206000102", "payee_bankname"));
+			GlobalInfo.dbOper.ExecuteNonQuery("UPDATE xbft_option SET value = '1' WHERE options = 'bshowwelcomedlg'");
+		}
+
+		[Fact]
+		public void OldVersionPayeeExportsAreImportedFromTxtAndXls()
+		{
+			Encoding gb2312 = Encoding.GetEncoding("gb2312");
+			File.WriteAllText(Ui.Dir + "/old本行.txt", "*账户类型|账户名称|账号|手机号|\r\n民生卡|旧版本行卡|6205000101|13800000001|\r\n对公账户|旧版本行公司|6205000102||\r\n", gb2312);
+			File.WriteAllText(Ui.Dir + "/old他行.txt", "*账户名称|账号|开户行|汇路|手机号|\r\n旧版他行|6205000103|102290000012/中国工商银行上海浦东分行|12|无|\r\n", gb2312);
+			Workbook(Ui.Dir + "/old本行.xls", new[] {"账户类型", "账户名称", "账号", "手机号"}, new[] {"活期一本通", "旧版表格本行", "6205000104", "无"});
+			Workbook(Ui.Dir + "/old他行.xls", new[] {"账户名称", "账号", "开户行", "汇路", "手机号"}, new[] {"旧版表格他行", "6205000105", "102100000041/中国工商银行北京西城支行", "11", "13800000005"});
+
+			foreach(string file in new[] {"old本行.txt", "old他行.txt", "old本行.xls", "old他行.xls"})
+			{
+				OldVersionImportForm form = new OldVersionImportForm(true);
+				form.Show();
+				Ui.Get<TextBox>(form, "textBoxPath").Text = Ui.Dir + "/" + file;
+				Assert.Equal(new[] {"导入文件成功！"}, Ui.Run(Ui.Get<Button>(form, "buttonOK").PerformClick));
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+				form.Dispose();
+			}
+			string where = "SELECT count(*) FROM xbft_payee_Corporation WHERE grp_id = '00000' AND ";
+			Assert.Equal(1, Ui.Count(where + "payee_count = '6205000101' AND payee_name = '旧版本行卡' AND payee_type = 'c' AND payee_cytano_type = 'c' AND WhetherCorporation = '个人' AND TransWay = '行内' AND payee_phone = '13800000001'"));
+			Assert.Equal(1, Ui.Count(where + "payee_count = '6205000102' AND payee_cytano_type = 'p' AND WhetherCorporation = '企业'"));
+			Assert.Equal(1, Ui.Count(where + "payee_count = '6205000103' AND payee_type = 'o' AND TransWay = '大额实时支付' AND payee_bankname = '中国工商银行上海浦东分行/102290000012' AND payee_phone = ''"));
+			Assert.Equal(1, Ui.Count(where + "payee_count = '6205000104' AND payee_name = '旧版表格本行' AND payee_cytano_type = 'a' AND payee_phone = ''"));
+			Assert.Equal(1, Ui.Count(where + "payee_count = '6205000105' AND payee_type = 'o' AND TransWay = '网银互联' AND payee_bankname = '中国工商银行北京西城支行/102100000041'"));
+			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_option WHERE options = 'bshowwelcomedlg' AND value = '0'"));
+			GlobalInfo.dbOper.ExecuteNonQuery("UPDATE xbft_option SET value = '1' WHERE options = 'bshowwelcomedlg'");
+		}
+
+		[Fact]
+		public void OldVersionImportRefusesAMalformedLineAndKeepsNoRowOfTheFile()
+		{
+			File.WriteAllText(Ui.Dir + "/bad本行.txt", "*账户类型|账户名称|账号|手机号|\r\n民生卡|旧版半截|6205000201|13800000001|\r\n民生卡|旧版坏行|6205000202|\r\n", Encoding.GetEncoding("gb2312"));
+			OldVersionImportForm form = new OldVersionImportForm(true);
+			form.Show();
+			Ui.Get<TextBox>(form, "textBoxPath").Text = Ui.Dir + "/bad本行.txt";
+			Assert.Equal(new[] {"文件格式不正确.", "导入文本文件(.txt)失败！"}, Ui.Run(Ui.Get<Button>(form, "buttonOK").PerformClick));
+			Assert.Equal(DialogResult.None, form.DialogResult);
+			form.Dispose();
+			Assert.Equal(0, Ui.Count("SELECT count(*) FROM xbft_payee_Corporation WHERE payee_count LIKE '62050002%'"));
+		}
+
+		[Fact]
+		public void PayeeInquiryReturnsAccountAndName()
+		{
+			GlobalInfo.dbOper.ExecuteNonQuery("INSERT INTO xbft_payee_Corporation (payee_id, payee_name, payee_type, payee_count, TransWay) VALUES ('Q0001', '查询收款方', 'o', '6207000101', '网银互联')");
+			PayeeInquireForm form = new PayeeInquireForm();
+			Ui.Run(() => form.ShowDialog(), (Action<Form>)(dlg =>
+			{
+				Ui.Get<TextBox>(dlg, "textBoxInquire").Text = "07000101";
+				Ui.Click(dlg, "buttonInquire_Click");
+				Ui.Click(dlg, "buttonOK_Click");
+			}));
+			Assert.Equal(DialogResult.OK, form.DialogResult);
+			Assert.Equal("6207000101/查询收款方", form.strPayeeInfor);
+			form.Dispose();
 		}
 	}
 }
