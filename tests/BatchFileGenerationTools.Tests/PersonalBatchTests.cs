@@ -240,6 +240,8 @@ namespace BatchFileGenerationTools.Tests
 		{
 			Form form = ThreeLines(GlobalInfo.PersonalUseType.跨行公转私, "表格");
 			// Under Mono the COM clean-up after the save throws, so only the file is checked here.
+			foreach (string file in Directory.GetFiles(Ui.Dir, "xls3_*"))
+				File.Delete(file);
 			MakeFile(form, "xls3", true);
 			string[] files = Directory.GetFiles(Ui.Dir, "xls3_*1.xls");
 			Assert.Single(files);
