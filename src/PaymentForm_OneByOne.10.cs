@@ -11,14 +11,6 @@ namespace BatchFileGenerationTools
 {
     public partial class PaymentForm_OneByOne : Form
     {
-        private static string EscapeSqlValue(string value)
-        {
-            // Doubles each single quote so the value can sit inside a quoted SQL literal. For
-            // example, O'Neil becomes O''Neil. A null value is returned as null rather than turned
-            // into an empty string.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         #region
 
         /// <summary>
@@ -120,7 +112,7 @@ namespace BatchFileGenerationTools
             #endregion
             // The same list control is passed, not a copy of its rows. The total is the sum of the
             // parsed amounts, for example 1200.50 + 300 = 1500.50.
-            FileForm newForm = new FileForm(listViewExDev_PanelAuthrize_BoKuan, allTransferingMountSum, 2, 2);
+            CorporationFileForm newForm = new CorporationFileForm(listViewExDev_PanelAuthrize_BoKuan, allTransferingMountSum, 2, 2);
 
             newForm.useType = this.useType;
             newForm.ShowDialog();
@@ -473,7 +465,7 @@ namespace BatchFileGenerationTools
                 string name, count, options, outsiee = "";
 
                 // This branch follows payeeType, while the add handler follows the radio button.
-                if (payeeType == GlobalInfo.SelectType.选择)
+                if (payeeType == GlobalInfo.SelectType.Select)
                 {
                     options = "选择";
                     string[] arr = comboBoxCount_PanelAuthrize_BoKuan.Text.Split(new char[] { '/' });

@@ -166,8 +166,8 @@ namespace BatchFileGenerationTools
                 Crownwood.DotNetMagic.Controls.TabControl tc = (Crownwood.DotNetMagic.Controls.TabControl)this.Parent;
                 tc.SelectedTab.Controls.Clear();
                 tc.SelectedTab.Control.Hide();
-                Form PaymentForm = new PaymentForm(GlobalInfo.UseType.对公);
-                tc.SelectedTab.Control = PaymentForm;
+                Form formBatch = new PaymentForm(GlobalInfo.UseType.对公);
+                tc.SelectedTab.Control = formBatch;
                 tc.SelectedTab.Control.Show();
                 this.Dispose();
             }

@@ -401,7 +401,7 @@ namespace BatchFileGenerationTools
       }
       // The column indexes read above must match the sub-item order built in buttonAdd, because
       // the file form receives this list view.
-      FileForm fileForm = new FileForm(this.listViewExDev_panelTransbySubCor, MonenyCount, 2, 1);
+      CorporationFileForm fileForm = new CorporationFileForm(this.listViewExDev_panelTransbySubCor, MonenyCount, 2, 1);
       fileForm.useType = useType;
       fileForm.ShowDialog();
     }

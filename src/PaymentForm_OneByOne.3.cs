@@ -148,6 +148,94 @@ namespace BatchFileGenerationTools
 			}
 		}
 
+		/// <summary>
+		/// 获取行内/跨行转账中所选收款方的账户信息（同 PaymentForm.GetPayeeinfo）
+		/// </summary>
+		private bool GetPayeeinfo(ref StructPayeeInfor payeeinfo)
+		{
+			//用户选择的收款方账号/名称
+			string[] strsep = this.comboBoxCount.Text.Split('/');
+			if (strsep.Length < 2)
+			{
+				return false;
+			}
+			payeeinfo.m_strPayeeCount = strsep[0];
+			payeeinfo.m_strPayeeCountName = strsep[1];
+
+			DataSet ds = GlobalInfo.dbOper.ExecuteDataSet("SELECT * FROM xbft_payee_Corporation WHERE payee_name = @0 AND payee_count = @1", payeeinfo.m_strPayeeCountName, payeeinfo.m_strPayeeCount);
+			if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+			{
+				return false;
+			}
+			bool bSaveFlag = true;
+			foreach (DataRow row in ds.Tables[0].Rows)
+			{
+				string strSelBankType = row["payee_type"].ToString();
+				if (strSelBankType == "c")
+				{
+					payeeinfo.m_strBankType = strSelBankType;
+					payeeinfo.m_strBankinfo = row["payee_bankname"].ToString();
+					payeeinfo.m_strBankRout = row["TransWay"].ToString();
+					payeeinfo.m_strCardType = row["payee_cytano_type"].ToString();
+					payeeinfo.m_strCountType = row["WhetherCorporation"].ToString();
+					payeeinfo.m_strCurrency = row["payee_MoneyType"].ToString();
+					return true;
+				}
+				else if (strSelBankType == "o")
+				{
+					payeeinfo.m_strCountType = row["WhetherCorporation"].ToString();
+					payeeinfo.m_strCurrency = row["payee_MoneyType"].ToString();
+					payeeinfo.m_strBankType = strSelBankType;
+					if (this.comboBoxPayRout.Text.Trim() == "")
+					{
+						GlobalInfo.ShowToolTip("错误", "请选择一个汇路！", this.comboBoxPayRout, 3000);
+						return false;
+					}
+					if (this.textBoxBank.Text.Trim() == "")
+					{
+						GlobalInfo.ShowToolTip("错误", "请选择一个开户行！", this.comboBoxPayRout, 3000);
+						return false;
+					}
+					payeeinfo.m_strBankRout = this.comboBoxPayRout.Text.Trim();
+					payeeinfo.m_strBankinfo = this.textBoxBank.Text.Trim() + "/" + this.textBoxLianHangHao.Text.Trim();
+					if (payeeinfo.m_strBankRout == row["TransWay"].ToString())
+					{
+						//开户行和银行联行号发生了改变
+						if (payeeinfo.m_strBankinfo != row["payee_bankname"].ToString())
+						{
+							this.UpdatePayeeinfo(ref payeeinfo);
+						}
+						bSaveFlag = false;
+						break;
+					}
+				}
+			}
+			if (bSaveFlag)
+			{
+				this.SavePayeeinfo(ref payeeinfo);
+			}
+			return true;
+		}
+
+		private void SavePayeeinfo(ref StructPayeeInfor payeeinfo)
+		{
+			string payee_id = GlobalInfo.GetIDMaxNum(2);
+			if (-1 == GlobalInfo.dbOper.ExecuteNonQuery("INSERT INTO xbft_payee_Corporation (payee_id, payee_name, payee_type, payee_cytano_type, payee_count, note, grp_id, TransWay, payee_bankname, WhetherCorporation) VALUES(@0, @1, @2, @3, @4, '选择', '00000', @5, @6, @7)",
+				payee_id, payeeinfo.m_strPayeeCountName, payeeinfo.m_strBankType, payeeinfo.m_strCardType, payeeinfo.m_strPayeeCount, payeeinfo.m_strBankRout, payeeinfo.m_strBankinfo, payeeinfo.m_strCountType))
+			{
+				GlobalInfo.dbOper.RollbackTransaction();
+			}
+		}
+
+		private void UpdatePayeeinfo(ref StructPayeeInfor payeeinfo)
+		{
+			if (-1 == GlobalInfo.dbOper.ExecuteNonQuery("UPDATE xbft_payee_Corporation SET payee_bankname = @3, payee_phone = @4 WHERE payee_name = @0 AND payee_count = @1 AND TransWay = @2",
+				payeeinfo.m_strPayeeCountName, payeeinfo.m_strPayeeCount, payeeinfo.m_strBankRout, payeeinfo.m_strBankinfo, payeeinfo.m_strPhone))
+			{
+				GlobalInfo.dbOper.RollbackTransaction();
+			}
+		}
+
 		// Token: 0x06000048 RID: 72 RVA: 0x0000310E File Offset: 0x0000130E
 		public PaymentForm_OneByOne(GlobalInfo.UseType t)
 		{
@@ -375,7 +463,7 @@ namespace BatchFileGenerationTools
 				this.textBoxCountName.Visible = false;
 				this.buttonFind.Visible = true;
 				this.payeeType = GlobalInfo.SelectType.Select;
-				this.groupBoxCMBC.Visible = false;
+				this.groupBoxCYTANO.Visible = false;
 				this.groupBoxBank.Visible = false;
 				this.buttonInqPayee.Visible = true;
 				this.radioBtnTaHangduigong.Enabled = false;
@@ -395,9 +483,9 @@ namespace BatchFileGenerationTools
 					this.payeeType = GlobalInfo.SelectType.Insert;
 					this.comboBoxPayRout.Enabled = true;
 					this.buttonFind.Visible = true;
-					this.groupBoxCMBC.Visible = true;
+					this.groupBoxCYTANO.Visible = true;
 					this.listViewExDev.SelectedItems.Clear();
-					this.radioButtonCMBC.Checked = true;
+					this.radioButtonCYTANO.Checked = true;
 					this.radioButtonOther.Checked = false;
 					this.groupBoxBank.Visible = false;
 					this.buttonInqPayee.Visible = false;

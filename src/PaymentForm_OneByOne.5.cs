@@ -265,7 +265,7 @@ namespace BatchFileGenerationTools
 
         private void buttonInqPayee_Click(object sender, EventArgs e)
         {
-            PayeeInquireFormOneByOne dlg = new PayeeInquireFormOneByOne();
+            PayeeInquireForm dlg = new PayeeInquireForm();
             if (DialogResult.OK == dlg.ShowDialog() && dlg.strPayeeInfor != "")
             {
                 if (-1 == comboBoxCount.Items.IndexOf(dlg.strPayeeInfor))

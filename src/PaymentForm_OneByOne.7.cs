@@ -482,7 +482,7 @@ namespace BatchFileGenerationTools
                     this.textBoxAmount_PanelAuthrize_ShouKuan, 3000);
                 return;
             }
-            FileForm form = new FileForm(this.listViewExDev_PanelAuthrize_ShouKuan, dTmp, 2, 2);
+            CorporationFileForm form = new CorporationFileForm(this.listViewExDev_PanelAuthrize_ShouKuan, dTmp, 2, 2);
             form.useType = this.useType;
             form.ShowDialog();  
         }

@@ -561,13 +561,13 @@ namespace BatchFileGenerationTools
         private void radioButtonCMBC_CheckedChanged_AuthrizePanel_ShouKuan(object sender, EventArgs e)
         {
             
-            if (radioButtonCMBC.Checked)
+            if (radioButtonCYTANO.Checked)
             {
                 groupBoxBank_PanelAuthrize_ShouKuan.Visible = false;
                 labelCountType_PanelAuthrize_ShouKuan.Visible = true;
                 comboBoxCountType_PanelAuthrize_ShouKuan.Visible = true;
 
-                devType = GlobalInfo.DevType.CMBC;
+                devType = GlobalInfo.DevType.CYTANO;
 
                 groupBoxTahangLeiXing.Visible = false;
                 radioBtnTaHangduigong.Visible = false;

@@ -596,7 +596,7 @@ namespace BatchFileGenerationTools
                 payeeType = Global.GlobalInfo.SelectType.Select;
 
 
-                this.groupBoxCMBC_PanelAuthrize_BoKuan.Visible = false;
+                this.groupBoxCYTANO_PanelAuthrize_BoKuan.Visible = false;
                 this.groupBoxBank_PanelAuthrize_BoKuan.Visible = false;
 
                 this.buttonInqPayee_AuthrizePanel_BoKuan.Visible = true;
@@ -624,7 +624,7 @@ namespace BatchFileGenerationTools
                 this.buttonInqPayee_AuthrizePanel_BoKuan.Visible = false;
                 this.listViewExDev_PanelAuthrize_BoKuan.SelectedItems.Clear();
 
-                this.radioButtonCMBC.Checked = true;
+                this.radioButtonCYTANO.Checked = true;
                 this.radioButtonOther.Checked = false;
 
 

@@ -525,7 +525,7 @@ namespace BatchFileGenerationTools
             }
 
             // Passes the list itself, not a copy, along with the checked total.
-            FileForm file = new FileForm(this.listViewExDev_FeiYongBaoXiao, allAmount, 2,2);
+            CorporationFileForm file = new CorporationFileForm(this.listViewExDev_FeiYongBaoXiao, allAmount, 2,2);
             file.useType = useType;
             file.ShowDialog();
         }

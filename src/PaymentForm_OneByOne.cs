@@ -1494,6 +1494,32 @@ namespace BatchFileGenerationTools
             }
         }
 
+        //在录入信息中显示所选收款信息
+        private void setPayeeToShow(Payee p)
+        {
+            this.comboBoxPaymentAcName.Text = p.PaymentAc_Out;
+            this.comboBoxCount.Text = p.Count_Out;
+            this.textBoxCountName.Text = p.PayeeName_Out;
+            this.textBoxAmount.Text = p.Amount_Out;
+        }
+
+        //读取回单文件：返回账号出现在文件中的已存付款记录，按文件行的顺序
+        private List<telqry> readFileDatas(string fileName, List<telqry> stored)
+        {
+            List<telqry> result = new List<telqry>();
+            foreach (string line in File.ReadAllLines(fileName, System.Text.Encoding.Default))
+            {
+                foreach (telqry t in stored)
+                {
+                    if (!string.IsNullOrEmpty(t.accno) && line.Contains(t.accno) && !result.Contains(t))
+                    {
+                        result.Add(t);
+                    }
+                }
+            }
+            return result;
+        }
+
         public IList<config> SelectConfig()
         {
             AccessDataBase confile = new AccessDataBase();
