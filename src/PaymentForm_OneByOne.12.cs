@@ -204,10 +204,9 @@ namespace BatchFileGenerationTools
                 // lookup keys come from the row being edited, not from the text box.
                 if (!this.radioBtnPaymentSel_FeiYongBaoXiao.Checked)
                 {
-                    string strTemp = item.SubItems[this.columnHeader2.Index].Text;
-                    // The payer column holds "account/name". Split always returns at least one
-                    // element, so this guard never fires, and a value with no '/' throws on index
-                    // 1.
+                    string strTemp = item.SubItems[this.columnHeaderPaymentAC_FeiYongBaoXiao.Index].Text + "/" + item.SubItems[this.columnHeaderPaymentACNAME_FeiYongBaoXiao.Index].Text;
+                    // The payer account and name columns are joined as "account/name". Split always
+                    // returns at least one element, so this guard never fires.
                     string[] strTimes = strTemp.Split('/');
                     if (strTimes.Length <= 0)
                     {

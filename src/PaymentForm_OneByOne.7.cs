@@ -628,7 +628,7 @@ namespace BatchFileGenerationTools
                 //新增收款人添加收款人账户列表
                 Global.GlobalInfo.dbOper.BeginTransaction();
                 // The new ID is taken before the lookup, whether or not an insert follows.
-                string strID_count  = Global.GlobalInfo.GetIDMaxNum(2);
+                string strID_count  = Global.GlobalInfo.GetIDMaxNum(21);
                 // Quotes in the name and account are doubled so they cannot end the SQL string
                 // literal.
                 string sql          = string.Format("SELECT * FROM xbft_paymentinfor_Corporation WHERE payment_name = '{0}' AND payment_account = '{1}' AND payment_WhetherAuthorize = '{2}'",

@@ -174,7 +174,7 @@ namespace BatchFileGenerationTools
                     {
                         sql =
                             string.Format(
-                                "UPDATE xbft_paymentinfor_Corporation SET payee_name = '{0}' AND payee_count = '{1}' WHERE payee_name = '{2}' AND payee_count = '{3}'",
+                                "UPDATE xbft_paymentinfor_Corporation SET payment_name = '{0}', payment_account = '{1}' WHERE payment_name = '{2}' AND payment_account = '{3}'",
                                 strPayment_name.Replace("'", "''"), strPayment_account.Replace("'", "''"), lvTemp.SubItems[columnHeader3.Index].Text.Replace("'", "''"), lvTemp.SubItems[columnHeader4.Index].Text.Replace("'", "''"));
 
                         if (GlobalInfo.dbOper.ExecuteNonQuery(sql) == -1)

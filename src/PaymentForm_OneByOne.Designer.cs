@@ -814,9 +814,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentAc
             // 
-            this.labelPaymentAc.Location = new System.Drawing.Point(0, 45);
+            this.labelPaymentAc.Location = new System.Drawing.Point(2, 45);
             this.labelPaymentAc.Name = "labelPaymentAc";
-            this.labelPaymentAc.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentAc.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentAc.TabIndex = 3;
             this.labelPaymentAc.Text = "*付款账户：";
             this.labelPaymentAc.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -834,9 +834,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentACName
             // 
-            this.labelPaymentACName.Location = new System.Drawing.Point(0, 45);
+            this.labelPaymentACName.Location = new System.Drawing.Point(2, 45);
             this.labelPaymentACName.Name = "labelPaymentACName";
-            this.labelPaymentACName.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentACName.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentACName.TabIndex = 5;
             this.labelPaymentACName.Text = "*付款账户名称：";
             this.labelPaymentACName.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -856,9 +856,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentAccount
             // 
-            this.labelPaymentAccount.Location = new System.Drawing.Point(0, 71);
+            this.labelPaymentAccount.Location = new System.Drawing.Point(2, 71);
             this.labelPaymentAccount.Name = "labelPaymentAccount";
-            this.labelPaymentAccount.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentAccount.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentAccount.TabIndex = 7;
             this.labelPaymentAccount.Text = "*付款账号：";
             this.labelPaymentAccount.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1659,9 +1659,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentAc_PanelAuthrize_ShouKuan
             // 
-            this.labelPaymentAc_PanelAuthrize_ShouKuan.Location = new System.Drawing.Point(0, 45);
+            this.labelPaymentAc_PanelAuthrize_ShouKuan.Location = new System.Drawing.Point(2, 45);
             this.labelPaymentAc_PanelAuthrize_ShouKuan.Name = "labelPaymentAc_PanelAuthrize_ShouKuan";
-            this.labelPaymentAc_PanelAuthrize_ShouKuan.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentAc_PanelAuthrize_ShouKuan.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentAc_PanelAuthrize_ShouKuan.TabIndex = 3;
             this.labelPaymentAc_PanelAuthrize_ShouKuan.Text = "*付款账户：";
             this.labelPaymentAc_PanelAuthrize_ShouKuan.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1679,9 +1679,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentACName_PanelAuthrize_ShouKuan
             // 
-            this.labelPaymentACName_PanelAuthrize_ShouKuan.Location = new System.Drawing.Point(0, 45);
+            this.labelPaymentACName_PanelAuthrize_ShouKuan.Location = new System.Drawing.Point(2, 45);
             this.labelPaymentACName_PanelAuthrize_ShouKuan.Name = "labelPaymentACName_PanelAuthrize_ShouKuan";
-            this.labelPaymentACName_PanelAuthrize_ShouKuan.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentACName_PanelAuthrize_ShouKuan.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentACName_PanelAuthrize_ShouKuan.TabIndex = 5;
             this.labelPaymentACName_PanelAuthrize_ShouKuan.Text = "*付款账户名称：";
             this.labelPaymentACName_PanelAuthrize_ShouKuan.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1698,9 +1698,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentAccount_PanelAuthrize_ShouKuan
             // 
-            this.labelPaymentAccount_PanelAuthrize_ShouKuan.Location = new System.Drawing.Point(0, 71);
+            this.labelPaymentAccount_PanelAuthrize_ShouKuan.Location = new System.Drawing.Point(2, 71);
             this.labelPaymentAccount_PanelAuthrize_ShouKuan.Name = "labelPaymentAccount_PanelAuthrize_ShouKuan";
-            this.labelPaymentAccount_PanelAuthrize_ShouKuan.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentAccount_PanelAuthrize_ShouKuan.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentAccount_PanelAuthrize_ShouKuan.TabIndex = 7;
             this.labelPaymentAccount_PanelAuthrize_ShouKuan.Text = "*付款账号：";
             this.labelPaymentAccount_PanelAuthrize_ShouKuan.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -2541,9 +2541,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentAc_PanelAuthrize_BoKuan
             // 
-            this.labelPaymentAc_PanelAuthrize_BoKuan.Location = new System.Drawing.Point(0, 45);
+            this.labelPaymentAc_PanelAuthrize_BoKuan.Location = new System.Drawing.Point(2, 45);
             this.labelPaymentAc_PanelAuthrize_BoKuan.Name = "labelPaymentAc_PanelAuthrize_BoKuan";
-            this.labelPaymentAc_PanelAuthrize_BoKuan.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentAc_PanelAuthrize_BoKuan.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentAc_PanelAuthrize_BoKuan.TabIndex = 3;
             this.labelPaymentAc_PanelAuthrize_BoKuan.Text = "*付款账户：";
             this.labelPaymentAc_PanelAuthrize_BoKuan.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -2561,9 +2561,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentACName_PanelAuthrize_BoKuan
             // 
-            this.labelPaymentACName_PanelAuthrize_BoKuan.Location = new System.Drawing.Point(0, 45);
+            this.labelPaymentACName_PanelAuthrize_BoKuan.Location = new System.Drawing.Point(2, 45);
             this.labelPaymentACName_PanelAuthrize_BoKuan.Name = "labelPaymentACName_PanelAuthrize_BoKuan";
-            this.labelPaymentACName_PanelAuthrize_BoKuan.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentACName_PanelAuthrize_BoKuan.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentACName_PanelAuthrize_BoKuan.TabIndex = 5;
             this.labelPaymentACName_PanelAuthrize_BoKuan.Text = "*付款账户名称：";
             this.labelPaymentACName_PanelAuthrize_BoKuan.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -2580,9 +2580,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentAccount_PanelAuthrize_BoKuan
             // 
-            this.labelPaymentAccount_PanelAuthrize_BoKuan.Location = new System.Drawing.Point(0, 71);
+            this.labelPaymentAccount_PanelAuthrize_BoKuan.Location = new System.Drawing.Point(2, 71);
             this.labelPaymentAccount_PanelAuthrize_BoKuan.Name = "labelPaymentAccount_PanelAuthrize_BoKuan";
-            this.labelPaymentAccount_PanelAuthrize_BoKuan.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentAccount_PanelAuthrize_BoKuan.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentAccount_PanelAuthrize_BoKuan.TabIndex = 7;
             this.labelPaymentAccount_PanelAuthrize_BoKuan.Text = "*付款账号：";
             this.labelPaymentAccount_PanelAuthrize_BoKuan.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -3426,9 +3426,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPayment_PanelTransBySubCor
             // 
-            this.labelPayment_PanelTransBySubCor.Location = new System.Drawing.Point(0, 45);
+            this.labelPayment_PanelTransBySubCor.Location = new System.Drawing.Point(2, 45);
             this.labelPayment_PanelTransBySubCor.Name = "labelPayment_PanelTransBySubCor";
-            this.labelPayment_PanelTransBySubCor.Size = new System.Drawing.Size(104, 12);
+            this.labelPayment_PanelTransBySubCor.Size = new System.Drawing.Size(102, 12);
             this.labelPayment_PanelTransBySubCor.TabIndex = 3;
             this.labelPayment_PanelTransBySubCor.Text = "*付款账户：";
             this.labelPayment_PanelTransBySubCor.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -3444,9 +3444,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentName_PanelTransBySubCor
             // 
-            this.labelPaymentName_PanelTransBySubCor.Location = new System.Drawing.Point(0, 45);
+            this.labelPaymentName_PanelTransBySubCor.Location = new System.Drawing.Point(2, 45);
             this.labelPaymentName_PanelTransBySubCor.Name = "labelPaymentName_PanelTransBySubCor";
-            this.labelPaymentName_PanelTransBySubCor.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentName_PanelTransBySubCor.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentName_PanelTransBySubCor.TabIndex = 5;
             this.labelPaymentName_PanelTransBySubCor.Text = "*付款账户名称：";
             this.labelPaymentName_PanelTransBySubCor.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -3463,9 +3463,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentAC_PanelTransBySubCor
             // 
-            this.labelPaymentAC_PanelTransBySubCor.Location = new System.Drawing.Point(0, 71);
+            this.labelPaymentAC_PanelTransBySubCor.Location = new System.Drawing.Point(2, 71);
             this.labelPaymentAC_PanelTransBySubCor.Name = "labelPaymentAC_PanelTransBySubCor";
-            this.labelPaymentAC_PanelTransBySubCor.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentAC_PanelTransBySubCor.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentAC_PanelTransBySubCor.TabIndex = 7;
             this.labelPaymentAC_PanelTransBySubCor.Text = "*付款账号：";
             this.labelPaymentAC_PanelTransBySubCor.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -4321,7 +4321,6 @@ namespace BatchFileGenerationTools
             // 
             // radioBtnPaymentSel_FeiYongBaoXiao
             // 
-            this.radioBtnPaymentSel_FeiYongBaoXiao.AutoCheck = false;
             this.radioBtnPaymentSel_FeiYongBaoXiao.AutoSize = true;
             this.radioBtnPaymentSel_FeiYongBaoXiao.Checked = true;
             this.radioBtnPaymentSel_FeiYongBaoXiao.Location = new System.Drawing.Point(100, 17);
@@ -4336,7 +4335,6 @@ namespace BatchFileGenerationTools
             // 
             // radioBtnPaymentInsert_FeiYongBaoXiao
             // 
-            this.radioBtnPaymentInsert_FeiYongBaoXiao.AutoCheck = false;
             this.radioBtnPaymentInsert_FeiYongBaoXiao.AutoSize = true;
             this.radioBtnPaymentInsert_FeiYongBaoXiao.Location = new System.Drawing.Point(188, 17);
             this.radioBtnPaymentInsert_FeiYongBaoXiao.Name = "radioBtnPaymentInsert_FeiYongBaoXiao";
@@ -4349,9 +4347,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentAc_FeiYongBaoXiao
             // 
-            this.labelPaymentAc_FeiYongBaoXiao.Location = new System.Drawing.Point(0, 45);
+            this.labelPaymentAc_FeiYongBaoXiao.Location = new System.Drawing.Point(2, 45);
             this.labelPaymentAc_FeiYongBaoXiao.Name = "labelPaymentAc_FeiYongBaoXiao";
-            this.labelPaymentAc_FeiYongBaoXiao.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentAc_FeiYongBaoXiao.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentAc_FeiYongBaoXiao.TabIndex = 3;
             this.labelPaymentAc_FeiYongBaoXiao.Text = "*付款账户：";
             this.labelPaymentAc_FeiYongBaoXiao.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -4369,9 +4367,9 @@ namespace BatchFileGenerationTools
             // 
             // labelPaymentACName_FeiYongBaoXiao
             // 
-            this.labelPaymentACName_FeiYongBaoXiao.Location = new System.Drawing.Point(0, 45);
+            this.labelPaymentACName_FeiYongBaoXiao.Location = new System.Drawing.Point(2, 45);
             this.labelPaymentACName_FeiYongBaoXiao.Name = "labelPaymentACName_FeiYongBaoXiao";
-            this.labelPaymentACName_FeiYongBaoXiao.Size = new System.Drawing.Size(104, 12);
+            this.labelPaymentACName_FeiYongBaoXiao.Size = new System.Drawing.Size(102, 12);
             this.labelPaymentACName_FeiYongBaoXiao.TabIndex = 5;
             this.labelPaymentACName_FeiYongBaoXiao.Text = "*付款账户名称：";
             this.labelPaymentACName_FeiYongBaoXiao.TextAlign = System.Drawing.ContentAlignment.TopRight;

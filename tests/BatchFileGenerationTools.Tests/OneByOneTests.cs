@@ -1,0 +1,247 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using Global;
+using Xunit;
+
+namespace BatchFileGenerationTools.Tests
+{
+	public class OneByOneTests
+	{
+		private const string BadAmount = "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！";
+		private static readonly string[] Panels = {"panelBatch", "panelAuthrize_ShouKuan", "panelAuthrize_BoKuan", "panelTransbySubCor", "panelFeiYongBaoXiao"};
+		// control suffix, handler suffix of the three panels that add, modify and delete like the main one
+		private static readonly string[][] Kinds = {
+			new[] {"_PanelAuthrize_ShouKuan", "_AuthrizePanel_ShouKuan"},
+			new[] {"_PanelAuthrize_BoKuan", "_AuthrizePanel_BoKuan"},
+			new[] {"_FeiYongBaoXiao", "_FeiYongBaoXiao"}};
+
+		public OneByOneTests()
+		{
+			Ui.Database();
+		}
+
+		/// <summary>As FactoryForm makes it for code 20, shown (Load runs InitForm).</summary>
+		private static PaymentForm_OneByOne Open(ArrayList list)
+		{
+			PaymentForm_OneByOne form = new PaymentForm_OneByOne(GlobalInfo.UseType.对公, list);
+			form.Show();
+			Ui.Get<TextBox>(form, "textBoxClientNO").Text = "1000000001";
+			return form;
+		}
+
+		private static void Set(object form, string field, string text)
+		{
+			Ui.Get<Control>(form, field).Text = text;
+		}
+
+		/// <summary>A click on a radio button, as the user gives it (AutoCheck, then Click).</summary>
+		private static void Press(object form, string field)
+		{
+			Ui.Get<RadioButton>(form, field).PerformClick();
+		}
+
+		private static ListView List(object form, string field)
+		{
+			return Ui.Get<ListView>(form, field);
+		}
+
+		private static void Kind(Form form, int index)
+		{
+			Ui.Click(form, "comboBoxTransType_Click");
+			Ui.Get<ComboBox>(form, "comboBoxTransType").SelectedIndex = index;
+		}
+
+		/// <summary>The text of the tool tip the form last showed (Mono's tip window), then cleared.</summary>
+		private static string Tip()
+		{
+			Control window = Ui.Get<Control>(GlobalInfo.PubToolTip, "tooltip_window");
+			string text = window.Text;
+			window.Text = "";
+			return text;
+		}
+
+		/// <summary>Main panel: typed payer, typed payee of this bank (本行) or of another bank.</summary>
+		private static void MainLine(Form form, string payee, string account, string amount, bool otherBank)
+		{
+			Press(form, "radioBtnPaymentInsert");
+			Set(form, "textBoxPaymentACName", "逐笔付款方" + account);
+			Set(form, "textBoxPaymentAccount", "P" + account);
+			Press(form, "radioButtonInsert");
+			Set(form, "textBoxCountName", payee);
+			Set(form, "textBoxCountAdd", account);
+			if (otherBank)
+			{
+				Ui.Get<RadioButton>(form, "radioButtonOther").Checked = true;
+				Ui.Get<ComboBox>(form, "comboBoxPayRout").SelectedIndex = 1;
+				Set(form, "textBoxBank", "中国工商银行上海浦东分行");
+				Set(form, "textBoxLianHangHao", "102290000011");
+			}
+			else
+			{
+				Ui.Get<RadioButton>(form, "radioButtonCYTANO").Checked = true;
+			}
+			Set(form, "textBoxAmount", amount);
+			Ui.Click(form, "buttonAdd_Click");
+		}
+
+		/// <summary>总公司主动收款, 总公司拨款, 单笔费用报销: typed payer and payee.</summary>
+		private static void KindLine(Form form, string[] kind, string payee, string account, string amount)
+		{
+			Press(form, "radioBtnPaymentInsert" + kind[0]);
+			Set(form, "textBoxPaymentACName" + kind[0], "逐笔付款方" + account);
+			if (kind[0] != "_FeiYongBaoXiao")
+				Set(form, "textBoxPaymentAccount" + kind[0], "P" + account);
+			Press(form, "radioBtnRecInsert" + kind[0]);
+			Set(form, "textBoxCountName" + kind[0], payee);
+			Set(form, "textBoxCountAdd" + kind[0], account);
+			Set(form, "textBoxAmount" + kind[0], amount);
+			Ui.Click(form, "buttonAdd_Click" + kind[1]);
+		}
+
+		/// <summary>以授权公司名义付款: payer, authorising company and a saved payee typed into the combos.</summary>
+		private static void SubCorLine(Form form, string payee, string amount)
+		{
+			Set(form, "comboBoxPaymentAcName_PanelTransBySubCor", "P9/逐笔子公司");
+			Set(form, "comboBoxAuthrizeCor_PanelTransBySubCor", "A9/逐笔授权公司");
+			Set(form, "textBoxAuthrizeCorClientNO_PanelTransbySubCor", "2000000002");
+			Set(form, "comboBoxCount_PanelTransBySubCor", payee);
+			Set(form, "textBoxAmount_PanelTransBySubCor", amount);
+			Ui.Click(form, "buttonAdd_Click_TransBySubCorPanel");
+		}
+
+		[Fact]
+		public void FormShowsAndEachKindShowsItsPanel()
+		{
+			PaymentForm_OneByOne form = null;
+			Ui.Run(() =>
+			{
+				form = Open(null);
+				Assert.Equal("行内/跨行转账", Ui.Get<ComboBox>(form, "comboBoxTransType").Text);
+				Assert.Equal(17, Ui.Get<ComboBox>(form, "comboBoxUseType").Items.Count);
+				for (int i = Panels.Length - 1; i >= 0; i--)
+				{
+					Kind(form, i);
+					for (int j = 0; j < Panels.Length; j++)
+						Assert.Equal(i == j, Ui.Get<Panel>(form, Panels[j]).Visible);
+					Assert.Equal(Ui.Get<Panel>(form, "panelBatch").Location, Ui.Get<Panel>(form, Panels[i]).Location);
+				}
+			});
+			form.Dispose();
+		}
+
+		[Fact]
+		public void MainPanelAddsModifiesDeletesAndRefusesABadAmount()
+		{
+			PaymentForm_OneByOne form = null;
+			ListView list = null;
+			Ui.Run(() =>
+			{
+				form = Open(null);
+				list = List(form, "listViewExDev");
+				MainLine(form, "逐笔本行甲", "6201000001", "100.5", false);
+				MainLine(form, "逐笔他行乙", "6201000002", "200", true);
+				// a payee saved by the first line, picked from the drop-down
+				Press(form, "radioButtonSel");
+				Ui.Click(form, "comboBoxCount_DropDown");
+				Ui.Get<ComboBox>(form, "comboBoxCount").SelectedItem = "6201000001/逐笔本行甲";
+				Press(form, "radioBtnPaymentSel");
+				Ui.Click(form, "comboBoxPaymentAcName_DropDown");
+				Ui.Get<ComboBox>(form, "comboBoxPaymentAcName").SelectedItem = "P6201000001/逐笔付款方6201000001";
+				Set(form, "textBoxAmount", "0");
+				Tip();
+				Ui.Click(form, "buttonAdd_Click");
+				Assert.Equal(BadAmount, Tip());
+				Set(form, "textBoxAmount", "300");
+				Ui.Click(form, "buttonAdd_Click");
+
+				Pick(list, 2);
+				Assert.True(Ui.Get<Button>(form, "buttonMod").Enabled);
+				Assert.Equal("6201000001/逐笔本行甲", Ui.Get<ComboBox>(form, "comboBoxCount").Text);
+				Set(form, "textBoxAmount", "350.00");
+				Ui.Click(form, "buttonMod_Click");
+				Pick(list, 1);
+				Ui.Click(form, "buttonDel_Click");
+			});
+			Assert.Equal(2, list.Items.Count);
+			Assert.Equal(new[] {"1", "P6201000001/逐笔付款方6201000001", "逐笔本行甲", "6201000001", "录入", "本行", "100.50"}, Cells(list.Items[0], 7));
+			Assert.Equal(new[] {"2", "P6201000001/逐笔付款方6201000001", "逐笔本行甲", "6201000001", "选择", "本行", "350.00"}, Cells(list.Items[1], 7));
+			Assert.Equal("行内", list.Items[1].SubItems[10].Text);
+			Assert.Equal("各类型制单总额:450.50元", Ui.Get<Label>(form, "labelTotalMoney").Text);
+			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_payee_Corporation WHERE payee_name = '逐笔他行乙' AND payee_type = 'o' AND TransWay = '大额实时支付' AND payee_bankname = '中国工商银行上海浦东分行/102290000011'"));
+			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_paymentinfor_Corporation WHERE payment_account = 'P6201000002'"));
+			form.Dispose();
+		}
+
+		[Fact]
+		public void OtherPanelsAddModifyDeleteAndRefuseABadAmount()
+		{
+			PaymentForm_OneByOne form = null;
+			Ui.Run(() =>
+			{
+				form = Open(null);
+				MainLine(form, "逐笔本行丙", "6202000009", "1", false);
+				for (int k = 0; k < Kinds.Length; k++)
+				{
+					Kind(form, k == 2 ? 4 : k + 1);
+					string[] kind = Kinds[k];
+					ListView list = List(form, "listViewExDev" + kind[0]);
+					Tip();
+					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "001", "0");
+					Assert.Equal(BadAmount, Tip());
+					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "001", "10");
+					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "002", "20");
+					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "003", "30");
+
+					Pick(list, 0);
+					// a typed payer is not loaded back from the line in 单笔费用报销: the user types it again
+					if (kind[0] == "_FeiYongBaoXiao")
+						Set(form, "textBoxPaymentACName" + kind[0], "逐笔付款方620200" + k + "001");
+					Set(form, "textBoxAmount" + kind[0], "15.00");
+					Ui.Click(form, "buttonMod_Click" + kind[1]);
+					Pick(list, 1);
+					Ui.Click(form, "buttonDel_Click" + kind[1]);
+
+					Assert.Equal(2, list.Items.Count);
+					int amount = 6;
+					Assert.Equal("15.00", list.Items[0].SubItems[amount].Text);
+					Assert.Equal("30.00", list.Items[1].SubItems[amount].Text);
+					Assert.Equal("2", list.Items[1].Text);
+				}
+				Kind(form, 3);
+				SubCorLine(form, "6202000009/逐笔本行丙", "0");
+				Assert.Equal(BadAmount, Tip());
+				SubCorLine(form, "6202000009/逐笔本行丙", "40");
+				SubCorLine(form, "6202000009/逐笔本行丙", "50");
+			});
+			ListView subCor = List(form, "listViewExDev_panelTransbySubCor");
+			Assert.Equal(2, subCor.Items.Count);
+			Assert.Equal(new[] {"2", "P9/逐笔子公司", "2000000002", "A9/逐笔授权公司", "逐笔本行丙", "6202000009", "选择", "本行", "50.00"}, Cells(subCor.Items[1], 9));
+			Assert.Equal("各类型制单总数:9", Ui.Get<Label>(form, "labelTotal").Text);
+			form.Dispose();
+		}
+
+		/// <summary>
+		/// Selects one line as a click does. A 录入 line picked in 选择 mode switches the payee
+		/// radios, whose handler clears the selection: the user then picks the line again.
+		/// </summary>
+		private static void Pick(ListView list, int index)
+		{
+			list.SelectedItems.Clear();
+			list.Items[index].Selected = true;
+			if (!list.Items[index].Selected)
+				list.Items[index].Selected = true;
+		}
+
+		private static string[] Cells(ListViewItem item, int count)
+		{
+			string[] cells = new string[count];
+			for (int i = 0; i < count; i++)
+				cells[i] = item.SubItems[i].Text;
+			return cells;
+		}
+	}
+}
