@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Text;
@@ -221,6 +222,96 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal(2, subCor.Items.Count);
 			Assert.Equal(new[] {"2", "P9/逐笔子公司", "2000000002", "A9/逐笔授权公司", "逐笔本行丙", "6202000009", "选择", "本行", "50.00"}, Cells(subCor.Items[1], 9));
 			Assert.Equal("各类型制单总数:9", Ui.Get<Label>(form, "labelTotal").Text);
+			form.Dispose();
+		}
+
+		/// <summary>
+		/// Enters two main-panel lines and one of each other kind, then makes the file through
+		/// 生成文件 and FileForm_OneByOne into the test folder. Returns the stored xbft_hdata row.
+		/// </summary>
+		private static DataRow MakeBatch(string tag, out List<string> messages)
+		{
+			PaymentForm_OneByOne form = null;
+			string account = "6203" + (tag[0] - 'A' + 1);	// accounts are digits only
+			messages = Ui.Run(() =>
+			{
+				form = Open(null);
+				MainLine(form, "逐笔本行" + tag, account + "01", "100", false);
+				MainLine(form, "逐笔他行" + tag, account + "02", "200", true);
+				for (int k = 0; k < Kinds.Length; k++)
+				{
+					Kind(form, k == 2 ? 4 : k + 1);
+					KindLine(form, Kinds[k], "逐笔收款" + tag + k, account + "1" + k, (10 * (k + 1)).ToString());
+				}
+				Kind(form, 3);
+				SubCorLine(form, account + "01/逐笔本行" + tag, "40");
+				Ui.Click(form, "buttonMakeFile_Click");
+			}, (Action<Form>)(dialog =>
+			{
+				Set(dialog, "textBoxNote", "逐笔批次" + tag);
+				Set(dialog, "textBoxFileName", "逐笔" + tag);
+				Set(dialog, "textBoxPath", Ui.Dir);
+				// clicked once this step returns, so that the message the click shows is answered too
+				dialog.BeginInvoke((Action)Ui.Get<Button>(dialog, "buttonOK").PerformClick);
+			}));
+			form.Dispose();
+			DataTable rows = GlobalInfo.dbOper.ExecuteDataSet("SELECT * FROM xbft_hdata WHERE hdata_note = @0", "逐笔批次" + tag).Tables[0];
+			Assert.Equal(1, rows.Rows.Count);
+			return rows.Rows[0];
+		}
+
+		[Fact]
+		public void MakeFileWritesTheBatchFileAndStoresItsHistory()
+		{
+			List<string> messages;
+			DataRow hdata = MakeBatch("A", out messages);
+			string batch = hdata["batch_num"].ToString();
+			Assert.Contains("您的“逐笔A”批量文件生成成功!\n总笔数：6笔\n总金额：400.00\n金额大写：", string.Join("|", messages));
+			Assert.Equal("pPublicOneByOne", hdata["hdata_type"]);
+			Assert.Equal(6, Convert.ToInt32(hdata["hdata_count"]));
+			Assert.Equal("逐笔A_" + batch + ".txt", hdata["hdata_files"]);
+
+			string[] lines = File.ReadAllText(Path.Combine(Ui.Dir, "逐笔A_" + batch + ".txt"), Encoding.GetEncoding("gb2312")).Split(new[] {Environment.NewLine}, StringSplitOptions.None);
+			Assert.Equal(new[] {"FILETYPE:1", "TOAM:400.00", "COUT:6", "--------------------------------------------------------"}, new[] {lines[0], lines[1], lines[2], lines[3]});
+			Assert.Equal(5 + 6, lines.Length);
+			// ordertype, custid, payer account and name, amount, payee account and name, mid customer/account/name, pathcode, bnkcode
+			int[] at = {0, 4, 15, 16, 20, 21, 22, 28, 29, 30, 47, 66};
+			string[][] expected = {
+				new[] {"1", "1000000001", "P6203101", "逐笔付款方6203101", "100.00", "6203101", "逐笔本行A", "", "", "", "", ""},
+				new[] {"2", "1000000001", "P6203102", "逐笔付款方6203102", "200.00", "6203102", "逐笔他行A", "", "", "", "7", "102290000011&中国工商银行上海浦东分行"},
+				new[] {"3", "1000000001", "P6203110", "逐笔付款方6203110", "10.00", "6203110", "逐笔收款A0", "", "", "", "", ""},
+				new[] {"4", "1000000001", "P6203111", "逐笔付款方6203111", "20.00", "6203111", "逐笔收款A1", "", "", "", "", ""},
+				new[] {"5", "1000000001", "P9", "逐笔子公司", "40.00", "6203101", "逐笔本行A", "2000000002", "A9", "逐笔授权公司", "", ""},
+				new[] {"6", "1000000001", "逐笔付款方6203112", "逐笔付款方6203112", "30.00", "6203112", "逐笔收款A2", "", "", "", "", ""}};
+			for (int i = 0; i < expected.Length; i++)
+			{
+				string[] fields = lines[5 + i].Split('|');
+				Assert.Equal(68, fields.Length);
+				Assert.Equal(expected[i], Array.ConvertAll(at, n => fields[n]));
+			}
+
+			string key = hdata["hdata_time"] + "_" + batch;
+			Assert.Equal(6, Ui.Count("SELECT count(*) FROM xbft_hd_TransRecord_OneByOne WHERE filetime_batchnum = '" + key + "'"));
+			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_hd_TransRecord_OneByOne WHERE filetime_batchnum = '" + key + "' AND ordertype = '5' AND midcustid = '2000000002' AND midacct = 'A9/逐笔授权公司' AND PayeeAC = '6203101' AND Amount = '40.00' AND TransWay = '行内'"));
+		}
+
+		[Fact]
+		public void ReopenedBatchBringsItsLinesBack()
+		{
+			List<string> messages;
+			DataRow hdata = MakeBatch("B", out messages);
+			// as HDataForm opens a pPublicOneByOne batch: FactoryForm code 20 with "<time>_<batch number>"
+			PaymentForm_OneByOne form = null;
+			Ui.Run(() => form = Open(new ArrayList {hdata["hdata_time"] + "_" + hdata["batch_num"]}));
+			ListView main = List(form, "listViewExDev");
+			Assert.Equal(2, main.Items.Count);
+			Assert.Equal(new[] {"2", "P6203202/逐笔付款方6203202", "逐笔他行B", "6203202", "选择", "他行", "200.00", "货款", "中国工商银行上海浦东分行/102290000011", "", "大额实时支付"}, Cells(main.Items[1], 11));
+			Assert.Equal(new[] {"1", "P6203210/逐笔付款方6203210", "逐笔收款B0", "6203210", "选择", "", "10.00"}, Cells(List(form, "listViewExDev_PanelAuthrize_ShouKuan").Items[0], 7));
+			Assert.Equal(new[] {"1", "P6203211/逐笔付款方6203211", "逐笔收款B1", "6203211", "选择", "", "20.00"}, Cells(List(form, "listViewExDev_PanelAuthrize_BoKuan").Items[0], 7));
+			Assert.Equal(new[] {"1", "P9/逐笔子公司", "2000000002", "A9/逐笔授权公司", "逐笔本行B", "6203201", "选择", "本行", "40.00"}, Cells(List(form, "listViewExDev_panelTransbySubCor").Items[0], 9));
+			Assert.Equal(new[] {"1", "逐笔付款方6203212", "逐笔付款方6203212", "6203212", "逐笔收款B2", "卡/折", "30.00"}, Cells(List(form, "listViewExDev_FeiYongBaoXiao").Items[0], 7));
+			Assert.Equal("各类型制单总数:6", Ui.Get<Label>(form, "labelTotal").Text);
+			Assert.False(Ui.Get<RadioButton>(form, "radioBtnBatch").Enabled);
 			form.Dispose();
 		}
 
