@@ -160,7 +160,7 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal("付款账号", signedRows[1][0]);
 			Assert.Contains(plainRows.Skip(1), r => string.Join(",", r.ItemArray.Take(9)) == "6230004000000001,导出表格甲,人民币,汇,对公活期,正常,否,是,否");
 			Assert.Contains(signedRows.Skip(2), r => string.Join(",", r.ItemArray.Take(9)) == "6230004000000002,导出表格乙,人民币,汇,对公活期,正常,否,是,是");
-			Assert.DoesNotContain(signedRows, r => (string)r[0] == "6230004000000001");
+			Assert.DoesNotContain(signedRows, r => r[0].ToString() == "6230004000000001");
 
 			GlobalInfo.dbOper.ExecuteNonQuery("DELETE FROM xbft_paymentinfor_Corporation WHERE payment_account LIKE '62300040000000%'");
 			Assert.Contains("导入文件成功！", Ok(true, plain));
