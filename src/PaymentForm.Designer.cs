@@ -991,6 +991,7 @@ namespace BatchFileGenerationTools
             // 
             // radioBtnCorporation
             // 
+            this.radioBtnCorporation.Checked = true;
             this.radioBtnCorporation.Enabled = false;
             this.radioBtnCorporation.Location = new System.Drawing.Point(380, 9);
             this.radioBtnCorporation.Name = "radioBtnCorporation";

@@ -144,5 +144,45 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal(new[] {"同步联行号成功！"}, messages);
 			Assert.True(Ui.Count("SELECT count(*) FROM xbft_bank_mng WHERE bank_rout = '12'") > 0);
 		}
+
+		[Fact]
+		public void TheCorporateScreenSwitchesToOneByOneAndToThePersonalVersionInItsTab()
+		{
+			Start();
+			Ui.Run(Ui.Get<ToolStripMenuItem>(main, "ToolStripMenuItemDevPub").PerformClick);
+			TabPage tab = Tab("企业版对公批量转账制单");
+			Form batch = (Form)tab.Control;
+			Assert.Empty(Ui.Run(() => Ui.Get<RadioButton>(batch, "radioBtnOneByeOne").Checked = true));
+			Assert.IsType<PaymentForm_OneByOne>(tab.Control);
+			Assert.True(batch.IsDisposed);
+
+			Ui.Run(() => Ui.Get<RadioButton>(tab.Control, "radioBtnBatch").Checked = true);
+			Assert.IsType<PaymentForm>(tab.Control);
+			Ui.Run(() => Ui.Get<RadioButton>(tab.Control, "radioBtn_Persional").Checked = true);
+			Assert.IsType<PersonPaymentForm>(tab.Control);
+			Ui.Run(() => Ui.Get<RadioButton>(tab.Control, "radioBtnCorporation").Checked = true);
+			Assert.IsType<PaymentForm>(tab.Control);
+			Assert.Same(main, tab.Control.Parent.Parent.Parent.Parent.Parent);
+		}
+
+		[Fact]
+		public void HistoryReopensAStoredBatchInANewTab()
+		{
+			string strTime = DateTime.Now.ToString("yyyyMMdd-HHmmss");
+			string strBatch = GlobalInfo.GetIDMaxNum(GlobalInfo.HDATA_IMAGE);
+			GlobalInfo.dbOper.ExecuteNonQuery("INSERT INTO xbft_hdata VALUES (@0, @1, 'pPublic', 1, 8.5, '', @2)", strBatch, strTime, "历史重开_" + strBatch + "3.txt");
+			GlobalInfo.dbOper.ExecuteNonQuery("INSERT INTO xbft_payee_Corporation (payee_id, payee_name, payee_count, payee_type, TransWay, payee_bankname, WhetherCorporation) VALUES ('H0001', '历史收款方', '62002', 'o', '网银互联', '中国工商银行上海浦东分行/102290000011', '企业')");
+			GlobalInfo.dbOper.ExecuteNonQuery("INSERT INTO xbft_hd_TransRecord VALUES (1, '62001/历史付款方', '历史收款方', '62002', '对公账户', '8.50', '货款', '中国工商银行上海浦东分行/102290000011', '网银互联', '', @0, '否', '')", strTime + "_" + strBatch);
+			Start();
+			Ui.Run(Ui.Get<ToolStripMenuItem>(main, "ToolStripMenuItem_HD_QUERY").PerformClick);
+			Form history = (Form)Tab("历史数据维护").Control;
+			ListView list = Ui.Get<ListView>(history, "listViewExHData");
+			list.Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == strBatch).Selected = true;
+			Assert.Empty(Ui.Run(() => Ui.Click(history, "buttonHistoryDataEdit_Click")));
+
+			PaymentForm reopened = (PaymentForm)Tab("历史重开_" + strBatch + "3").Control;
+			ListViewItem line = Ui.Get<ListView>(reopened, "listViewExDev").Items.Cast<ListViewItem>().Single();
+			Assert.Equal(new[] {"62001/历史付款方", "历史收款方", "62002"}, new[] {line.SubItems[1].Text, line.SubItems[2].Text, line.SubItems[3].Text});
+		}
 	}
 }
