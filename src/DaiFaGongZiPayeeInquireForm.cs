@@ -1,6 +1,4 @@
-using System;
 using System.Data;
-using System.Windows.Forms;
 using Global;
 
 namespace BatchFileGenerationTools
@@ -8,188 +6,20 @@ namespace BatchFileGenerationTools
     /// <summary>
     /// 代发工资员工查询：从员工信息中选择一个员工，结果为“工资账号/员工姓名”
     /// </summary>
-    public class DaiFaGongZiPayeeInquireForm : Crownwood.DotNetMagic.Forms.DotNetMagicForm
+    public class DaiFaGongZiPayeeInquireForm : PayeeInquireForm
     {
-        /// <summary>
-        /// 选中的员工，格式：工资账号/员工姓名
-        /// </summary>
-        public string strPayeeInfor = "";
-
         public DaiFaGongZiPayeeInquireForm()
+            : base("员工查询", "姓名或账号", "员工", "员工编号", 100, "员工姓名", 130, "工资账号", 170)
         {
-            InitializeComponent();
-        }
-
-        private void DaiFaGongZiPayeeInquireForm_Load(object sender, EventArgs e)
-        {
-            InquireStaff();
+            iAccountColumn = 3;
         }
 
         /// <summary>
-        /// 按姓名或账号查询员工，查询条件为空时列出全部员工
+        /// 按姓名或账号查询员工
         /// </summary>
-        private void InquireStaff()
+        protected override DataSet Inquire(string strLike)
         {
-            string strSql = "SELECT staff_num, staff_name, staff_count FROM xbft_staff WHERE staff_name LIKE @0 OR staff_count LIKE @0";
-            DataSet ds = GlobalInfo.dbOper.ExecuteDataSet(strSql, "%" + textBoxInquire.Text.Trim() + "%");
-            if (ds.Tables.Count != 1)
-            {
-                return;
-            }
-
-            listViewExInq.Items.Clear();
-            for (int iLoop = 0; iLoop < ds.Tables[0].Rows.Count; iLoop++)
-            {
-                ListViewItem viewItem = new ListViewItem((iLoop + 1).ToString());
-                viewItem.SubItems.Add(ds.Tables[0].Rows[iLoop]["staff_num"].ToString());
-                viewItem.SubItems.Add(ds.Tables[0].Rows[iLoop]["staff_name"].ToString());
-                viewItem.SubItems.Add(ds.Tables[0].Rows[iLoop]["staff_count"].ToString());
-                listViewExInq.Items.Add(viewItem);
-            }
-            if (listViewExInq.Items.Count > 0)
-            {
-                listViewExInq.Items[0].Selected = true;
-            }
-        }
-
-        /// <summary>
-        /// 查询
-        /// </summary>
-        private void buttonInqire_Click(object sender, EventArgs e)
-        {
-            InquireStaff();
-            if (listViewExInq.Items.Count < 1)
-            {
-                MessageBox.Show("未查询到符合条件的内容");
-            }
-        }
-
-        /// <summary>
-        /// 确定
-        /// </summary>
-        private void buttonOK_Click(object sender, EventArgs e)
-        {
-            if (listViewExInq.SelectedItems.Count != 1)
-            {
-                GlobalInfo.ShowToolTip("错误", "请在列表中选择一个员工！", listViewExInq, 3000);
-                this.DialogResult = DialogResult.None;
-                return;
-            }
-            ListViewItem lvi = listViewExInq.SelectedItems[0];
-            strPayeeInfor = lvi.SubItems[3].Text + "/" + lvi.SubItems[2].Text;
-            this.DialogResult = DialogResult.OK;
-        }
-
-        private void listViewExInq_DoubleClick(object sender, EventArgs e)
-        {
-            buttonOK_Click(null, null);
-        }
-
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox textBoxInquire;
-        private System.Windows.Forms.Button buttonInqire;
-        private CustomListView.ListViewEx listViewExInq;
-        private System.Windows.Forms.Button buttonOK;
-        private System.Windows.Forms.Button buttonCancel;
-
-        private void InitializeComponent()
-        {
-            this.label1 = new System.Windows.Forms.Label();
-            this.textBoxInquire = new System.Windows.Forms.TextBox();
-            this.buttonInqire = new System.Windows.Forms.Button();
-            this.listViewExInq = new CustomListView.ListViewEx();
-            this.buttonOK = new System.Windows.Forms.Button();
-            this.buttonCancel = new System.Windows.Forms.Button();
-            this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 17);
-            this.label1.Name = "label1";
-            this.label1.Text = "姓名或账号：";
-            // 
-            // textBoxInquire
-            // 
-            this.textBoxInquire.Location = new System.Drawing.Point(95, 14);
-            this.textBoxInquire.Name = "textBoxInquire";
-            this.textBoxInquire.Size = new System.Drawing.Size(290, 21);
-            this.textBoxInquire.TabIndex = 0;
-            // 
-            // buttonInqire
-            // 
-            this.buttonInqire.Location = new System.Drawing.Point(391, 13);
-            this.buttonInqire.Name = "buttonInqire";
-            this.buttonInqire.Size = new System.Drawing.Size(52, 23);
-            this.buttonInqire.TabIndex = 1;
-            this.buttonInqire.Text = "查询";
-            this.buttonInqire.UseVisualStyleBackColor = true;
-            this.buttonInqire.Click += new System.EventHandler(this.buttonInqire_Click);
-            // 
-            // listViewExInq
-            // 
-            this.listViewExInq.Columns.Add("编号", 39);
-            this.listViewExInq.Columns.Add("员工编号", 100);
-            this.listViewExInq.Columns.Add("员工姓名", 130);
-            this.listViewExInq.Columns.Add("工资账号", 170);
-            this.listViewExInq.FullRowSelect = true;
-            this.listViewExInq.GridLines = true;
-            this.listViewExInq.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
-            this.listViewExInq.HideSelection = false;
-            this.listViewExInq.Location = new System.Drawing.Point(12, 45);
-            this.listViewExInq.MultiSelect = false;
-            this.listViewExInq.Name = "listViewExInq";
-            this.listViewExInq.Size = new System.Drawing.Size(460, 260);
-            this.listViewExInq.TabIndex = 2;
-            this.listViewExInq.UseCompatibleStateImageBehavior = false;
-            this.listViewExInq.View = System.Windows.Forms.View.Details;
-            this.listViewExInq.DoubleClick += new System.EventHandler(this.listViewExInq_DoubleClick);
-            // 
-            // buttonOK
-            // 
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.buttonOK.Location = new System.Drawing.Point(130, 315);
-            this.buttonOK.Name = "buttonOK";
-            this.buttonOK.Size = new System.Drawing.Size(75, 23);
-            this.buttonOK.TabIndex = 3;
-            this.buttonOK.Text = "确定";
-            this.buttonOK.UseVisualStyleBackColor = true;
-            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
-            // 
-            // buttonCancel
-            // 
-            this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonCancel.Location = new System.Drawing.Point(280, 315);
-            this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.Size = new System.Drawing.Size(75, 23);
-            this.buttonCancel.TabIndex = 4;
-            this.buttonCancel.Text = "关闭";
-            this.buttonCancel.UseVisualStyleBackColor = true;
-            // 
-            // DaiFaGongZiPayeeInquireForm
-            // 
-            this.AcceptButton = this.buttonInqire;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.CancelButton = this.buttonCancel;
-            this.ClientSize = new System.Drawing.Size(484, 350);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.textBoxInquire);
-            this.Controls.Add(this.buttonInqire);
-            this.Controls.Add(this.listViewExInq);
-            this.Controls.Add(this.buttonOK);
-            this.Controls.Add(this.buttonCancel);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "DaiFaGongZiPayeeInquireForm";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "员工查询";
-            this.Load += new System.EventHandler(this.DaiFaGongZiPayeeInquireForm_Load);
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            return GlobalInfo.dbOper.ExecuteDataSet("SELECT staff_num, staff_name, staff_count FROM xbft_staff WHERE staff_name LIKE @0 OR staff_count LIKE @0", strLike);
         }
     }
 }

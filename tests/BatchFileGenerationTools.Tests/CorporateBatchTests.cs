@@ -28,11 +28,6 @@ namespace BatchFileGenerationTools.Tests
 			return Ui.Get<T>(form, name);
 		}
 
-		static string Tip()
-		{
-			return Ui.Get<Control>(GlobalInfo.PubToolTip, "tooltip_window").Text;
-		}
-
 		// The form as FactoryForm makes it for the menu 企业版批量转账制单, shown so that Load runs.
 		static PaymentForm Open()
 		{
@@ -87,11 +82,6 @@ namespace BatchFileGenerationTools.Tests
 			C<ComboBox>(form, "comboBoxUseType").SelectedIndex = nUse;
 			C<TextBox>(form, "textBoxClientNO").Text = "8001";
 			return Ui.Run(() => Ui.Click(form, "buttonAdd_Click"));
-		}
-
-		static string[] Row(ListViewItem item)
-		{
-			return item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
 		}
 
 		static void Select(PaymentForm form, int index)
@@ -190,7 +180,7 @@ namespace BatchFileGenerationTools.Tests
 				new[] {"1", payer, "乙公司" + tag, "2002" + tag, "录入", "他行", "30000.00", "服务费", bank, "", "网银互联", "否", "8001", ""},
 				new[] {"2", payer, "甲公司" + tag, "1001" + tag, "选择", "本行", "99.99", "工程款", "示范行", "对公账户", "行内", "否", "8001", ""},
 				new[] {"3", payer, "乙公司" + tag, "2002" + tag, "选择", "他行", "500.00", "租金", bank, "", "网银互联", "否", "8001", ""}},
-				list.Items.Cast<ListViewItem>().Select(Row).ToArray());
+				list.Items.Cast<ListViewItem>().Select(Ui.Cells).ToArray());
 			form.Dispose();
 		}
 
@@ -326,14 +316,14 @@ namespace BatchFileGenerationTools.Tests
 			PickPayer(form, payer);
 			Typed(form, "丙公司" + tag, "", true);
 			Add(form, "10", 0);
-			Assert.Equal("请输入收款账号！", Tip());
+			Assert.Equal("请输入收款账号！", Ui.ToolTipText());
 
 			// The amount box keeps at most two decimals; an empty or zero amount is refused on 新增.
 			C<TextBox>(form, "textBoxAmount").Text = "12.345";
 			Assert.Equal("12.34", C<TextBox>(form, "textBoxAmount").Text);
 			C<TextBox>(form, "textBoxCountAdd").Text = "3003" + tag;
 			Add(form, "0.00", 0);
-			Assert.Equal("请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", Tip());
+			Assert.Equal("请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", Ui.ToolTipText());
 			Assert.Empty(C<ListView>(form, "listViewExDev").Items);
 
 			// 重置 rebuilds the form; the voucher column is not added a second time.

@@ -56,15 +56,6 @@ namespace BatchFileGenerationTools.Tests
 			Ui.Get<ComboBox>(form, "comboBoxTransType").SelectedIndex = index;
 		}
 
-		/// <summary>The text of the tool tip the form last showed (Mono's tip window), then cleared.</summary>
-		private static string Tip()
-		{
-			Control window = Ui.Get<Control>(GlobalInfo.PubToolTip, "tooltip_window");
-			string text = window.Text;
-			window.Text = "";
-			return text;
-		}
-
 		/// <summary>Main panel: typed payer, typed payee of this bank (本行) or of another bank.</summary>
 		private static void MainLine(Form form, string payee, string account, string amount, bool otherBank)
 		{
@@ -153,9 +144,9 @@ namespace BatchFileGenerationTools.Tests
 				Ui.Click(form, "comboBoxPaymentAcName_DropDown");
 				Ui.Get<ComboBox>(form, "comboBoxPaymentAcName").SelectedItem = "P6201000001/逐笔付款方6201000001";
 				Set(form, "textBoxAmount", "0");
-				Tip();
+				Ui.ToolTipText();
 				Ui.Click(form, "buttonAdd_Click");
-				Assert.Equal(BadAmount, Tip());
+				Assert.Equal(BadAmount, Ui.ToolTipText());
 				Set(form, "textBoxAmount", "300");
 				Ui.Click(form, "buttonAdd_Click");
 
@@ -190,9 +181,9 @@ namespace BatchFileGenerationTools.Tests
 					Kind(form, k == 2 ? 4 : k + 1);
 					string[] kind = Kinds[k];
 					ListView list = List(form, "listViewExDev" + kind[0]);
-					Tip();
+					Ui.ToolTipText();
 					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "001", "0");
-					Assert.Equal(BadAmount, Tip());
+					Assert.Equal(BadAmount, Ui.ToolTipText());
 					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "001", "10");
 					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "002", "20");
 					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "003", "30");
@@ -214,7 +205,7 @@ namespace BatchFileGenerationTools.Tests
 				}
 				Kind(form, 3);
 				SubCorLine(form, "6202000009/逐笔本行丙", "0");
-				Assert.Equal(BadAmount, Tip());
+				Assert.Equal(BadAmount, Ui.ToolTipText());
 				SubCorLine(form, "6202000009/逐笔本行丙", "40");
 				SubCorLine(form, "6202000009/逐笔本行丙", "50");
 			});

@@ -18,12 +18,6 @@ namespace BatchFileGenerationTools.Tests
 			Ui.Database();
 		}
 
-		// The text of the tool tip GlobalInfo.ShowToolTip showed last (Mono keeps it in its tip window).
-		static string Tip()
-		{
-			return Ui.Get<Control>(GlobalInfo.PubToolTip, "tooltip_window").Text;
-		}
-
 		static ListViewItem Row(object form, string list, string text)
 		{
 			foreach(ListViewItem item in Ui.Get<ListView>(form, list).Items)
@@ -129,9 +123,9 @@ namespace BatchFileGenerationTools.Tests
 			{
 				Ui.Get<TextBox>(dlg, "textBoxCount").Text = "6202000101a";
 				account = Ui.Get<TextBox>(dlg, "textBoxCount").Text;
-				tipAccount = Tip();
+				tipAccount = Ui.ToolTipText();
 				Ui.Click(dlg, "buttonOK_Click");
-				tipName = Tip();
+				tipName = Ui.ToolTipText();
 				result = dlg.DialogResult;
 				dlg.DialogResult = DialogResult.Cancel;
 			}));
@@ -365,7 +359,7 @@ namespace BatchFileGenerationTools.Tests
 			Ui.Run(() => form.ShowDialog(), (Action<Form>)(dlg =>
 			{
 				Ui.Get<TextBox>(dlg, "textBoxInquire").Text = "07000101";
-				Ui.Click(dlg, "buttonInquire_Click");
+				Ui.Click(dlg, "buttonInqire_Click");
 				Ui.Click(dlg, "buttonOK_Click");
 			}));
 			Assert.Equal(DialogResult.OK, form.DialogResult);

@@ -74,8 +74,8 @@ namespace BatchFileGenerationTools.Tests
 			count.Text = "   ";
 			Ui.Run(() => Ui.Click(form, "buttonAdd_Click"));
 			Assert.Equal(0, Ui.Count("SELECT count(*) FROM xbft_paymentinfor_Corporation WHERE payment_name = '空账号测试公司'"));
-			// The form's message is a tool tip on the account box (Mono keeps the text shown in its tip window).
-			Assert.Equal("请输入付款账号！", Ui.Get<Control>(GlobalInfo.PubToolTip, "tooltip_window").Text);
+			// The form's message is a tool tip on the account box.
+			Assert.Equal("请输入付款账号！", Ui.ToolTipText());
 			form.Dispose();
 		}
 

@@ -59,11 +59,6 @@ namespace BatchFileGenerationTools.Tests
 			Ui.Get<TextBox>(form, "textBoxPhoneNum").Text = "139" + account;
 		}
 
-		private static string Tip()
-		{
-			return Ui.Get<Control>(GlobalInfo.PubToolTip, "tooltip_window").Text;
-		}
-
 		private static ListView.ListViewItemCollection Lines(Form form)
 		{
 			return Ui.Get<ListView>(form, "listViewExDev").Items;
@@ -96,7 +91,7 @@ namespace BatchFileGenerationTools.Tests
 			string use = Ui.Get<ComboBox>(form, "comboBoxUseType").Text;
 			Assert.EndsWith("/" + tag + "付款方", payer);
 			Assert.Equal(new[] { "3", payer, "他行", "工商银行/102", "", tag + "收款单位三", "1003" + (int)t, "3.25", use, "网银互联", "1391003" + (int)t },
-				CellsOf(Lines(form)[2]));
+				Ui.Cells(Lines(form)[2]));
 			if (t != GlobalInfo.PersonalUseType.跨行公转私)
 				Assert.Equal(new[] { "本行", "", t == GlobalInfo.PersonalUseType.对公 ? "对公账户" : "民生卡", "行内" },
 					new[] { Lines(form)[0].SubItems[2].Text, Lines(form)[0].SubItems[3].Text, Lines(form)[0].SubItems[4].Text, Lines(form)[0].SubItems[9].Text });
@@ -122,23 +117,23 @@ namespace BatchFileGenerationTools.Tests
 			Lines(form)[0].Selected = false;
 			Input(form, tag + "收款单位四", "1004", "工商银行/102", "0");
 			Ui.Click(form, "buttonAdd_Click");
-			Assert.Equal("请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", Tip());
+			Assert.Equal("请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", Ui.ToolTipText());
 			Ui.Get<TextBox>(form, "textBoxBank").Text = "";
 			Ui.Get<TextBox>(form, "textBoxAmount").Text = "5";
 			Ui.Click(form, "buttonAdd_Click");
-			Assert.Equal("请选择一个开户行！", Tip());
+			Assert.Equal("请选择一个开户行！", Ui.ToolTipText());
 			if (t == GlobalInfo.PersonalUseType.跨行公转私)
 			{
 				Input(form, tag + "收款单位四", "1004", "工商银行/102", "50000");
 				Ui.Click(form, "buttonAdd_Click");
-				Assert.Equal("跨行公转私转账，金额不能大于等于50000元人民币！", Tip());
+				Assert.Equal("跨行公转私转账，金额不能大于等于50000元人民币！", Ui.ToolTipText());
 			}
 			else
 			{
 				Input(form, "四个字符", "1004", null, "5");
 				Ui.Get<ComboBox>(form, "comboBoxCountType").SelectedItem = "对公账户";
 				Ui.Click(form, "buttonAdd_Click");
-				Assert.Equal("请正确输入账户名称！对公账户名称长度应大于四个字符或汉字！", Tip());
+				Assert.Equal("请正确输入账户名称！对公账户名称长度应大于四个字符或汉字！", Ui.ToolTipText());
 			}
 			Assert.Equal(2, Lines(form).Count);
 			form.Dispose();
@@ -172,14 +167,6 @@ namespace BatchFileGenerationTools.Tests
 			}));
 		}
 
-		/// <summary>The xbft_hdata row of the batch whose file name starts with name.</summary>
-		private static DataRow Batch(string name)
-		{
-			DataTable table = GlobalInfo.dbOper.ExecuteDataSet("SELECT * FROM xbft_hdata WHERE hdata_files LIKE @0", name + "_%").Tables[0];
-			Assert.Equal(1, table.Rows.Count);
-			return table.Rows[0];
-		}
-
 		[Theory]
 		[InlineData(GlobalInfo.PersonalUseType.对公, "pBPublic", "0")]
 		[InlineData(GlobalInfo.PersonalUseType.对私, "pBPrivate", "1")]
@@ -191,7 +178,7 @@ namespace BatchFileGenerationTools.Tests
 			string use = Ui.Get<ComboBox>(form, "comboBoxUseType").Text;
 			List<string> messages = MakeFile(form, "pb" + (int)t, false);
 
-			DataRow batch = Batch("pb" + (int)t);
+			DataRow batch = Ui.Batch("pb" + (int)t);
 			Assert.Equal(new object[] { strType, 3, "123.75", "pb" + (int)t + "_" + batch["batch_num"] + strDigit + ".txt" },
 				new[] { batch["hdata_type"], batch["hdata_count"], batch["hdata_amount"], batch["hdata_files"] });
 			Assert.Equal(new[] { "您的“pb" + (int)t + "”批量文件生成成功!\n总笔数：3笔\n总金额：123.75\n金额大写：壹佰贰拾叁元柒角伍分\n文件格式：.txt" }, messages.GetRange(messages.Count - 1, 1));
@@ -218,7 +205,7 @@ namespace BatchFileGenerationTools.Tests
 		{
 			Form form = ThreeLines(t, "重开" + (int)t);
 			MakeFile(form, "re" + (int)t, false);
-			DataRow batch = Batch("re" + (int)t);
+			DataRow batch = Ui.Batch("re" + (int)t);
 
 			// As HDataForm opens it: the type recorded for the batch and the list ["<time>_<batch>"].
 			Assert.Equal(new[] { "pBPublic", "pBPrivate", "", "pBKuaHangGongZhuan" }[(int)t], batch["hdata_type"]);
@@ -227,9 +214,9 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal(3, Lines(reopened).Count);
 			for (int i = 0; i < 3; i++)
 			{
-				string[] cells = CellsOf(Lines(form)[i]);
+				string[] cells = Ui.Cells(Lines(form)[i]);
 				cells[1] = "";
-				Assert.Equal(cells, CellsOf(Lines(reopened)[i]));
+				Assert.Equal(cells, Ui.Cells(Lines(reopened)[i]));
 			}
 			form.Dispose();
 			reopened.Dispose();
@@ -256,14 +243,6 @@ namespace BatchFileGenerationTools.Tests
 				Assert.Null(sheet.GetRow(5));
 			}
 			form.Dispose();
-		}
-
-		private static string[] CellsOf(ListViewItem item)
-		{
-			string[] cells = new string[item.SubItems.Count];
-			for (int i = 0; i < cells.Length; i++)
-				cells[i] = item.SubItems[i].Text;
-			return cells;
 		}
 	}
 }

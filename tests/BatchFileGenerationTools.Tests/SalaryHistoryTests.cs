@@ -20,12 +20,6 @@ namespace BatchFileGenerationTools.Tests
 			Ui.Database();
 		}
 
-		// The text of the tool tip the forms show for refused input (Mono keeps it in its tip window).
-		static string Tip()
-		{
-			return Ui.Get<Control>(GlobalInfo.PubToolTip, "tooltip_window").Text;
-		}
-
 		static void AddStaff(string num, string name, string account)
 		{
 			GlobalInfo.dbOper.ExecuteNonQuery("INSERT INTO xbft_staff (staff_id, staff_num, staff_name, staff_type, staff_count, staff_currency) VALUES (@0, @1, @2, 'c', @3, 'r')",
@@ -49,12 +43,6 @@ namespace BatchFileGenerationTools.Tests
 				// Clicked once this step has returned, so the message boxes it shows are answered too.
 				dlg.BeginInvoke((MethodInvoker)Ui.Get<Button>(dlg, "buttonOK").PerformClick);
 			};
-		}
-
-		static DataRow Batch(string name)
-		{
-			DataSet ds = GlobalInfo.dbOper.ExecuteDataSet("SELECT * FROM xbft_hdata WHERE hdata_files LIKE @0", name + "_%");
-			return ds.Tables[0].Rows.Count == 1 ? ds.Tables[0].Rows[0] : null;
 		}
 
 		static DataRowCollection Rows(string sql, params object[] args)
@@ -125,19 +113,19 @@ namespace BatchFileGenerationTools.Tests
 
 			num.Text = "J1-901"; count.Text = "6226000901";
 			Ui.Click(form, "buttonAdd_Click");
-			Assert.Equal("请输入员工姓名！", Tip());
+			Assert.Equal("请输入员工姓名！", Ui.ToolTipText());
 
 			name.Text = "员工丁"; email.Text = "ding.example.com";
 			Ui.Click(form, "buttonAdd_Click");
-			Assert.Equal("邮箱格式不正确,必须有@符！", Tip());
+			Assert.Equal("邮箱格式不正确,必须有@符！", Ui.ToolTipText());
 
 			email.Text = ""; num.Text = "J1-900";
 			Ui.Click(form, "buttonAdd_Click");
-			Assert.Equal("员工编号重复,请重新输入员工编号！", Tip());
+			Assert.Equal("员工编号重复,请重新输入员工编号！", Ui.ToolTipText());
 
 			num.Text = "J1-902"; name.Text = "员工丙"; count.Text = "6226000900";
 			Ui.Click(form, "buttonAdd_Click");
-			Assert.Equal("账户信息重复，请重新输入员工账户信息", Tip());
+			Assert.Equal("账户信息重复，请重新输入员工账户信息", Ui.ToolTipText());
 			Assert.Equal(staff, Ui.Count("SELECT count(*) FROM xbft_staff"));
 			form.Dispose();
 		}
@@ -177,7 +165,7 @@ namespace BatchFileGenerationTools.Tests
 
 			List<string> messages = Ui.Run(() => Ui.Click(form, "buttonMakeFile_Click"), FileDialog("代发T", false, "6220000001/代发单位"));
 			Assert.Contains("总金额：2000.50\n金额大写：贰仟元伍角", messages[0]);
-			DataRow batch = Batch("代发T");
+			DataRow batch = Ui.Batch("代发T");
 			string key = batch["hdata_time"] + "_" + batch["batch_num"];
 			Assert.Equal(new object[] {"s", 2, 2000.5, "代发工资"},
 				new[] {batch["hdata_type"], batch["hdata_count"], Convert.ToDouble(batch["hdata_amount"]), batch["hdata_note"]});
@@ -214,9 +202,9 @@ namespace BatchFileGenerationTools.Tests
 			SalaryForm form = new SalaryForm();
 			Ui.Run(form.Show);
 			Ui.Click(form, "buttonMakeFile_Click");
-			Assert.Equal("请先定制代发工资信息！", Tip());
+			Assert.Equal("请先定制代发工资信息！", Ui.ToolTipText());
 			Ui.Click(form, "buttonAdd_Click");
-			Assert.Equal("请选择一个员工账号！", Tip());
+			Assert.Equal("请选择一个员工账号！", Ui.ToolTipText());
 			Ui.Click(form, "comboBoxCount_DropDown");
 			Ui.Get<ComboBox>(form, "comboBoxCount").SelectedIndex = 0;
 			TextBox amount = Ui.Get<TextBox>(form, "textBoxAmount");
@@ -224,7 +212,7 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal("12.34", amount.Text);
 			amount.Text = "";
 			Ui.Click(form, "buttonAdd_Click");
-			Assert.Equal("请输入一个金额！", Tip());
+			Assert.Equal("请输入一个金额！", Ui.ToolTipText());
 			Assert.Empty(Ui.Get<ListView>(form, "listViewExDev").Items);
 			form.Dispose();
 		}
@@ -299,7 +287,7 @@ namespace BatchFileGenerationTools.Tests
 
 			List<string> messages = Ui.Run(() => Ui.Click(form, "buttonMakeFile_Click"), FileDialog("财务T", false));
 			Assert.Contains("总金额：500.00\n金额大写：伍佰元整", messages[0]);
-			DataRow batch = Batch("财务T");
+			DataRow batch = Ui.Batch("财务T");
 			Assert.Equal(new object[] {"q", 2, "企业财务室"}, new[] {batch["hdata_type"], batch["hdata_count"], batch["hdata_note"]});
 			Assert.Equal(Lines("ATNU:0334503", "MICN:0", "CUNM:", "MIAC:", "EYMD:1", "TOAM:500.00", "COUT:2", "----------",
 				"6226200001|300.00|财务甲| |", "6226200002|200.00|财务乙| |"),

@@ -1,10 +1,12 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Global;
+using Xunit;
 
 namespace BatchFileGenerationTools.Tests
 {
@@ -123,6 +125,35 @@ namespace BatchFileGenerationTools.Tests
 		public static int Count(string sql)
 		{
 			return Convert.ToInt32(GlobalInfo.dbOper.ExecuteScalar(sql));
+		}
+
+		/// <summary>The one xbft_hdata row of the batch whose file name starts with name + "_".</summary>
+		public static DataRow Batch(string name)
+		{
+			DataTable table = GlobalInfo.dbOper.ExecuteDataSet("SELECT * FROM xbft_hdata WHERE hdata_files LIKE @0", name + "_%").Tables[0];
+			Assert.Equal(1, table.Rows.Count);
+			return table.Rows[0];
+		}
+
+		/// <summary>The texts of all cells of a list line.</summary>
+		public static string[] Cells(ListViewItem item)
+		{
+			string[] cells = new string[item.SubItems.Count];
+			for(int i=0; i<cells.Length; i++)
+				cells[i] = item.SubItems[i].Text;
+			return cells;
+		}
+
+		/// <summary>
+		/// The text of the tool tip the program showed last through GlobalInfo.ShowToolTip (Mono keeps it
+		/// in its tip window), then cleared: the next call sees only a tip shown after this one.
+		/// </summary>
+		public static string ToolTipText()
+		{
+			Control window = Get<Control>(GlobalInfo.PubToolTip, "tooltip_window");
+			string text = window.Text;
+			window.Text = "";
+			return text;
 		}
 	}
 }
