@@ -9,9 +9,9 @@ namespace BatchFileGenerationTools
 	/// </summary>
 	public class AboutForm : Form
 	{
-		private Label labelName;
-		private Label labelNote;
-		private Button buttonOK;
+		protected Label labelName;
+		protected Label labelNote;
+		protected Button buttonOK;
 
 		public AboutForm()
 		{
