@@ -61,8 +61,19 @@ namespace BatchFileGenerationTools.Tests
 			Start();
 			Assert.Equal(new[] {typeof(StartForm)}, dialogs);
 			Assert.Equal(nBanks, Ui.Count("SELECT count(*) FROM xbft_bank_mng"));
-			Assert.True(File.Exists(Path.Combine(Ui.Dir, "对公批量转账文件生成工具操作手册.doc")));
-			Assert.True(File.Exists(Path.Combine(Ui.Dir, "个人小薇批量转账文件生成工具操作手册.doc")));
+			// The manuals are found beside the program (opening them is the desktop's work); a missing one is reported.
+			foreach(string item in new[] {"ToolStripMenuItem_qiyecaozuoshouse", "MenuItem_gerencaozuoshouse"})
+				Assert.DoesNotContain("未找到操作手册文件！", Ui.Run(Ui.Get<ToolStripMenuItem>(main, item).PerformClick));
+			string manual = Path.Combine(Ui.Dir, "对公批量转账文件生成工具操作手册.doc");
+			File.Move(manual, manual + ".bak");
+			try
+			{
+				Assert.Equal(new[] {"未找到操作手册文件！"}, Ui.Run(Ui.Get<ToolStripMenuItem>(main, "ToolStripMenuItem_qiyecaozuoshouse").PerformClick));
+			}
+			finally
+			{
+				File.Move(manual + ".bak", manual);
+			}
 		}
 
 		[Fact]
