@@ -53,11 +53,11 @@ namespace BatchFileGenerationTools
             // For payroll, only the first 16 use entries are kept and "其它" is appended. GetUseList
             // must return at least 16 entries here. Otherwise the copy throws, and the Load
             // handler reports the message.
+            // Collections between companies are from corporate accounts, whatever the use type; the
+            // list bound below needs this entry before its first item is selected.
+            strCountType.Add("对公账户");
             if (this.useType == Global.GlobalInfo.UseType.代发工资)
             {
-                // This is the only place an account type is added, so the list bound below has an
-                // entry only for this use type.
-                strCountType.Add("对公账户");
                 this.labelCellPhoneNum.Visible = true;
                 this.textBoxEvouchno.Visible = true;
 

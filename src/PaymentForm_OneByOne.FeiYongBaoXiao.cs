@@ -102,17 +102,16 @@ namespace BatchFileGenerationTools
             /**********************************通用的收款方 FeiYongBaoXiao*********************************************/
             StringCollection collection = new StringCollection();
             StringCollection PaymentAcStrList = new StringCollection();
-            // The purpose list is only filled for this use type. For any other use type the list
-            // stays empty, and setting SelectedIndex to 0 below would throw; the Load handler
-            // catches that.
+            // This panel is the expense kind, so its purpose list is always the expense one (the form
+            // itself is always made for 对公).
+            collection.AddRange(new string[] { "报销费用——差旅费", "报销费用——通讯费", "报销费用——交通费", "报销费用——报刊费", "报销费用——餐费", "报销费用——办公费", "报销费用——水电费", "报销费用——医药费", "报销费用——会议费", "其他合法收入——租赁费", "其他合法收入——运费", "其他合法收入——工程款", "个人投资本金和收益", "个人债券产权转让收益", "个人贷款转存", "证券结算金期货保证金", "个人继承、赠予款项", "保险理赔、保费退还", "个人纳税退还", "农副矿产品销售收入", "银联资金清算", "其他合法收入——律师费", "其他合法收入——拆迁补偿款", "其他合法收入——垫付资金", "其他合法收入——资金退还", "其他合法收入——小件商品销售收入", "其他合法收入——网上交易款", "其他合法收入——柜台销售结算款", "个人合法收入--公积金", "个人合法收入--奖助学金", "个人合法收入--退学费", "制片费" });
+            PaymentAcStrList.Add("对公账户");
+            // DropDownList stops free text, so the purpose text compared later in the limit
+            // checks is always one of the listed entries.
+            this.comboBoxUseType_FeiYongBaoXiao.DropDownStyle = ComboBoxStyle.DropDownList;
+
             if (useType == Global.GlobalInfo.UseType.费用报销)
             {
-                collection.AddRange(new string[] { "报销费用——差旅费", "报销费用——通讯费", "报销费用——交通费", "报销费用——报刊费", "报销费用——餐费", "报销费用——办公费", "报销费用——水电费", "报销费用——医药费", "报销费用——会议费", "其他合法收入——租赁费", "其他合法收入——运费", "其他合法收入——工程款", "个人投资本金和收益", "个人债券产权转让收益", "个人贷款转存", "证券结算金期货保证金", "个人继承、赠予款项", "保险理赔、保费退还", "个人纳税退还", "农副矿产品销售收入", "银联资金清算", "其他合法收入——律师费", "其他合法收入——拆迁补偿款", "其他合法收入——垫付资金", "其他合法收入——资金退还", "其他合法收入——小件商品销售收入", "其他合法收入——网上交易款", "其他合法收入——柜台销售结算款", "个人合法收入--公积金", "个人合法收入--奖助学金", "个人合法收入--退学费", "制片费" });
-                PaymentAcStrList.Add("对公账户");
-                // DropDownList stops free text, so the purpose text compared later in the limit
-                // checks is always one of the listed entries.
-                this.comboBoxUseType_FeiYongBaoXiao.DropDownStyle = ComboBoxStyle.DropDownList;
-
                 this.labelCellPhoneNum.Visible = true;
                 textBoxEvouchno.Visible = true;
             }

@@ -109,7 +109,7 @@ namespace BatchFileGenerationTools.Tests
 		public void FormShowsAndEachKindShowsItsPanel()
 		{
 			PaymentForm_OneByOne form = null;
-			Ui.Run(() =>
+			Assert.Empty(Ui.Run(() =>
 			{
 				form = Open(null);
 				Assert.Equal("行内/跨行转账", Ui.Get<ComboBox>(form, "comboBoxTransType").Text);
@@ -121,7 +121,7 @@ namespace BatchFileGenerationTools.Tests
 						Assert.Equal(i == j, Ui.Get<Panel>(form, Panels[j]).Visible);
 					Assert.Equal(Ui.Get<Panel>(form, "panelBatch").Location, Ui.Get<Panel>(form, Panels[i]).Location);
 				}
-			});
+			}));
 			form.Dispose();
 		}
 
