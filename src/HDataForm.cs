@@ -84,7 +84,7 @@ namespace BatchFileGenerationTools
                     strNote = dr["hdata_note"].ToString();
                     strFile = dr["hdata_files"].ToString();
 
-                    lvi = new ListViewItem((this.listViewExHData.Items.Count + 1).ToString());
+                    lvi = new ListViewItem((lstLVI.Count + 1).ToString());
 
                     // This must be false, or the blue fore colour given to the edit cell below is
                     // ignored.

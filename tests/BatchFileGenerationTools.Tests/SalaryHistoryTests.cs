@@ -340,6 +340,7 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Contains("J5S01", Batches(list));
 			Assert.Contains("J5Q01", Batches(list));
 			Assert.DoesNotContain("J5S02", Batches(list));
+			Assert.Equal(Enumerable(list.Items.Count), Cells(list, 0));
 			ListViewItem row = list.Items[Batches(list).IndexOf("J5Q01")];
 			Assert.Equal(new[] {today + "-235959", "J5Q01", "2", "20", "企业财务室", "J5q_J5Q013.txt", "点击编辑"}, Cells(row, 1, 2, 3, 4, 5, 6, 7));
 
