@@ -215,6 +215,30 @@ namespace BatchFileGenerationTools.Tests
 		}
 
 		[Fact]
+		public void OwnBankPayeeOfThePayeeScreenIsWrittenWithTheOwnBanksCode()
+		{
+			StorePayer();
+			PayeeMngListForm payees = new PayeeMngListForm();
+			payees.Show();
+			Ui.Run(() => Ui.Click(payees, "buttonAdd_Click"), (Action<Form>)(dlg => dlg.BeginInvoke((Action)delegate
+			{
+				C<TextBox>(dlg, "textBoxName").Text = "维护本行" + tag;
+				C<TextBox>(dlg, "textBoxCount").Text = "5005" + tag;
+				Ui.Click(dlg, "buttonOK_Click");
+			})));
+			payees.Dispose();
+			PaymentForm form = Open();
+			PickPayer(form, payer);
+			Stored(form, "5005" + tag + "/维护本行" + tag);
+			Assert.Empty(Add(form, "10.00", 0));
+			string dir = Path.Combine(Ui.Dir, "own" + tag), name = "本行" + tag.Substring(4);
+			Assert.Contains("生成成功", MakeFile(form, dir, name, false).Single());
+			form.Dispose();
+			Assert.EndsWith("|305100000001&示例银行|", File.ReadAllLines(Directory.GetFiles(dir).Single(), Encoding.GetEncoding("gb2312")).Last());
+			Ui.Batch(name);
+		}
+
+		[Fact]
 		public void ExcelBatchFileIsWrittenFromItsTemplate()
 		{
 			PaymentForm form = MakeLines();
