@@ -222,24 +222,27 @@ namespace BatchFileGenerationTools.Tests
 			reopened.Dispose();
 		}
 
-		[Fact]
-		public void KuaHangGongZhuanSiMakesAnExcelFileFromItsTemplate()
+		[Theory]
+		[InlineData(GlobalInfo.PersonalUseType.对公, "0")]
+		[InlineData(GlobalInfo.PersonalUseType.对私, "1")]
+		[InlineData(GlobalInfo.PersonalUseType.跨行公转私, "1")]
+		public void ExcelFileHasEachValueUnderItsHeading(GlobalInfo.PersonalUseType t, string strDigit)
 		{
-			Form form = ThreeLines(GlobalInfo.PersonalUseType.跨行公转私, "表格");
+			string tag = "表格" + (int)t, name = "xls" + (int)t;
+			Form form = ThreeLines(t, tag);
 			// Under Mono the COM clean-up after the save throws, so only the file is checked here.
-			foreach (string file in Directory.GetFiles(Ui.Dir, "xls3_*"))
+			foreach (string file in Directory.GetFiles(Ui.Dir, name + "_*"))
 				File.Delete(file);
-			MakeFile(form, "xls3", true);
-			string[] files = Directory.GetFiles(Ui.Dir, "xls3_*1.xls");
+			MakeFile(form, name, true);
+			string[] files = Directory.GetFiles(Ui.Dir, name + "_*" + strDigit + ".xls");
 			Assert.Single(files);
 			using (FileStream stream = File.OpenRead(files[0]))
 			{
 				NPOI.SS.UserModel.ISheet sheet = new HSSFWorkbook(stream).GetSheetAt(0);
-				Assert.Equal("收款账号", sheet.GetRow(1).GetCell(0).StringCellValue);
-				Assert.Equal("10013", sheet.GetRow(2).GetCell(0).StringCellValue.TrimStart('\''));
-				Assert.Equal(new[] { "10033", "他行", "表格收款单位三", "3.25" }, new[] {
-					sheet.GetRow(4).GetCell(0).StringCellValue, sheet.GetRow(4).GetCell(1).StringCellValue,
-					sheet.GetRow(4).GetCell(2).StringCellValue, sheet.GetRow(4).GetCell(3).StringCellValue });
+				int[] columns = { 0, 2, 3, 5, 7 };
+				Assert.Equal(8, sheet.GetRow(1).LastCellNum);
+				Assert.Equal(new[] { "收款账号", "收款账户名称", "金额", "汇路", "收款人手机号" }, columns.Select(c => sheet.GetRow(1).GetCell(c).StringCellValue));
+				Assert.Equal(new[] { "1003" + (int)t, tag + "收款单位三", "3.25", "11", "1391003" + (int)t }, columns.Select(c => sheet.GetRow(4).GetCell(c).StringCellValue.TrimStart('\'')));
 				Assert.Null(sheet.GetRow(5));
 			}
 			form.Dispose();
