@@ -500,7 +500,7 @@ namespace BatchFileGenerationTools
 
             this.groupBox3 = Put(groupBox1, new GroupBox { Height = 96 }, "付款人信息", 8, 19, 381);
             Put(groupBox3, new Label(), "*付款账户：", 17, 42, 0);
-            this.comboBoxPaymentAcName = Put(groupBox3, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, "", 108, 38, 214);
+            this.comboBoxPaymentAcName = Put(groupBox3, new ComboBox(), "", 108, 38, 214);
             this.buttonQueryPayment = Put(groupBox3, new Button(), "查询", 328, 37, 47);
             this.comboBoxPaymentAcName.DropDown += new EventHandler(this.comboBoxPaymentAcName_DropDown);
             this.buttonQueryPayment.Click += new EventHandler(this.buttonQueryPayment_Click);

@@ -197,6 +197,23 @@ namespace BatchFileGenerationTools.Tests
 			form.Dispose();
 		}
 
+		[Fact]
+		public void TypedPayerIsTakenAndAnEmptyOneRefused()
+		{
+			Form form = Open(GlobalInfo.PersonalUseType.对私, null);
+			Input(form, "手输收款一", "2001", null, "10");
+			Ui.Click(form, "buttonAdd_Click");
+			Assert.Equal("请选择一个付款账号！", Ui.ToolTipText());
+			Ui.Get<ComboBox>(form, "comboBoxPaymentAcName").Text = "6299/手输付款方";
+			Ui.Click(form, "buttonAdd_Click");
+			Input(form, "手输收款二", "2002", "工商银行/102", "20");
+			Ui.Click(form, "buttonAdd_Click");
+			Assert.Equal(new[] { "6299/手输付款方", "6299/手输付款方" }, Lines(form).Cast<ListViewItem>().Select(l => l.SubItems[1].Text));
+			MakeFile(form, "typed", false);
+			Assert.Equal(2, File.ReadAllLines(Path.Combine(Ui.Dir, Ui.Batch("typed")["hdata_files"].ToString())).Length);
+			form.Dispose();
+		}
+
 		[Theory]
 		[InlineData(GlobalInfo.PersonalUseType.对公, typeof(PersonPaymentForm))]
 		[InlineData(GlobalInfo.PersonalUseType.对私, typeof(PersionalPaymentFormGeRen))]
