@@ -112,7 +112,7 @@ namespace BatchFileGenerationTools
             #endregion
             // The same list control is passed, not a copy of its rows. The total is the sum of the
             // parsed amounts, for example 1200.50 + 300 = 1500.50.
-            CorporationFileForm newForm = new CorporationFileForm(listViewExDev_PanelAuthrize_BoKuan, allTransferingMountSum, 2, 2);
+            FileForm_OneByOne newForm = new FileForm_OneByOne(new System.Collections.ArrayList {listViewExDev_PanelAuthrize_BoKuan}, allTransferingMountSum, 2, 2);
 
             newForm.useType = this.useType;
             newForm.ShowDialog();

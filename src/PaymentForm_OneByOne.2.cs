@@ -401,7 +401,7 @@ namespace BatchFileGenerationTools
       }
       // The column indexes read above must match the sub-item order built in buttonAdd, because
       // the file form receives this list view.
-      CorporationFileForm fileForm = new CorporationFileForm(this.listViewExDev_panelTransbySubCor, MonenyCount, 2, 1);
+      FileForm_OneByOne fileForm = new FileForm_OneByOne(new System.Collections.ArrayList {this.listViewExDev_panelTransbySubCor}, MonenyCount, 2, 1);
       fileForm.useType = useType;
       fileForm.ShowDialog();
     }

@@ -482,7 +482,7 @@ namespace BatchFileGenerationTools
                     this.textBoxAmount_PanelAuthrize_ShouKuan, 3000);
                 return;
             }
-            CorporationFileForm form = new CorporationFileForm(this.listViewExDev_PanelAuthrize_ShouKuan, dTmp, 2, 2);
+            FileForm_OneByOne form = new FileForm_OneByOne(new System.Collections.ArrayList {this.listViewExDev_PanelAuthrize_ShouKuan}, dTmp, 2, 2);
             form.useType = this.useType;
             form.ShowDialog();  
         }

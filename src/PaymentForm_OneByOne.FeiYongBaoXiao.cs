@@ -524,7 +524,7 @@ namespace BatchFileGenerationTools
             }
 
             // Passes the list itself, not a copy, along with the checked total.
-            CorporationFileForm file = new CorporationFileForm(this.listViewExDev_FeiYongBaoXiao, allAmount, 2,2);
+            FileForm_OneByOne file = new FileForm_OneByOne(new System.Collections.ArrayList {this.listViewExDev_FeiYongBaoXiao}, allAmount, 2,2);
             file.useType = useType;
             file.ShowDialog();
         }

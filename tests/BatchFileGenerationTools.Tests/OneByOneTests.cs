@@ -216,6 +216,25 @@ namespace BatchFileGenerationTools.Tests
 			form.Dispose();
 		}
 
+		/// <summary>Fills in FileForm_OneByOne (note 逐笔批次tag, name 逐笔tag, the test folder) and clicks 确定.</summary>
+		private static Action<Form> FileDialog(string tag)
+		{
+			return dialog =>
+			{
+				// another dialog is closed, so that it is not left open for the next test
+				if (!(dialog is FileForm_OneByOne))
+				{
+					dialog.Close();
+					return;
+				}
+				Set(dialog, "textBoxNote", "逐笔批次" + tag);
+				Set(dialog, "textBoxFileName", "逐笔" + tag);
+				Set(dialog, "textBoxPath", Ui.Dir);
+				// clicked once this step returns, so that the message the click shows is answered too
+				dialog.BeginInvoke((Action)Ui.Get<Button>(dialog, "buttonOK").PerformClick);
+			};
+		}
+
 		/// <summary>
 		/// Enters two main-panel lines and one of each other kind, then makes the file through
 		/// 生成文件 and FileForm_OneByOne into the test folder. Returns the stored xbft_hdata row.
@@ -237,14 +256,7 @@ namespace BatchFileGenerationTools.Tests
 				Kind(form, 3);
 				SubCorLine(form, account + "01/逐笔本行" + tag, "40");
 				Ui.Click(form, "buttonMakeFile_Click");
-			}, (Action<Form>)(dialog =>
-			{
-				Set(dialog, "textBoxNote", "逐笔批次" + tag);
-				Set(dialog, "textBoxFileName", "逐笔" + tag);
-				Set(dialog, "textBoxPath", Ui.Dir);
-				// clicked once this step returns, so that the message the click shows is answered too
-				dialog.BeginInvoke((Action)Ui.Get<Button>(dialog, "buttonOK").PerformClick);
-			}));
+			}, FileDialog(tag));
 			form.Dispose();
 			DataTable rows = GlobalInfo.dbOper.ExecuteDataSet("SELECT * FROM xbft_hdata WHERE hdata_note = @0", "逐笔批次" + tag).Tables[0];
 			Assert.Equal(1, rows.Rows.Count);
@@ -303,6 +315,36 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal(new[] {"1", "逐笔付款方6203212", "逐笔付款方6203212", "6203212", "逐笔收款B2", "卡/折", "30.00"}, Cells(List(form, "listViewExDev_FeiYongBaoXiao").Items[0], 7));
 			Assert.Equal("各类型制单总数:6", Ui.Get<Label>(form, "labelTotal").Text);
 			Assert.False(Ui.Get<RadioButton>(form, "radioBtnBatch").Enabled);
+			form.Dispose();
+		}
+
+		[Fact]
+		public void CollectionPanelsOwnMakeFileWritesItsLinesAndTheBatchReopens()
+		{
+			PaymentForm_OneByOne form = null;
+			List<string> messages = Ui.Run(() =>
+			{
+				form = Open(null);
+				Kind(form, 1);
+				KindLine(form, Kinds[0], "逐笔收款C", "6204000001", "10");
+				KindLine(form, Kinds[0], "逐笔收款C", "6204000002", "20");
+				Ui.Click(form, "buttonMakeFile_Click_AuthrizePanel_ShouKuan");
+			}, FileDialog("C"));
+			form.Dispose();
+			Assert.Contains("您的“逐笔C”批量文件生成成功!\n总笔数：2笔\n总金额：30.00\n", string.Join("|", messages));
+			DataRow hdata = Ui.Batch("逐笔C");
+			Assert.Equal("pPublicOneByOne", hdata["hdata_type"]);
+			string[] lines = File.ReadAllText(Path.Combine(Ui.Dir, (string)hdata["hdata_files"]), Encoding.GetEncoding("gb2312")).Split(new[] {Environment.NewLine}, StringSplitOptions.None);
+			Assert.Equal(5 + 2, lines.Length);
+			// ordertype, payer account, amount, payee account and name
+			int[] at = {0, 15, 20, 21, 22};
+			Assert.Equal(new[] {"3", "P6204000002", "20.00", "6204000002", "逐笔收款C"}, Array.ConvertAll(at, n => lines[6].Split('|')[n]));
+
+			Ui.Run(() => form = Open(new ArrayList {hdata["hdata_time"] + "_" + hdata["batch_num"]}));
+			ListView list = List(form, "listViewExDev_PanelAuthrize_ShouKuan");
+			Assert.Equal(2, list.Items.Count);
+			Assert.Equal(new[] {"1", "P6204000001/逐笔付款方6204000001", "逐笔收款C", "6204000001", "选择", "", "10.00"}, Cells(list.Items[0], 7));
+			Assert.Equal("各类型制单总数:2", Ui.Get<Label>(form, "labelTotal").Text);
 			form.Dispose();
 		}
 
