@@ -276,11 +276,14 @@ namespace Crownwood.DotNetMagic.Controls
 			Controls.Add(control);
 		}
 
-		// Brought to the front so it is docked after the strip and fills the space below it.
+		// Brought to the front so it is docked after the strip and fills the space below it. Docking skips a hidden
+		// control, so it is first given that space: a form shown larger scrolls its first control into view.
 		void ShowSelected()
 		{
 			if (selected.Control != null)
 			{
+				Rectangle area = DisplayRectangle;
+				selected.Control.Bounds = new Rectangle(area.X, area.Y + strip.Height, area.Width, area.Height - strip.Height);
 				selected.Control.BringToFront();
 				selected.Control.Visible = true;
 			}

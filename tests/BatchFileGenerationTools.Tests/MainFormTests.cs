@@ -147,6 +147,21 @@ namespace BatchFileGenerationTools.Tests
 		}
 
 		[Fact]
+		public void ThePayeeTabShowsItsListAndButtonsInItsVisibleArea()
+		{
+			Start();
+			Ui.Run(Ui.Get<ToolStripMenuItem>(main, "ToolStripMenuItemPayeeCYTANO").PerformClick);
+			Application.DoEvents();
+			Form form = (Form)Tab("收款方维护").Control;
+			System.Drawing.Rectangle visible = form.RectangleToScreen(form.ClientRectangle);
+			foreach(string name in new[] {"listViewExDev", "buttonAdd", "buttonMod", "buttonDel", "buttonReset"})
+			{
+				Control control = Ui.Get<Control>(form, name);
+				Assert.True(visible.Contains(control.RectangleToScreen(control.ClientRectangle)), name);
+			}
+		}
+
+		[Fact]
 		public void SyncingTheRoutingTableReloadsItAndReportsSuccess()
 		{
 			Start();
