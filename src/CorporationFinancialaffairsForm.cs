@@ -562,10 +562,9 @@ namespace BatchFileGenerationTools
                 string strStaffNum = ds.Tables[0].Rows[0]["staff_num"].ToString();
 
                 lvi.SubItems[1].Text = strStaffId;
-                lvi.SubItems[2].Text = strStaffNum;
+                lvi.SubItems[2].Text = strCount;
                 lvi.SubItems[3].Text = strName;
-                lvi.SubItems[4].Text = strCount;
-                lvi.SubItems[5].Text = strAmount;
+                lvi.SubItems[4].Text = strAmount;
             }
             catch (Exception ex)
             {
