@@ -189,10 +189,13 @@ namespace BatchFileGenerationTools
                     if (!GlobalInfo.GenFile(fileList, strName, this.fileType, ntype))
                     {
                         MessageBox.Show("生成文件失败！", "错误",MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        // Setting DialogResult.None keeps the dialog open. Execution still goes
-                        // on, and the history row is still inserted.
+                        // Setting DialogResult.None keeps the dialog open. No history row is
+                        // inserted for a file that was not written.
                         this.DialogResult = DialogResult.None;
+                        return;
                     }
+                    //把文件复制到路径下
+                    System.IO.File.Copy(strName, desFile + strRelationName + "_" + strBatchNum + strType + strUrlEnd, true);
                     //生成文件相对地址
                     strFiles = strRelationName + "_" + strBatchNum + strType + strUrlEnd;
                 }
@@ -213,8 +216,8 @@ namespace BatchFileGenerationTools
                     }
                     //把本行文件复制到路径下
                     strResourcesPath = desFile + strRelationName + "_本行" + strBatchNum + strType + strUrlEnd;
-                    // Only split output is copied into the data folder. The single-file branch
-                    // writes no copy there, although strFiles names it the same way.
+                    // Split output is copied into the data folder, as the single-file output is,
+                    // under the names that strFiles records.
                     System.IO.File.Copy(strNameLocal, strResourcesPath, true);
                     strResourcesPath = desFile + strRelationName + "_他行" + strBatchNum + strType + strUrlEnd;
                     System.IO.File.Copy(strNameOut, strResourcesPath, true);
