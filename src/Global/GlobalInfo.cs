@@ -358,6 +358,7 @@ namespace Global
 				}
 
 				xlApp.Visible = false;			
+				int xlHwnd = xlApp.Hwnd;
 				try
 				{
 					object missing = System.Reflection.Missing.Value;
@@ -465,7 +466,7 @@ namespace Global
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(xlBook);
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
 					//杀掉这个进程
-					IntPtr kk = new IntPtr(xlApp.Hwnd);  
+					IntPtr kk = new IntPtr(xlHwnd);  
 					int k = 0;   
 					GetWindowThreadProcessId(kk,out k);  
 					Process xx=Process.GetProcessById(k);   
@@ -480,11 +481,17 @@ namespace Global
 					MessageBox.Show(ex.Message);
 					// On any failure the Excel process is killed as well, so a failed export
 					// leaves no instance behind.
-					IntPtr kk = new IntPtr(xlApp.Hwnd);  
-					int k = 0;   
-					GetWindowThreadProcessId(kk,out k);  
-					Process xx=Process.GetProcessById(k);   
-					xx.Kill();
+					try
+					{
+						IntPtr kk = new IntPtr(xlHwnd);  
+						int k = 0;   
+						GetWindowThreadProcessId(kk,out k);  
+						Process xx=Process.GetProcessById(k);   
+						xx.Kill();
+					}
+					catch(System.Exception)
+					{
+					}
 					xlApp = null;
 					return false;
 				}
@@ -572,6 +579,7 @@ namespace Global
 					// A half-built database file is removed so the next start runs the full
 					// initialisation again.
 					File.Delete(dbPath);
+					return;
 				}
 			}
 			else
@@ -591,11 +599,11 @@ namespace Global
 			strSql = string.Format("SELECT bank_index FROM xbft_bank_mng" , new object[0]);
 			DataSet ds2 = dbOper.ExecuteDataSet(strSql);
 			// An empty bank routing table triggers a CREATE followed by the loading dialog. If the
-			// table already exists, the CREATE fails with -1 and the method returns before the
-			// later checks run.
+			// table already exists but is empty, the CREATE leaves it as it is and the loading
+			// dialog still runs.
 			if(ds2.Tables.Count < 1 || ds2.Tables[0].Rows.Count < 1)
 			{
-				strSql = "CREATE TABLE xbft_bank_mng(bank_index smallint NOT NULL DEFAULT 0, bank_rout char(5) NOT NULL, bank char(50) NULL, province char(50) NULL, area char(50) NULL, code char(50) NULL, name char(50) NULL, PRIMARY KEY ( bank_index, bank_rout ));";
+				strSql = "CREATE TABLE IF NOT EXISTS xbft_bank_mng(bank_index smallint NOT NULL DEFAULT 0, bank_rout char(5) NOT NULL, bank char(50) NULL, province char(50) NULL, area char(50) NULL, code char(50) NULL, name char(50) NULL, PRIMARY KEY ( bank_index, bank_rout ));";
 				if(dbOper.ExecuteNonQuery(strSql) == -1)
 				{
 					MessageBox.Show("数据库错误");
@@ -763,7 +771,7 @@ namespace Global
 				int iLength=webIP.Length;
 				string _url=webIP.Remove(iSplitPos,iLength-iSplitPos);
 				string _port=webIP.Remove(0,iSplitPos+1);
-				Uri newUri=new Uri(_url+":"+_port);
+				Uri newUri=new Uri("http://"+_url+":"+_port);
 				return newUri;
 			}
 			return null;
