@@ -271,13 +271,13 @@ namespace BatchFileGenerationTools
 
         private void Btn_Add_Click(object sender, EventArgs e)
         {
-            // The new row is numbered Count+1 and gets six empty subitems, seven cells in all, the
-            // same width as the salary layout.
+            // The new row is numbered Count+1 and gets six subitems, seven cells in all, the
+            // same width as the salary layout. In salary mode the hidden counter cell is filled.
             ListViewItem lvi4 = new ListViewItem(listView1.Items.Count + 1 + "");
             lvi4.UseItemStyleForSubItems = false;
             ListViewItem.ListViewSubItem lvsi4 = new ListViewItem.ListViewSubItem();
-            lvsi4.Text = "";
-            lvi4.SubItems.Add("");
+            lvsi4.Text = m_strType == "s" ? (listView1.Items.Count + 1 + "") : "";
+            lvi4.SubItems.Add(lvsi4);
             lvi4.SubItems.Add("");
             lvi4.SubItems.Add("");
             lvi4.SubItems.Add("");
