@@ -153,6 +153,7 @@ namespace BatchFileGenerationTools
                     return;
                 }
 
+                bool bAllChecked = this.radioButtonPayeeAll.Checked;
                 this.radioButtonPayeeAll.Checked = true;
                 int num = this.listViewExDev.Items.Count;
                 // The row number is the next one after the current count. For example, 4 rows give
@@ -217,7 +218,10 @@ namespace BatchFileGenerationTools
                 listViewItem.SubItems.Add(this.textBoxPhoneNum.Text);
                 listViewItem.SubItems.Add(this.textBoxEmail.Text);
 
-                this.listViewExDev.Items.Add(listViewItem);
+                if (bAllChecked)
+                {
+                    this.listViewExDev.Items.Add(listViewItem);
+                }
 
                 #endregion
 
@@ -278,6 +282,7 @@ namespace BatchFileGenerationTools
                 item.SubItems[this.columnHeaderMoneyType.Index].Text = this.comboBoxMoneyType.Text;
                 item.SubItems[this.columnHeaderEmail.Index].Text = this.textBoxEmail.Text;
                 item.SubItems[this.columnHeaderOpenBank.Index].Text = this.textBoxBank.Text;
+                item.SubItems[this.columnHeaderCorpoPerson.Index].Text = this.radioBtnType_Corporation.Checked ? "企业" : "个人";
                 if( this.radioButtonCYTANO.Checked )
                 {
                     item.SubItems[this.columnHeaderWhetherAlvoTraBank.Index].Text = "行内"  ;
@@ -397,6 +402,7 @@ namespace BatchFileGenerationTools
                 // textBoxBank so the list row built by the caller shows the same value.
                 this.textBoxBank.Text = "中国民生银行";
                 strBank = this.textBoxBank.Text;
+                strBankname = strBank;
             }
             else
             {
