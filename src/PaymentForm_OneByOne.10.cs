@@ -67,7 +67,7 @@ namespace BatchFileGenerationTools
                     // Only the first matching branch of this else-if chain runs for a line. The
                     // limits use >=, so an amount of exactly 50000.00 is already rejected.
                     if (useType == GlobalInfo.UseType.费用报销 && decimal.Parse(Amount) >= 50000
-                        && IsUseLimited(useType, comboBoxUseType_PanelAuthrize_BoKuan.Text))
+                        && IsUseLimited(useType, Summary))
                     {
                         GlobalInfo.ShowToolTip("错误", "部分转账用途，金额不能大于等于50000元人民币！", textBoxAmount_PanelAuthrize_BoKuan);
                         SummationItem.Selected = true;
@@ -147,13 +147,12 @@ namespace BatchFileGenerationTools
                 {
                     GlobalInfo.ShowToolTip("错误", "请选择一个收款账号！", comboBoxCount_PanelAuthrize_BoKuan); return;
                 }
-                // This check only applies when the payee is chosen from the list and the payer is
-                // typed in.
-                if (radioBtnRecSel_PanelAuthrize_BoKuan.Checked && textBoxCountName_PanelAuthrize_BoKuan.Text == "" && radioBtnPaymentInsert_PanelAuthrize_BoKuan.Checked)
+                // This check only applies when the payee is typed in.
+                if (!radioBtnRecSel_PanelAuthrize_BoKuan.Checked && textBoxCountName_PanelAuthrize_BoKuan.Text == "")
                 {
                     GlobalInfo.ShowToolTip("错误", "请输入账户名称！", textBoxCountName_PanelAuthrize_BoKuan); return;
                 }
-                if (!radioBtnRecSel_PanelAuthrize_BoKuan.Checked && textBoxCountAdd_PanelAuthrize_BoKuan.Text == "" && radioBtnPaymentInsert_PanelAuthrize_BoKuan.Checked)
+                if (!radioBtnRecSel_PanelAuthrize_BoKuan.Checked && textBoxCountAdd_PanelAuthrize_BoKuan.Text == "")
                 {
                     GlobalInfo.ShowToolTip("错误", "请输入收款账号！", textBoxCountAdd_PanelAuthrize_BoKuan); return;
                 }
