@@ -146,10 +146,14 @@ namespace BatchFileGenerationTools
                                 }
                                 this.comboBoxUseType_PanelAuthrize_BoKuan.Text = strUseTmp;
                                 // The remark is filled only when the cell text is longer than the
-                                // matched purpose. An exact match leaves the remark box as it was.
+                                // matched purpose. An exact match clears the remark box.
                                 if (strUseTmp.Length != item.SubItems[columnHeader8.Index].Text.Length)
                                 {
                                     this.textBoxRemark_PanelAuthrize_BoKuan.Text = item.SubItems[columnHeader8.Index].Text.Substring(strUseTmp.Length);
+                                }
+                                else
+                                {
+                                    this.textBoxRemark_PanelAuthrize_BoKuan.Text = "";
                                 }
                                 bIsHave = true;
                                 break;
@@ -205,8 +209,8 @@ namespace BatchFileGenerationTools
             }
             else
             {
-                this.buttonMod.Enabled = false;
-                this.buttonDel.Enabled = false;
+                this.buttonMod_PanelAuthrize_BoKuan.Enabled = false;
+                this.buttonDel_PanelAuthrize_BoKuan.Enabled = false;
             }
         }
 
@@ -490,31 +494,31 @@ namespace BatchFileGenerationTools
             // If validation fails, this drops the last typed character. Text of one character or
             // less is cleared instead. The caret then moves to the end so typing continues
             // naturally.
-            if (!GlobalInfo.NameValidate(this.textBoxEvouchno, "手机号"))
+            if (!GlobalInfo.NameValidate(this.textBoxEvouchno_PanelAuthrize_BoKuan, "手机号"))
             {
-                if (this.textBoxEvouchno.Text.Length > 1)
+                if (this.textBoxEvouchno_PanelAuthrize_BoKuan.Text.Length > 1)
                 {
-                    this.textBoxEvouchno.Text = this.textBoxEvouchno.Text.Remove(this.textBoxEvouchno.Text.Length - 1);
+                    this.textBoxEvouchno_PanelAuthrize_BoKuan.Text = this.textBoxEvouchno_PanelAuthrize_BoKuan.Text.Remove(this.textBoxEvouchno_PanelAuthrize_BoKuan.Text.Length - 1);
                 }
 
 
                 else
                 {
-                    this.textBoxEvouchno.Text = "";
+                    this.textBoxEvouchno_PanelAuthrize_BoKuan.Text = "";
                 }
 
-                this.textBoxEvouchno.SelectionStart = this.textBoxEvouchno.Text.Length;
+                this.textBoxEvouchno_PanelAuthrize_BoKuan.SelectionStart = this.textBoxEvouchno_PanelAuthrize_BoKuan.Text.Length;
             }
         }
 
         private void textBoxPhoneNum_Leave_AuthrizePanel_BoKuan(object sender, EventArgs e)
         {
-            GlobalInfo.HideToolTip(this.textBoxEvouchno);
+            GlobalInfo.HideToolTip(this.textBoxEvouchno_PanelAuthrize_BoKuan);
         }
 
         private void textBoxPhoneNum_KeyDown_AuthrizePanel_BoKuan(object sender, KeyEventArgs e)
         {
-            GlobalInfo.HideToolTip(this.textBoxEvouchno);
+            GlobalInfo.HideToolTip(this.textBoxEvouchno_PanelAuthrize_BoKuan);
         }
 
 
