@@ -405,6 +405,12 @@ namespace BatchFileGenerationTools
                     return;
                 }
 
+                if (useType == Global.GlobalInfo.UseType.费用报销 && decimal.Parse(textBoxAmount.Text) >= 50000 && IsUseLimited(useType, comboBoxUseType.Text))
+                {
+                    Global.GlobalInfo.ShowToolTip("错误", "该笔业务，金额不能大于等于50000元人民币！", textBoxAmount, 3000);
+                    return;
+                }
+
                 if (textBoxPhone.Text.Trim() != "")
                 {
                     if (textBoxPhone.Text.Length > 20 || textBoxPhone.Text.Length < 6)
