@@ -109,6 +109,10 @@ namespace BatchFileGenerationTools
                                 {
                                     textBoxRemark.Text = lvi.SubItems[columnHeaderUse.Index].Text.Substring(sUse.Length);
                                 }
+                                else
+                                {
+                                    textBoxRemark.Text = "";
+                                }
 
                                 bFind = true;
                                 break;
@@ -133,6 +137,10 @@ namespace BatchFileGenerationTools
                                 if (sUse.Length != lvi.SubItems[columnHeaderUse.Index].Text.Length)
                                 {
                                     textBoxRemark.Text = lvi.SubItems[columnHeaderUse.Index].Text.Substring(sUse.Length);
+                                }
+                                else
+                                {
+                                    textBoxRemark.Text = "";
                                 }
 
                                 bFind = true;
@@ -1023,11 +1031,6 @@ namespace BatchFileGenerationTools
             if (this.radioBtn_Persional.Checked && this.Parent is Crownwood.DotNetMagic.Controls.TabControl)
             {
                 Crownwood.DotNetMagic.Controls.TabControl tabtarget = (Crownwood.DotNetMagic.Controls.TabControl)this.Parent;
-                // The tab's controls are cleared before the new form is attached, so the old and
-                // new forms are never shown together.
-                tabtarget.SelectedTab.Controls.Clear();
-                tabtarget.SelectedTab.Control.Hide();
-
                 Form form;
                 if (this.useType == GlobalInfo.UseType.对公)
                 {
@@ -1045,6 +1048,11 @@ namespace BatchFileGenerationTools
                 {
                     return;
                 }
+
+                // The tab's controls are cleared before the new form is attached, so the old and
+                // new forms are never shown together.
+                tabtarget.SelectedTab.Controls.Clear();
+                tabtarget.SelectedTab.Control.Hide();
 
                 tabtarget.SelectedTab.Control = form;
                 tabtarget.SelectedTab.Height = form.Height;
