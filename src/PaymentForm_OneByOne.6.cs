@@ -20,6 +20,7 @@ namespace BatchFileGenerationTools {
                 this.listViewExDev_PanelAuthrize_ShouKuan.Items.Clear();
                 this.listViewExDev_PanelAuthrize_BoKuan.Items.Clear();
                 this.listViewExDev_panelTransbySubCor.Items.Clear();
+                this.listViewExDev_FeiYongBaoXiao.Items.Clear();
                 ListViewItem itemConnected;
                 //20151027 gaidianbaobiao
                 string tempOrderType = "";
