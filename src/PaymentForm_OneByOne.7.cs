@@ -430,10 +430,9 @@ namespace BatchFileGenerationTools
                         ltItem.Selected = true;
                         return;
                     }
-                    // For expense reimbursement, the limit check uses the use currently chosen in
-                    // the combo box, not the use column of the row.
+                    // For expense reimbursement, the limit check uses the use column of the row.
                     if (this.useType == Global.GlobalInfo.UseType.费用报销 && decimal.Parse(strAmount) >= 50000
-                        && IsUseLimited(this.useType, this.comboBoxUseType_PanelAuthrize_ShouKuan.Text))
+                        && IsUseLimited(this.useType, strUse))
                     {
                         Global.GlobalInfo.ShowToolTip("错误", "部分转账用途，金额不能大于等于50000元人民币！", 
                             this.textBoxAmount_PanelAuthrize_ShouKuan, 3000);
@@ -650,8 +649,8 @@ namespace BatchFileGenerationTools
             if (!this.radioBtnPaymentSel_PanelAuthrize_ShouKuan.Checked)
             {
                 //新增付款人添加付款人账户列表
-                string strAcctName  = this.textBoxPaymentACName_PanelAuthrize_BoKuan.Text.Trim();
-                string strAccNum    = this.textBoxPaymentAccount_PanelAuthrize_BoKuan.Text.Trim();
+                string strAcctName  = this.textBoxPaymentACName_PanelAuthrize_ShouKuan.Text.Trim();
+                string strAccNum    = this.textBoxPaymentAccount_PanelAuthrize_ShouKuan.Text.Trim();
                 string sql          = string.Format("SELECT * FROM xbft_paymentinfor_Corporation WHERE payment_name = '{0}' AND payment_account = '{1}' ", EscapeSqlText_ShouKuan(strAcctName), EscapeSqlText_ShouKuan(strAccNum));
                 DataSet ds          = Global.GlobalInfo.dbOper.ExecuteDataSet(sql);
                 if (ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count <= 0)
