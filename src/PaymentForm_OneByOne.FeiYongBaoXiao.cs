@@ -477,9 +477,8 @@ namespace BatchFileGenerationTools
                         return;
                     }
                     // The 50000 limit is inclusive: 50000.00 is refused and 49999.99 passes. This
-                    // check uses the purpose now shown in the combo box, not the purpose stored in
-                    // the row.
-                    if (useType == Global.GlobalInfo.UseType.费用报销 && (decimal.Parse(strPayAmount) >= new decimal(50000)) && this.IsUseLimited(useType, this.comboBoxUseType_FeiYongBaoXiao.Text))
+                    // check uses the purpose stored in the row.
+                    if (useType == Global.GlobalInfo.UseType.费用报销 && (decimal.Parse(strPayAmount) >= new decimal(50000)) && this.IsUseLimited(useType, strPayUseType))
                     {
                         Global.GlobalInfo.ShowToolTip("错误", "部分转账用途，金额不能大于等于50000元人民币！", this.textBoxAmount_FeiYongBaoXiao, 3000);
                         item.Selected = true;
@@ -556,12 +555,12 @@ namespace BatchFileGenerationTools
                     Global.GlobalInfo.ShowToolTip("错误", "请选择一个收款账号！", this.comboBoxCount_FeiYongBaoXiao, 3000);
                     return;
                 }
-                if (this.radioBtnRecSel_FeiYongBaoXiao.Checked && this.textBoxCountName_FeiYongBaoXiao.Text == "" && radioBtnPaymentInsert_FeiYongBaoXiao.Checked)
+                if (!this.radioBtnRecSel_FeiYongBaoXiao.Checked && this.textBoxCountName_FeiYongBaoXiao.Text == "")
                 {
                     Global.GlobalInfo.ShowToolTip("错误", "请输入账户名称！", this.textBoxCountName_FeiYongBaoXiao, 3000);
                     return;
                 }
-                if (!this.radioBtnRecSel_FeiYongBaoXiao.Checked && this.textBoxCountAdd_FeiYongBaoXiao.Text == "" && radioBtnPaymentInsert_FeiYongBaoXiao.Checked)
+                if (!this.radioBtnRecSel_FeiYongBaoXiao.Checked && this.textBoxCountAdd_FeiYongBaoXiao.Text == "")
                 {
                     Global.GlobalInfo.ShowToolTip("错误", "请输入收款账号！", this.textBoxCountAdd_FeiYongBaoXiao, 3000);
                     return;
