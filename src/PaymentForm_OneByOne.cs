@@ -559,10 +559,6 @@ namespace BatchFileGenerationTools
                     {
                         this.comboBoxUseType_PanelAuthrize_BoKuan.Items.Add(YUANMUQIANKUANYONGTU[j]);
                         this.comboBoxUseType_PanelTransBySubCor.Items.Add(YUANMUQIANKUANYONGTU[j]);
-                        // The purpose lists of these two panels are cleared right after each add,
-                        // so they always end up empty.
-                        this.comboBoxUseType_PanelAuthrize_BoKuan.Items.Clear();
-                        this.comboBoxUseType_PanelTransBySubCor.Items.Clear();
 
                         this.comboBoxUseType_PanelAuthrize_ShouKuan.Items.Add(YUANMUQIANKUANYONGTU[j]);
 
@@ -1062,10 +1058,9 @@ namespace BatchFileGenerationTools
                 string ERRORMESSAGE = DatasSplited[0].Substring(816, 200);
                 string OTHERDATA = DatasSplited[0].Substring(1016, 40);
 
-                // DatasSplited always has at least input.Length / 1060 + 1 entries, so this branch
-                // runs only for lines under 1060 characters. In that case input.Substring(1060)
-                // throws.
-                if (DatasSplited.Length <= 1)
+                // Each follow-up branch runs only when the line has more blocks than the index it
+                // starts from.
+                if (DatasSplited.Length > 1)
                 {
                     // Each of these follow-up branches re-splits the text after skipping one more
                     // 1060-character block, then copies the pieces into DatasSplited starting at
@@ -1093,7 +1088,7 @@ namespace BatchFileGenerationTools
                     DatasSplited_1.CopyTo(DatasSplited, 1);
                 }
 
-                if (DatasSplited.Length <= 2)
+                if (DatasSplited.Length > 2)
                 {
                     String[] DatasSplited_2 = new String[((input.Length - 1060 - 1060 + 1) / 53) / 1060 + 1];
                     if ((iDataSplitedLength - 53 - 53) % 53 != 0)
@@ -1118,7 +1113,7 @@ namespace BatchFileGenerationTools
                     DatasSplited_2.CopyTo(DatasSplited, 2);
                 }
 
-                if (DatasSplited.Length <= 3)
+                if (DatasSplited.Length > 3)
                 {
                     String[] DatasSplited_3 = new String[((input.Length - 1060 - 1060 - 1060 + 1) / 53) / 1060 + 1];
                     if ((iDataSplitedLength - 53 - 53 - 53) % 53 != 0)
@@ -1143,7 +1138,7 @@ namespace BatchFileGenerationTools
                     DatasSplited_3.CopyTo(DatasSplited, 3);
                 }
 
-                if (DatasSplited.Length <= 4)
+                if (DatasSplited.Length > 4)
                 {
                     String[] DatasSplited_4 = new String[((input.Length - 1060 - 1060 - 1060 - 1060 + 1) / 53) / 1060 + 1];
                     if ((iDataSplitedLength - 53 - 53 - 53 - 53) % 53 != 0)
@@ -1168,7 +1163,7 @@ namespace BatchFileGenerationTools
                     DatasSplited_4.CopyTo(DatasSplited, 4);
                 }
 
-                if (DatasSplited.Length <= 5)
+                if (DatasSplited.Length > 5)
                 {
                     String[] DatasSplited_5 = new String[((input.Length - 1060 - 1060 - 1060 - 1060 - 1060 + 1) / 53) / 1060 + 1];
                     if ((iDataSplitedLength - 53 - 53 - 53 - 53 - 53) % 53 != 0)
