@@ -258,15 +258,12 @@ namespace BatchFileGenerationTools
                 // Counting down keeps the indices still to be visited valid.
                 for (int i = listViewExDev.SelectedItems.Count - 1; i >= 0; i--)
                 {
-                    // Rows are matched by name and account, not by the hidden ID, so every
-                    // database row with the same pair is deleted.
-                    strSql = string.Format("DELETE FROM xbft_paymentinfor_Corporation WHERE payment_name = '{0}' and  payment_account = '{1}'",
-                                                EscapeSql(listViewExDev.SelectedItems[i].SubItems[columnHeaderName.Index].Text),
-                                                EscapeSql(listViewExDev.SelectedItems[i].SubItems[columnHeaderCount.Index].Text));
+                    // Rows are matched by the hidden ID, so only the selected row is deleted.
+                    strSql = "DELETE FROM xbft_paymentinfor_Corporation WHERE payment_id = @0";
                     // An item leaves the view only when the DELETE did not return -1. A row whose
                     // delete failed stays listed and selected. Each DELETE runs on its own, with
                     // no transaction around the batch.
-                    if (Global.GlobalInfo.dbOper.ExecuteNonQuery(strSql) != -1)
+                    if (Global.GlobalInfo.dbOper.ExecuteNonQuery(strSql, listViewExDev.SelectedItems[i].SubItems[columnHeaderID.Index].Text) != -1)
                     {
                         listViewExDev.Items.Remove(listViewExDev.SelectedItems[i]);
                     }
