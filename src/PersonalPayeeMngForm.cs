@@ -132,6 +132,7 @@ namespace BatchFileGenerationTools
                 }
 
                 // If another filter was selected, this reloads the list from the database.
+                bool bReloaded = !radioButtonPayeeAll.Checked;
                 radioButtonPayeeAll.Checked = true;
 
                 int nListIndex = listViewExDev.Items.Count;
@@ -179,7 +180,10 @@ namespace BatchFileGenerationTools
                 listViewItem.SubItems.Add(this.textBoxPhoneNum.Text); // 手机号码
 
 
-                listViewExDev.Items.Add(listViewItem);
+                if (!bReloaded)
+                {
+                    listViewExDev.Items.Add(listViewItem);
+                }
                 textBoxName.Text = "";
                 textBoxBank.Text = "";
                 textBoxCount.Text = "";
@@ -490,6 +494,9 @@ namespace BatchFileGenerationTools
                     if (listViewItem.SubItems[columnHeaderType.Index].Text != "")
                     {
                         string strType = listViewItem.SubItems[columnHeaderType.Index].Text;
+                        radioButtonCYTANO.Checked = true;
+                        radioButtonOther.Checked = false;
+
                         if (strType == "民生卡")
                         {
                             comboBoxType.SelectedIndex = 0;
@@ -502,9 +509,6 @@ namespace BatchFileGenerationTools
                         {
                             comboBoxType.SelectedIndex = 2;
                         }
-
-                        radioButtonCYTANO.Checked = true;
-                        radioButtonOther.Checked = false;
                     }
                     else
                     {
