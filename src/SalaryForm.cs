@@ -764,7 +764,7 @@ namespace BatchFileGenerationTools
         {
             // The list box follows the form height, 55 below the group's top, with a floor of 400.
             // For example, with Bottom 700 and Top 206 the group is 439 high and the list 379.
-            this.groupBox1.Height = this.Bottom - this.groupBox1.Top - 55;
+            this.groupBox1.Height = this.Height - this.groupBox1.Top - 55;
             if (this.groupBox1.Height < 400)
             {
                 this.groupBox1.Height = 400;
