@@ -432,11 +432,12 @@ namespace BatchFileGenerationTools
                         count = ds.Tables[0].Rows[i][string.Format("payee_count")].ToString();
                         payeeType = ds.Tables[0].Rows[i][string.Format("payee_type")].ToString();
                         cytanoType = ds.Tables[0].Rows[i][string.Format("payee_cytano_type")].ToString();
-                        // This check has only the two own-bank clauses, so search results show
-                        // other-bank ('o') rows under 费用报销, whereas the browse lists hide them.
+                        // This check matches the browse lists, so search results hide the same
+                        // rows, including other-bank ('o') rows under 费用报销.
                         bool hidden = !bIsOnly
                             && ((payeeType == "c" && useType == default(GlobalInfo.UseType) && cytanoType != "p")
-                            || (payeeType == "c" && useType == GlobalInfo.UseType.费用报销 && cytanoType == "p"));
+                            || (payeeType == "c" && useType == GlobalInfo.UseType.费用报销 && cytanoType == "p")
+                            || (payeeType == "o" && useType == GlobalInfo.UseType.费用报销));
                         if (!hidden)
                         {
                             grpId = ds.Tables[0].Rows[i]["grp_id"].ToString();
