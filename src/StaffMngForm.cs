@@ -153,8 +153,12 @@ namespace BatchFileGenerationTools
             string strSQL;
             string strName = textBoxName.Text.Trim();
             string strCount = textBoxCount.Text.Trim();
-            // staff_type and staff_currency are always written as "c" and "r".
+            // staff_type is written as "c" or "o" from the radio buttons; staff_currency is always "r".
             string strType = "c";
+            if (radioButtonOther.Checked)
+            {
+                strType = "o";
+            }
             string strNum = textBoxNum.Text.Trim();
             string strCurrency = "r";
             string strEmail=textBoxEmail.Text;
@@ -180,10 +184,11 @@ namespace BatchFileGenerationTools
             }
             GlobalInfo.dbOper.BeginTransaction();
             strSQL = string.Format("SELECT * FROM xbft_staff WHERE staff_num = '{0}'", EscapeSql(strNum));
-            DataSet dsPayee = GlobalInfo.dbOper.ExecuteDataSet(strSQL);
-            // The duplicate checks apply only on add. An update may keep its own staff number and
-            // name/account pair.
-            if (dsPayee.Tables.Count > 0 && dsPayee.Tables[0].Rows.Count > 0 && nAction == 0)
+            string strOwnID = nAction == 0 ? "" : listViewExDev.SelectedItems[0].SubItems[columnHeaderID.Index].Text;
+            DataSet dsPayee = GlobalInfo.dbOper.ExecuteDataSet(strSQL + " AND staff_id <> @0", strOwnID);
+            // The staff number check skips the row being updated; the name/account check applies
+            // only on add. An update may keep its own staff number and name/account pair.
+            if (dsPayee.Tables.Count > 0 && dsPayee.Tables[0].Rows.Count > 0)
             {
                 GlobalInfo.ShowToolTip("错误", "员工编号重复,请重新输入员工编号！", textBoxNum, 3000);
                 // Only reads have run inside the transaction at this point, so committing leaves
