@@ -711,28 +711,28 @@ namespace BatchFileGenerationTools
         {
             // Input that fails validation has its last character dropped and the caret moved to
             // the end. This edits the text box and so triggers this handler again.
-            if (!Global.GlobalInfo.NameValidate(this.textBoxEvouchno, "手机号"))
+            if (!Global.GlobalInfo.NameValidate(this.textBoxEvouchno_FeiYongBaoXiao, "手机号"))
             {
-                if (this.textBoxEvouchno.Text.Length > 1)
+                if (this.textBoxEvouchno_FeiYongBaoXiao.Text.Length > 1)
                 {
-                    this.textBoxEvouchno.Text = this.textBoxEvouchno.Text.Remove(this.textBoxEvouchno.Text.Length - 1);
+                    this.textBoxEvouchno_FeiYongBaoXiao.Text = this.textBoxEvouchno_FeiYongBaoXiao.Text.Remove(this.textBoxEvouchno_FeiYongBaoXiao.Text.Length - 1);
                 }
                 else
                 {
-                    this.textBoxEvouchno.Text = "";
+                    this.textBoxEvouchno_FeiYongBaoXiao.Text = "";
                 }
-                this.textBoxEvouchno.SelectionStart = this.textBoxEvouchno.Text.Length;
+                this.textBoxEvouchno_FeiYongBaoXiao.SelectionStart = this.textBoxEvouchno_FeiYongBaoXiao.Text.Length;
             }
         }
 
         private void textBoxPhoneNum_Leave_FeiYongBaoXiao(object sender, EventArgs e)
         {
-            Global.GlobalInfo.HideToolTip(this.textBoxEvouchno);
+            Global.GlobalInfo.HideToolTip(this.textBoxEvouchno_FeiYongBaoXiao);
         }
 
         private void textBoxPhoneNum_KeyDown_FeiYongBaoXiao(object sender, KeyEventArgs e)
         {
-            Global.GlobalInfo.HideToolTip(this.textBoxEvouchno);
+            Global.GlobalInfo.HideToolTip(this.textBoxEvouchno_FeiYongBaoXiao);
         }
 
         private void textBoxCountName_TextChanged_FeiYongBaoXiao(object sender, EventArgs e)

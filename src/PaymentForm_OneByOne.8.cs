@@ -497,11 +497,15 @@ namespace BatchFileGenerationTools
                                 }
                                 comboBoxUseType_PanelAuthrize_ShouKuan.Text = item;
                                 // The remark is set only when text follows the purpose. An exact
-                                // match leaves the remark box as it was.
+                                // match clears the remark box.
                                 if (item.Length != lvTemp.SubItems[columnHeader8.Index].Text.Length)
                                 {
                                     textBoxRemark_PanelAuthrize_ShouKuan.Text =
                                         lvTemp.SubItems[columnHeader8.Index].Text.Substring(item.Length);
+                                }
+                                else
+                                {
+                                    textBoxRemark_PanelAuthrize_ShouKuan.Text = "";
                                 }
                                 bFind = true;
                                 break;
@@ -838,31 +842,31 @@ namespace BatchFileGenerationTools
         /// </summary>
         private void textBoxPhoneNum_TextChanged_AuthrizePanel_ShouKuan(object sender, EventArgs e)
         {
-            if (!GlobalInfo.NameValidate(textBoxEvouchno, "手机号"))
+            if (!GlobalInfo.NameValidate(textBoxEvouchno_PanelAuthrize_ShouKuan, "手机号"))
             {
-                if (textBoxEvouchno.Text.Length > 1)
+                if (textBoxEvouchno_PanelAuthrize_ShouKuan.Text.Length > 1)
                 {
-                    textBoxEvouchno.Text = textBoxEvouchno.Text.Remove(textBoxEvouchno.Text.Length - 1);
+                    textBoxEvouchno_PanelAuthrize_ShouKuan.Text = textBoxEvouchno_PanelAuthrize_ShouKuan.Text.Remove(textBoxEvouchno_PanelAuthrize_ShouKuan.Text.Length - 1);
                 }
                 else
                 {
-                    textBoxEvouchno.Text = "";
+                    textBoxEvouchno_PanelAuthrize_ShouKuan.Text = "";
                 }
 
                 // Assigning Text resets the caret position, so it is moved back to the end for
                 // continued typing.
-                textBoxEvouchno.SelectionStart = textBoxEvouchno.Text.Length;
+                textBoxEvouchno_PanelAuthrize_ShouKuan.SelectionStart = textBoxEvouchno_PanelAuthrize_ShouKuan.Text.Length;
             }
         }
 
         private void textBoxPhoneNum_Leave_AuthrizePanel_ShouKuan(object sender, EventArgs e)
         {
-            GlobalInfo.HideToolTip(textBoxEvouchno);
+            GlobalInfo.HideToolTip(textBoxEvouchno_PanelAuthrize_ShouKuan);
         }
 
         private void textBoxPhoneNum_KeyDown_AuthrizePanel_ShouKuan(object sender, KeyEventArgs e)
         {
-            GlobalInfo.HideToolTip(textBoxEvouchno);
+            GlobalInfo.HideToolTip(textBoxEvouchno_PanelAuthrize_ShouKuan);
         }
 
         /// <summary>
