@@ -258,11 +258,10 @@ namespace BatchFileGenerationTools
             // items or run past the end.
             for (i = listViewExDev.SelectedItems.Count - 1; i >= 0; i--)
             {
-                // Deletes by account and name together, so every stored row with the same pair
-                // goes in one statement.
-                strSQL = string.Format("DELETE FROM xbft_paymentinfor WHERE payment_account= '{0}' and payment_name = '{1}'", EscapeSql(listViewExDev.SelectedItems[i].SubItems[this.columnHeaderCount.Index].Text), EscapeSql(listViewExDev.SelectedItems[i].SubItems[this.columnHeaderName.Index].Text));
+                // Deletes by the hidden ID, so only the selected row goes.
+                strSQL = "DELETE FROM xbft_paymentinfor WHERE payment_id = @0";
                 // A row whose delete returns -1 stays in the list and stays selected.
-                if (Global.GlobalInfo.dbOper.ExecuteNonQuery(strSQL) != -1)
+                if (Global.GlobalInfo.dbOper.ExecuteNonQuery(strSQL, listViewExDev.SelectedItems[i].SubItems[this.columnHeaderID.Index].Text) != -1)
                 {
                     listViewExDev.Items.Remove(listViewExDev.SelectedItems[i]);
                 }
