@@ -26,6 +26,11 @@ namespace BatchFileGenerationTools.Tests
 			Assert.True(Ui.Count("SELECT count(*) FROM xbft_bank_mng WHERE bank_rout = '11'") > 0);
 			Assert.True(Ui.Count("SELECT count(*) FROM xbft_bank_mng WHERE bank_rout = '12' AND province = '上海市'") > 0);
 			Assert.Equal(1, Ui.Count("SELECT count(*) FROM pragma_table_info('xbft_payee') WHERE name = 'payee_phone'"));
+
+			// A cancelled load leaves the routing table empty: the next start loads it again.
+			GlobalInfo.dbOper.ExecuteNonQuery("DELETE FROM xbft_bank_mng");
+			Assert.Equal(Ui.StartupMessages, Ui.Run(GlobalInfo.LoginXBFT));
+			Assert.True(Ui.Count("SELECT count(*) FROM xbft_bank_mng WHERE bank_rout = '11'") > 0);
 		}
 
 		[Fact]

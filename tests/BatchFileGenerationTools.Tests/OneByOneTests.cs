@@ -148,8 +148,14 @@ namespace BatchFileGenerationTools.Tests
 				Ui.Click(form, "buttonAdd_Click");
 				Assert.Equal(BadAmount, Ui.ToolTipText());
 				Set(form, "textBoxAmount", "300");
+				Set(form, "textBoxRemark", "三月");
 				Ui.Click(form, "buttonAdd_Click");
 
+				// a line's remark is shown with it, and a line without one shows none
+				Pick(list, 2);
+				Assert.Equal("三月", Ui.Get<TextBox>(form, "textBoxRemark").Text);
+				Pick(list, 0);
+				Assert.Equal("", Ui.Get<TextBox>(form, "textBoxRemark").Text);
 				Pick(list, 2);
 				Assert.True(Ui.Get<Button>(form, "buttonMod").Enabled);
 				Assert.Equal("6201000001/逐笔本行甲", Ui.Get<ComboBox>(form, "comboBoxCount").Text);
@@ -184,6 +190,9 @@ namespace BatchFileGenerationTools.Tests
 					Ui.ToolTipText();
 					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "001", "0");
 					Assert.Equal(BadAmount, Ui.ToolTipText());
+					KindLine(form, kind, "", "620200" + k + "001", "10");
+					Assert.Equal("请输入账户名称！", Ui.ToolTipText());
+					Assert.Empty(list.Items);
 					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "001", "10");
 					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "002", "20");
 					KindLine(form, kind, "逐笔收款" + k, "620200" + k + "003", "30");
@@ -202,6 +211,9 @@ namespace BatchFileGenerationTools.Tests
 					Assert.Equal("15.00", list.Items[0].SubItems[amount].Text);
 					Assert.Equal("30.00", list.Items[1].SubItems[amount].Text);
 					Assert.Equal("2", list.Items[1].Text);
+					// the voucher number takes digits only
+					Set(form, "textBoxEvouchno" + kind[0], "12a");
+					Assert.Equal("12", Ui.Get<TextBox>(form, "textBoxEvouchno" + kind[0]).Text);
 				}
 				Kind(form, 3);
 				SubCorLine(form, "6202000009/逐笔本行丙", "0");
@@ -213,6 +225,8 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal(2, subCor.Items.Count);
 			Assert.Equal(new[] {"2", "P9/逐笔子公司", "2000000002", "A9/逐笔授权公司", "逐笔本行丙", "6202000009", "选择", "本行", "50.00"}, Cells(subCor.Items[1], 9));
 			Assert.Equal("各类型制单总数:9", Ui.Get<Label>(form, "labelTotal").Text);
+			// the payer typed on 总公司主动收款 is stored as typed there
+			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_paymentinfor_Corporation WHERE payment_name = '逐笔付款方6202000001' AND payment_account = 'P6202000001'"));
 			form.Dispose();
 		}
 

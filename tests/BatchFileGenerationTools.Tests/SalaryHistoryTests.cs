@@ -127,6 +127,22 @@ namespace BatchFileGenerationTools.Tests
 			Ui.Click(form, "buttonAdd_Click");
 			Assert.Equal("账户信息重复，请重新输入员工账户信息", Ui.ToolTipText());
 			Assert.Equal(staff, Ui.Count("SELECT count(*) FROM xbft_staff"));
+
+			// another employee's number is refused on 修改 as well; the row's own number is kept
+			AddStaff("J1-903", "员工戊", "6226000903");
+			form.Dispose();
+			form = new StaffMngForm();
+			Ui.Run(form.Show);
+			ListView list = Ui.Get<ListView>(form, "listViewExDev");
+			list.Items[list.Items.Count - 1].Selected = true;
+			Ui.Get<TextBox>(form, "textBoxNum").Text = "J1-900";
+			Ui.Click(form, "buttonMod_Click");
+			Assert.Equal("员工编号重复,请重新输入员工编号！", Ui.ToolTipText());
+			Ui.Get<TextBox>(form, "textBoxNum").Text = "J1-903";
+			Ui.Get<TextBox>(form, "textBoxEmail").Text = "wu@example.com";
+			Ui.Click(form, "buttonMod_Click");
+			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_staff WHERE staff_num = 'J1-903' AND email = 'wu@example.com'"));
+			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_staff WHERE staff_num = 'J1-900'"));
 			form.Dispose();
 		}
 
