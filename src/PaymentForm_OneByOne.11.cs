@@ -489,7 +489,7 @@ namespace BatchFileGenerationTools
         }
 
         // 手机号
-        private void textBoxPhoneNum_TextChanged_AuthrizePanel_BoKuan(object sender, EventArgs e)
+        private void textBoxEvouchno_TextChanged_AuthrizePanel_BoKuan(object sender, EventArgs e)
         {
             // If validation fails, this drops the last typed character. Text of one character or
             // less is cleared instead. The caret then moves to the end so typing continues
@@ -511,12 +511,12 @@ namespace BatchFileGenerationTools
             }
         }
 
-        private void textBoxPhoneNum_Leave_AuthrizePanel_BoKuan(object sender, EventArgs e)
+        private void textBoxEvouchno_Leave_AuthrizePanel_BoKuan(object sender, EventArgs e)
         {
             GlobalInfo.HideToolTip(this.textBoxEvouchno_PanelAuthrize_BoKuan);
         }
 
-        private void textBoxPhoneNum_KeyDown_AuthrizePanel_BoKuan(object sender, KeyEventArgs e)
+        private void textBoxEvouchno_KeyDown_AuthrizePanel_BoKuan(object sender, KeyEventArgs e)
         {
             GlobalInfo.HideToolTip(this.textBoxEvouchno_PanelAuthrize_BoKuan);
         }

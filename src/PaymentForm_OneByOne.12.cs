@@ -707,7 +707,7 @@ namespace BatchFileGenerationTools
 
 
         //手机验证
-        private void textBoxPhoneNum_TextChanged_FeiYongBaoXiao(object sender, EventArgs e)
+        private void textBoxEvouchno_TextChanged_FeiYongBaoXiao(object sender, EventArgs e)
         {
             // Input that fails validation has its last character dropped and the caret moved to
             // the end. This edits the text box and so triggers this handler again.
@@ -725,12 +725,12 @@ namespace BatchFileGenerationTools
             }
         }
 
-        private void textBoxPhoneNum_Leave_FeiYongBaoXiao(object sender, EventArgs e)
+        private void textBoxEvouchno_Leave_FeiYongBaoXiao(object sender, EventArgs e)
         {
             Global.GlobalInfo.HideToolTip(this.textBoxEvouchno_FeiYongBaoXiao);
         }
 
-        private void textBoxPhoneNum_KeyDown_FeiYongBaoXiao(object sender, KeyEventArgs e)
+        private void textBoxEvouchno_KeyDown_FeiYongBaoXiao(object sender, KeyEventArgs e)
         {
             Global.GlobalInfo.HideToolTip(this.textBoxEvouchno_FeiYongBaoXiao);
         }

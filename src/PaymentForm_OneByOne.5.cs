@@ -880,10 +880,10 @@ namespace BatchFileGenerationTools
         }
 
         /// <summary>
-        /// Despite its name, this handler checks textBoxEvouchno. When a keystroke fails
+        /// This handler checks textBoxEvouchno. When a keystroke fails
         /// validation, the last character is dropped and the caret moves to the end.
         /// </summary>
-        private void textBoxPhoneNum_TextChanged(object sender, EventArgs e)
+        private void textBoxEvouchno_TextChanged(object sender, EventArgs e)
         {
             if (!GlobalInfo.NameValidate(textBoxEvouchno, "手机号"))
             {
@@ -899,12 +899,12 @@ namespace BatchFileGenerationTools
             }
         }
 
-        private void textBoxPhoneNum_Leave(object sender, EventArgs e)
+        private void textBoxEvouchno_Leave(object sender, EventArgs e)
         {
             GlobalInfo.HideToolTip(textBoxEvouchno);
         }
 
-        private void textBoxPhoneNum_KeyDown(object sender, KeyEventArgs e)
+        private void textBoxEvouchno_KeyDown(object sender, KeyEventArgs e)
         {
             GlobalInfo.HideToolTip(textBoxEvouchno);
         }

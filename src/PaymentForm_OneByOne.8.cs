@@ -840,7 +840,7 @@ namespace BatchFileGenerationTools
         /// Drops the last character when the text fails validation, on the assumption that the bad
         /// character was typed at the end. The caret is then moved back to the end.
         /// </summary>
-        private void textBoxPhoneNum_TextChanged_AuthrizePanel_ShouKuan(object sender, EventArgs e)
+        private void textBoxEvouchno_TextChanged_AuthrizePanel_ShouKuan(object sender, EventArgs e)
         {
             if (!GlobalInfo.NameValidate(textBoxEvouchno_PanelAuthrize_ShouKuan, "手机号"))
             {
@@ -859,12 +859,12 @@ namespace BatchFileGenerationTools
             }
         }
 
-        private void textBoxPhoneNum_Leave_AuthrizePanel_ShouKuan(object sender, EventArgs e)
+        private void textBoxEvouchno_Leave_AuthrizePanel_ShouKuan(object sender, EventArgs e)
         {
             GlobalInfo.HideToolTip(textBoxEvouchno_PanelAuthrize_ShouKuan);
         }
 
-        private void textBoxPhoneNum_KeyDown_AuthrizePanel_ShouKuan(object sender, KeyEventArgs e)
+        private void textBoxEvouchno_KeyDown_AuthrizePanel_ShouKuan(object sender, KeyEventArgs e)
         {
             GlobalInfo.HideToolTip(textBoxEvouchno_PanelAuthrize_ShouKuan);
         }

@@ -1154,9 +1154,9 @@ namespace BatchFileGenerationTools
             this.textBoxEvouchno.Name = "textBoxEvouchno";
             this.textBoxEvouchno.Size = new System.Drawing.Size(100, 21);
             this.textBoxEvouchno.TabIndex = 5;
-            this.textBoxEvouchno.TextChanged += new System.EventHandler(this.textBoxPhoneNum_TextChanged);
-            this.textBoxEvouchno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxPhoneNum_KeyDown);
-            this.textBoxEvouchno.Leave += new System.EventHandler(this.textBoxPhoneNum_Leave);
+            this.textBoxEvouchno.TextChanged += new System.EventHandler(this.textBoxEvouchno_TextChanged);
+            this.textBoxEvouchno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxEvouchno_KeyDown);
+            this.textBoxEvouchno.Leave += new System.EventHandler(this.textBoxEvouchno_Leave);
             // 
             // checkBoxReserve
             // 
@@ -2015,9 +2015,9 @@ namespace BatchFileGenerationTools
             this.textBoxEvouchno_PanelAuthrize_ShouKuan.Name = "textBoxEvouchno_PanelAuthrize_ShouKuan";
             this.textBoxEvouchno_PanelAuthrize_ShouKuan.Size = new System.Drawing.Size(100, 21);
             this.textBoxEvouchno_PanelAuthrize_ShouKuan.TabIndex = 5;
-            this.textBoxEvouchno_PanelAuthrize_ShouKuan.TextChanged += new System.EventHandler(this.textBoxPhoneNum_TextChanged_AuthrizePanel_ShouKuan);
-            this.textBoxEvouchno_PanelAuthrize_ShouKuan.Leave += new System.EventHandler(this.textBoxPhoneNum_Leave_AuthrizePanel_ShouKuan);
-            this.textBoxEvouchno_PanelAuthrize_ShouKuan.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxPhoneNum_KeyDown_AuthrizePanel_ShouKuan);
+            this.textBoxEvouchno_PanelAuthrize_ShouKuan.TextChanged += new System.EventHandler(this.textBoxEvouchno_TextChanged_AuthrizePanel_ShouKuan);
+            this.textBoxEvouchno_PanelAuthrize_ShouKuan.Leave += new System.EventHandler(this.textBoxEvouchno_Leave_AuthrizePanel_ShouKuan);
+            this.textBoxEvouchno_PanelAuthrize_ShouKuan.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxEvouchno_KeyDown_AuthrizePanel_ShouKuan);
             // 
             // checkBoxReserve_PanelAuthrize_ShouKuan
             // 
@@ -2897,9 +2897,9 @@ namespace BatchFileGenerationTools
             this.textBoxEvouchno_PanelAuthrize_BoKuan.Name = "textBoxEvouchno_PanelAuthrize_BoKuan";
             this.textBoxEvouchno_PanelAuthrize_BoKuan.Size = new System.Drawing.Size(100, 21);
             this.textBoxEvouchno_PanelAuthrize_BoKuan.TabIndex = 5;
-            this.textBoxEvouchno_PanelAuthrize_BoKuan.TextChanged += new System.EventHandler(this.textBoxPhoneNum_TextChanged_AuthrizePanel_BoKuan);
-            this.textBoxEvouchno_PanelAuthrize_BoKuan.Leave += new System.EventHandler(this.textBoxPhoneNum_Leave_AuthrizePanel_BoKuan);
-            this.textBoxEvouchno_PanelAuthrize_BoKuan.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxPhoneNum_KeyDown_AuthrizePanel_BoKuan);
+            this.textBoxEvouchno_PanelAuthrize_BoKuan.TextChanged += new System.EventHandler(this.textBoxEvouchno_TextChanged_AuthrizePanel_BoKuan);
+            this.textBoxEvouchno_PanelAuthrize_BoKuan.Leave += new System.EventHandler(this.textBoxEvouchno_Leave_AuthrizePanel_BoKuan);
+            this.textBoxEvouchno_PanelAuthrize_BoKuan.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxEvouchno_KeyDown_AuthrizePanel_BoKuan);
             // 
             // checkBoxReserve_PanelAuthrize_BoKuan
             // 
@@ -4696,9 +4696,9 @@ namespace BatchFileGenerationTools
             this.textBoxEvouchno_FeiYongBaoXiao.Name = "textBoxEvouchno_FeiYongBaoXiao";
             this.textBoxEvouchno_FeiYongBaoXiao.Size = new System.Drawing.Size(100, 21);
             this.textBoxEvouchno_FeiYongBaoXiao.TabIndex = 5;
-            this.textBoxEvouchno_FeiYongBaoXiao.TextChanged += new System.EventHandler(this.textBoxPhoneNum_TextChanged_FeiYongBaoXiao);
-            this.textBoxEvouchno_FeiYongBaoXiao.Leave += new System.EventHandler(this.textBoxPhoneNum_Leave_FeiYongBaoXiao);
-            this.textBoxEvouchno_FeiYongBaoXiao.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxPhoneNum_KeyDown_FeiYongBaoXiao);
+            this.textBoxEvouchno_FeiYongBaoXiao.TextChanged += new System.EventHandler(this.textBoxEvouchno_TextChanged_FeiYongBaoXiao);
+            this.textBoxEvouchno_FeiYongBaoXiao.Leave += new System.EventHandler(this.textBoxEvouchno_Leave_FeiYongBaoXiao);
+            this.textBoxEvouchno_FeiYongBaoXiao.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxEvouchno_KeyDown_FeiYongBaoXiao);
             // 
             // checkBox2
             // 
