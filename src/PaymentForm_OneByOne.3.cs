@@ -7,7 +7,6 @@ using System.Collections;
 using System.Collections.Specialized;
 namespace BatchFileGenerationTools
 {
-	// Token: 0x0200000B RID: 11
 	public partial class PaymentForm_OneByOne : Form
 	{
 		/// <summary>
@@ -19,7 +18,6 @@ namespace BatchFileGenerationTools
 			return value == null ? null : value.Replace("'", "''");
 		}
 
-		// Token: 0x06000045 RID: 69 RVA: 0x00002DF8 File Offset: 0x00000FF8
 		private bool GetPayeeinfo_TransBySubCorPanel(ref StructPayeeInfor payeeinfo)
 		{
 			// The combo text is expected as "account/name". Fewer than two parts means no payee
@@ -117,7 +115,6 @@ namespace BatchFileGenerationTools
 			return result;
 		}
 
-		// Token: 0x06000046 RID: 70 RVA: 0x00003028 File Offset: 0x00001228
 		private void SavePayeeinfo_TransBySubCorPanel(ref StructPayeeInfor payeeinfo)
 		{
 			// The new payee_id comes from GetIDMaxNum(2). The note is always the fixed text "选择"
@@ -134,7 +131,6 @@ namespace BatchFileGenerationTools
 			}
 		}
 
-		// Token: 0x06000047 RID: 71 RVA: 0x000030AC File Offset: 0x000012AC
 		private void UpdatePayeeinfo_TransBySubCorPanel(ref StructPayeeInfor payeeinfo)
 		{
 			// The row is matched on name, account and route together, so other routes for the same
@@ -236,14 +232,12 @@ namespace BatchFileGenerationTools
 			}
 		}
 
-		// Token: 0x06000048 RID: 72 RVA: 0x0000310E File Offset: 0x0000130E
 		public PaymentForm_OneByOne(GlobalInfo.UseType t)
 		{
 			this.InitializeComponent();
 			this.useType = t;
 		}
 
-		// Token: 0x06000049 RID: 73 RVA: 0x00003127 File Offset: 0x00001327
 		public PaymentForm_OneByOne(GlobalInfo.UseType t, ArrayList a)
 		{
 			this.InitializeComponent();
@@ -254,7 +248,6 @@ namespace BatchFileGenerationTools
 			this.useType = t;
 		}
 
-		// Token: 0x0600004B RID: 75 RVA: 0x00003158 File Offset: 0x00001358
 		private void PaymentForm_OneByOne_Load(object sender, EventArgs e)
 		{
 			try
@@ -267,7 +260,6 @@ namespace BatchFileGenerationTools
 			}
 		}
 
-		// Token: 0x0600004C RID: 76 RVA: 0x00003190 File Offset: 0x00001390
 		private void InitForm()
 		{
 			this.labelCount.Visible = true;
@@ -383,19 +375,16 @@ namespace BatchFileGenerationTools
 			this.textBoxEvouchno.MaxLength = 8;
 		}
 
-		// Token: 0x06000054 RID: 84 RVA: 0x000037AD File Offset: 0x000019AD
 		private void textBoxCountAdd_TextChanged(object sender, EventArgs e)
 		{
 			
 		}
 
-		// Token: 0x06000055 RID: 85 RVA: 0x000037AD File Offset: 0x000019AD
 		private void textBoxCountAdd_Leave(object sender, EventArgs e)
 		{
 			GlobalInfo.HideToolTip(this.textBoxCountAdd);
 		}
 
-		// Token: 0x06000056 RID: 86 RVA: 0x000037BC File Offset: 0x000019BC
 		private void textBoxCountAdd_KeyDown(object sender, KeyEventArgs e)
 		{
 			GlobalInfo.HideToolTip(this.textBoxCountAdd);
@@ -449,7 +438,6 @@ namespace BatchFileGenerationTools
 			}
 		}
 
-		// Token: 0x0600005E RID: 94 RVA: 0x00003AA4 File Offset: 0x00001CA4
 		private void radioButtonSel_CheckedChanged(object sender, EventArgs e)
 		{
 			bool @checked = this.radioButtonSel.Checked;
@@ -495,7 +483,6 @@ namespace BatchFileGenerationTools
 			}
 		}
 
-		// Token: 0x0600005F RID: 95 RVA: 0x00003C30 File Offset: 0x00001E30
 		private void textBoxAmount_TextChanged(object sender, EventArgs e)
 		{
 			try
@@ -548,7 +535,6 @@ namespace BatchFileGenerationTools
 			}
 		}
 
-		// Token: 0x06000060 RID: 96 RVA: 0x00003DA4 File Offset: 0x00001FA4
 		private void textBoxAmount_Leave(object sender, EventArgs e)
 		{
 			GlobalInfo.HideToolTip(this.textBoxAmount);
@@ -579,7 +565,6 @@ namespace BatchFileGenerationTools
 			}
 		}
 
-		// Token: 0x06000061 RID: 97 RVA: 0x00003EC4 File Offset: 0x000020C4
 		private void textBoxAmount_KeyDown(object sender, KeyEventArgs e)
 		{
 			GlobalInfo.HideToolTip(this.textBoxAmount);
@@ -667,7 +652,6 @@ namespace BatchFileGenerationTools
 			}
 		}
 
-		// Token: 0x06000062 RID: 98 RVA: 0x00004118 File Offset: 0x00002318
 		private bool checkListViewItem(ListView listview, ref decimal Amount)
 		{
 			string text = "";
@@ -728,7 +712,6 @@ namespace BatchFileGenerationTools
 			return true;
 		}
 
-		// Token: 0x06000063 RID: 99 RVA: 0x00004470 File Offset: 0x00002670
 		private bool checkListViewItem_SubCor(ListView listview, ref decimal Amount)
 		{
 			string text = "";
@@ -787,7 +770,6 @@ namespace BatchFileGenerationTools
 			return result;
 		}
 
-		// Token: 0x06000064 RID: 100 RVA: 0x00004728 File Offset: 0x00002928
 		private bool checkListViewItem_FeiYongBaoXiao(ListView listview, ref decimal Amount)
 		{
 			string text = "";
@@ -831,7 +813,6 @@ namespace BatchFileGenerationTools
 			return result;
 		}
 
-		// Token: 0x06000065 RID: 101 RVA: 0x00004980 File Offset: 0x00002B80
 		private void buttonMakeFile_Click(object sender, EventArgs e)
 		{
 			// At least one entry in any of the five lists is required before a file can be made.
