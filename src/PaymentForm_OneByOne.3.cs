@@ -124,8 +124,7 @@ namespace BatchFileGenerationTools
 			string strSql2 = string.Format(strSql, new object[] { EscapeSqlValue(IDMaxNum), EscapeSqlValue(payeeinfo.m_strPayeeCountName), EscapeSqlValue(payeeinfo.m_strBankType), EscapeSqlValue(payeeinfo.m_strCardType), EscapeSqlValue(payeeinfo.m_strPayeeCount), "选择", EscapeSqlValue(payeeinfo.m_strBankRout), EscapeSqlValue(payeeinfo.m_strBankinfo), EscapeSqlValue(payeeinfo.m_strCountType) });
 			// A return of -1 is taken as failure and rolls back the open transaction. The caller
 			// is not told, so GetPayeeinfo_TransBySubCorPanel still returns true.
-			bool flag = GlobalInfo.dbOper.ExecuteNonQuery(strSql2) == -1;
-			if (flag)
+			if (GlobalInfo.dbOper.ExecuteNonQuery(strSql2) == -1)
 			{
 				GlobalInfo.dbOper.RollbackTransaction();
 			}
@@ -137,8 +136,7 @@ namespace BatchFileGenerationTools
 			// payee keep their bank text. The phone column is overwritten at the same time.
 			string strSql = "UPDATE xbft_payee_Corporation SET payee_bankname ='{3}',payee_phone = '{4}' WHERE payee_name = '{0}' AND payee_count = '{1}' AND TransWay = '{2}'";
 			string strSql2 = string.Format(strSql, new object[] { EscapeSqlValue(payeeinfo.m_strPayeeCountName), EscapeSqlValue(payeeinfo.m_strPayeeCount), EscapeSqlValue(payeeinfo.m_strBankRout), EscapeSqlValue(payeeinfo.m_strBankinfo), EscapeSqlValue(payeeinfo.m_strPhone) });
-			bool flag = GlobalInfo.dbOper.ExecuteNonQuery(strSql2) == -1;
-			if (flag)
+			if (GlobalInfo.dbOper.ExecuteNonQuery(strSql2) == -1)
 			{
 				GlobalInfo.dbOper.RollbackTransaction();
 			}
@@ -280,8 +278,7 @@ namespace BatchFileGenerationTools
 			stringCollection.AddRange(useList);
 			this.radioButtonSel.Checked = true;
 			this.radioButtonInsert.Checked = false;
-			bool flag = this.useType == GlobalInfo.UseType.对公;
-			if (flag)
+			if (this.useType == GlobalInfo.UseType.对公)
 			{
 				stringCollection2.Add("对公账户");
 				this.labelCellPhoneNum.Visible = true;
@@ -300,8 +297,7 @@ namespace BatchFileGenerationTools
 			}
 			else
 			{
-				bool flag2 = this.useType == GlobalInfo.UseType.对私;
-				if (flag2)
+				if (this.useType == GlobalInfo.UseType.对私)
 				{
 					stringCollection2.AddRange(new string[]
 					{
@@ -315,8 +311,7 @@ namespace BatchFileGenerationTools
 				}
 				else
 				{
-					bool flag3 = this.useType == GlobalInfo.UseType.费用报销;
-					if (flag3)
+					if (this.useType == GlobalInfo.UseType.费用报销)
 					{
 						stringCollection2.AddRange(new string[]
 						{
@@ -332,8 +327,7 @@ namespace BatchFileGenerationTools
 					}
 					else
 					{
-						bool flag4 = this.useType == GlobalInfo.UseType.跨行公转私;
-						if (flag4)
+						if (this.useType == GlobalInfo.UseType.跨行公转私)
 						{
 							this.labelCellPhoneNum.Visible = true;
 							this.textBoxEvouchno.Visible = true;
@@ -356,8 +350,7 @@ namespace BatchFileGenerationTools
 			// Index 0 needs at least one use entry. Every branch above fills the collection from
 			// useList, so it is never empty unless useList is.
 			this.comboBoxUseType.SelectedIndex = 0;
-			bool flag5 = this.list != null && this.list.Count > 0;
-			if (flag5)
+			if (this.list != null && this.list.Count > 0)
 			{
 				// Only the first element is read, and it must be a string or the cast throws. The
 				// list is then cleared so later loads do not replay it. The mode radio buttons are
@@ -388,18 +381,14 @@ namespace BatchFileGenerationTools
 		private void textBoxCountAdd_KeyDown(object sender, KeyEventArgs e)
 		{
 			GlobalInfo.HideToolTip(this.textBoxCountAdd);
-			bool flag = e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Right || e.KeyCode == Keys.Left;
-			if (!flag)
+			if (!(e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Right || e.KeyCode == Keys.Left))
 			{
-				bool flag2 = e.KeyCode == Keys.C && e.Control;
-				if (!flag2)
+				if (!(e.KeyCode == Keys.C && e.Control))
 				{
-					bool flag3 = e.KeyCode == Keys.V && e.Control;
-					if (!flag3)
+					if (!(e.KeyCode == Keys.V && e.Control))
 					{
 						// The quote key is always blocked in this box.
-						bool flag4 = e.KeyCode == Keys.OemQuotes;
-						if (flag4)
+						if (e.KeyCode == Keys.OemQuotes)
 						{
 							e.SuppressKeyPress = true;
 							e.Handled = true;
@@ -408,11 +397,9 @@ namespace BatchFileGenerationTools
 						{
 							// Shift with a digit-row key, or with minus, gives a symbol, so it is
 							// blocked. Unshifted digits fall through to the check below.
-							bool flag5 = ((int)e.KeyCode > 47 && (int)e.KeyCode < 65) || ((int)e.KeyCode > 95 && (int)e.KeyCode < 106) || e.KeyCode == Keys.OemMinus;
-							if (flag5)
+							if (((int)e.KeyCode > 47 && (int)e.KeyCode < 65) || ((int)e.KeyCode > 95 && (int)e.KeyCode < 106) || e.KeyCode == Keys.OemMinus)
 							{
-								bool shift = e.Shift;
-								if (shift)
+								if (e.Shift)
 								{
 									e.SuppressKeyPress = true;
 									e.Handled = true;
@@ -421,8 +408,7 @@ namespace BatchFileGenerationTools
 							}
 							// Letters, both digit rows and minus are allowed. Any other key, such
 							// as space or punctuation, is suppressed.
-							bool flag6 = ((int)e.KeyCode > 47 && (int)e.KeyCode < 91) || ((int)e.KeyCode > 95 && (int)e.KeyCode < 106) || e.KeyCode == Keys.OemMinus;
-							if (flag6)
+							if (((int)e.KeyCode > 47 && (int)e.KeyCode < 91) || ((int)e.KeyCode > 95 && (int)e.KeyCode < 106) || e.KeyCode == Keys.OemMinus)
 							{
 								e.SuppressKeyPress = false;
 								e.Handled = false;
@@ -440,8 +426,7 @@ namespace BatchFileGenerationTools
 
 		private void radioButtonSel_CheckedChanged(object sender, EventArgs e)
 		{
-			bool @checked = this.radioButtonSel.Checked;
-			if (@checked)
+			if (this.radioButtonSel.Checked)
 			{
 				this.labelCount.Visible = true;
 				this.comboBoxCount.Visible = true;
@@ -459,8 +444,7 @@ namespace BatchFileGenerationTools
 			}
 			else
 			{
-				bool checked2 = this.radioButtonInsert.Checked;
-				if (checked2)
+				if (this.radioButtonInsert.Checked)
 				{
 					this.labelCount.Visible = false;
 					this.comboBoxCount.Visible = false;
@@ -489,11 +473,9 @@ namespace BatchFileGenerationTools
 			{
 				// An invalid amount loses its last character. Setting Text raises TextChanged
 				// again, so trimming repeats until the text validates or is empty.
-				bool flag = !GlobalInfo.NameValidate(this.textBoxAmount, "金额");
-				if (flag)
+				if (!GlobalInfo.NameValidate(this.textBoxAmount, "金额"))
 				{
-					bool flag2 = this.textBoxAmount.Text.Length > 1;
-					if (flag2)
+					if (this.textBoxAmount.Text.Length > 1)
 					{
 						this.textBoxAmount.Text = this.textBoxAmount.Text.Remove(this.textBoxAmount.Text.Length - 1);
 					}
@@ -507,15 +489,13 @@ namespace BatchFileGenerationTools
 				}
 				else
 				{
-					bool flag3 = string.IsNullOrEmpty(this.textBoxAmount.Text);
-					if (flag3)
+					if (string.IsNullOrEmpty(this.textBoxAmount.Text))
 					{
 						this.textBoxAmountInWords.Text = "";
 					}
 					else
 					{
-						bool flag4 = !GlobalInfo.NameValidate(this.textBoxAmount, "金额");
-						if (flag4)
+						if (!GlobalInfo.NameValidate(this.textBoxAmount, "金额"))
 						{
 							this.textBoxAmountInWords.Text = "";
 						}
@@ -538,20 +518,17 @@ namespace BatchFileGenerationTools
 		private void textBoxAmount_Leave(object sender, EventArgs e)
 		{
 			GlobalInfo.HideToolTip(this.textBoxAmount);
-			bool flag = this.textBoxAmount.Text.Trim().Length > 0;
-			if (flag)
+			if (this.textBoxAmount.Text.Trim().Length > 0)
 			{
 				// Pads the amount to two decimals on leaving the box: "12" becomes "12.00", ".5"
 				// becomes "0.50" and "3.1" becomes "3.10".
-				bool flag2 = -1 == this.textBoxAmount.Text.Trim().IndexOf('.');
-				if (flag2)
+				if (-1 == this.textBoxAmount.Text.Trim().IndexOf('.'))
 				{
 					this.textBoxAmount.Text = this.textBoxAmount.Text.Trim() + ".00";
 				}
 				else
 				{
-					bool flag3 = this.textBoxAmount.Text.Trim().IndexOf('.') == 0;
-					if (flag3)
+					if (this.textBoxAmount.Text.Trim().IndexOf('.') == 0)
 					{
 						this.textBoxAmount.Text = "0" + this.textBoxAmount.Text;
 					}
@@ -568,16 +545,14 @@ namespace BatchFileGenerationTools
 		private void textBoxAmount_KeyDown(object sender, KeyEventArgs e)
 		{
 			GlobalInfo.HideToolTip(this.textBoxAmount);
-			bool flag = e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Right || e.KeyCode == Keys.Left || ((e.KeyCode == Keys.C && e.Control) || (e.KeyCode == Keys.V && e.Control));
-			if (flag)
+			if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Right || e.KeyCode == Keys.Left || ((e.KeyCode == Keys.C && e.Control) || (e.KeyCode == Keys.V && e.Control)))
 			{
 				// Editing and clipboard keys always pass and are remembered as non-typing input.
 				this.m_bAmountBackspaceOrDelete = true;
 			}
 			else
 			{
-				bool flag2 = e.KeyCode == Keys.OemQuotes;
-				if (flag2)
+				if (e.KeyCode == Keys.OemQuotes)
 				{
 					e.SuppressKeyPress = true;
 					e.Handled = true;
@@ -589,8 +564,7 @@ namespace BatchFileGenerationTools
 					// and the pad decimal point as 'n'. This is why those ranges are let through
 					// below alongside '0' to '9'.
 					this.m_strKeyinput = (char)e.KeyValue;
-					bool flag3 = this.textBoxAmount.SelectionLength > 0;
-					if (flag3)
+					if (this.textBoxAmount.SelectionLength > 0)
 					{
 						e.SuppressKeyPress = false;
 						e.Handled = false;
@@ -598,8 +572,7 @@ namespace BatchFileGenerationTools
 					else
 					{
 						string text = this.textBoxAmount.Text.Trim();
-						bool flag4 = text.IndexOf('.') != -1;
-						if (flag4)
+						if (text.IndexOf('.') != -1)
 						{
 							string[] array = text.Split(new char[]
 							{
@@ -607,8 +580,7 @@ namespace BatchFileGenerationTools
 							});
 							// Once two decimals exist, typing after the point is blocked. Typing
 							// before the point is still allowed.
-							bool flag5 = array.Length > 1 && array[1].Length >= 2 && this.textBoxAmount.SelectionStart > text.IndexOf('.');
-							if (flag5)
+							if (array.Length > 1 && array[1].Length >= 2 && this.textBoxAmount.SelectionStart > text.IndexOf('.'))
 							{
 								e.SuppressKeyPress = true;
 								e.Handled = true;
@@ -618,16 +590,14 @@ namespace BatchFileGenerationTools
 						{
 							// Without a point, the integer part stops growing after 13 characters.
 							// A key that replaces a selection skips this and the decimal limit.
-							bool flag6 = text.Length > 12;
-							if (flag6)
+							if (text.Length > 12)
 							{
 								e.SuppressKeyPress = true;
 								e.Handled = true;
 							}
 						}
 						// The main and pad decimal-point keys are let through at this step.
-						bool flag7 = this.m_strKeyinput == (char)Keys.OemPeriod || this.m_strKeyinput == 'n';
-						if (flag7)
+						if (this.m_strKeyinput == (char)Keys.OemPeriod || this.m_strKeyinput == 'n')
 						{
 							e.SuppressKeyPress = false;
 							e.Handled = false;
@@ -636,11 +606,9 @@ namespace BatchFileGenerationTools
 						{
 							// Keys outside '0' to '9' and outside the pad range '`' to 'i' are
 							// suppressed.
-							bool flag8 = this.m_strKeyinput <= '/' || this.m_strKeyinput >= ':';
-							if (flag8)
+							if (this.m_strKeyinput <= '/' || this.m_strKeyinput >= ':')
 							{
-								bool flag9 = this.m_strKeyinput <= '_' || this.m_strKeyinput >= 'j';
-								if (flag9)
+								if (this.m_strKeyinput <= '_' || this.m_strKeyinput >= 'j')
 								{
 									e.SuppressKeyPress = true;
 									e.Handled = true;
@@ -670,16 +638,14 @@ namespace BatchFileGenerationTools
 					text2 = listViewItem.SubItems[this.columnHeaderRout.Index].Text;
 					text3 = listViewItem.SubItems[this.columnHeaderAmount.Index].Text;
 					string text5 = listViewItem.SubItems[this.columnHeaderUse.Index].Text;
-					bool flag = text == "他行" && text2 == "";
-					if (flag)
+					if (text == "他行" && text2 == "")
 					{
 						GlobalInfo.ShowToolTip("错误", "请修改他行收款人汇路信息！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
 						result = false;
 						return result;
 					}
-					bool flag2 = decimal.Parse(text3) == 0 || !GlobalInfo.NameValidate(text3, this.listViewExDev, "两位小数");
-					if (flag2)
+					if (decimal.Parse(text3) == 0 || !GlobalInfo.NameValidate(text3, this.listViewExDev, "两位小数"))
 					{
 						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
@@ -727,8 +693,7 @@ namespace BatchFileGenerationTools
 					text2 = listViewItem.SubItems[this.columnHeaderRout_PanelTransBySubCor.Index].Text;
 					text3 = listViewItem.SubItems[this.columnHeaderAmount_PanelTransBySubCor.Index].Text;
 					string text5 = listViewItem.SubItems[this.columnHeaderUse_PanelTransBySubCor.Index].Text;
-					bool flag = text == "他行" && text2 == "";
-					if (flag)
+					if (text == "他行" && text2 == "")
 					{
 						GlobalInfo.ShowToolTip("错误", "请修改他行收款人汇路信息！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
@@ -737,8 +702,7 @@ namespace BatchFileGenerationTools
 					}
 					// This works like checkListViewItem but reads the subsidiary panel's columns.
 					// Only the zero or decimals tooltip points at the panel's own amount box.
-					bool flag2 = decimal.Parse(text3) == 0 || !GlobalInfo.NameValidate(text3, this.listViewExDev_panelTransbySubCor, "两位小数");
-					if (flag2)
+					if (decimal.Parse(text3) == 0 || !GlobalInfo.NameValidate(text3, this.listViewExDev_panelTransbySubCor, "两位小数"))
 					{
 						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount_PanelTransBySubCor, 3000);
 						listViewItem.Selected = true;
@@ -780,8 +744,7 @@ namespace BatchFileGenerationTools
 				{
 					text = listViewItem.SubItems[this.columnHeaderAmount_FeiYongBaoXiao.Index].Text;
 					// Expense rows have no route column, so only the amount rule applies.
-					bool flag = decimal.Parse(text) == 0 || !GlobalInfo.NameValidate(text, this.listViewExDev, "两位小数");
-					if (flag)
+					if (decimal.Parse(text) == 0 || !GlobalInfo.NameValidate(text, this.listViewExDev, "两位小数"))
 					{
 						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
@@ -816,8 +779,7 @@ namespace BatchFileGenerationTools
 		private void buttonMakeFile_Click(object sender, EventArgs e)
 		{
 			// At least one entry in any of the five lists is required before a file can be made.
-			bool flag = this.listViewExDev.Items.Count + this.listViewExDev_PanelAuthrize_ShouKuan.Items.Count + this.listViewExDev_PanelAuthrize_BoKuan.Items.Count + this.listViewExDev_panelTransbySubCor.Items.Count + this.listViewExDev_FeiYongBaoXiao.Items.Count < 1;
-			if (flag)
+			if (this.listViewExDev.Items.Count + this.listViewExDev_PanelAuthrize_ShouKuan.Items.Count + this.listViewExDev_PanelAuthrize_BoKuan.Items.Count + this.listViewExDev_panelTransbySubCor.Items.Count + this.listViewExDev_FeiYongBaoXiao.Items.Count < 1)
 			{
 				GlobalInfo.ShowToolTip("错误", "请先定制批量转账信息！", this.textBoxAmount, 3000);
 			}
@@ -825,58 +787,48 @@ namespace BatchFileGenerationTools
 			{
 				ArrayList arrayList = new ArrayList();
 				decimal num = 0m;
-				bool flag2 = this.listViewExDev.Items.Count > 0;
-				if (flag2)
+				if (this.listViewExDev.Items.Count > 0)
 				{
 					// The lists are checked in a fixed order, and the first failure stops the run.
 					// SelectedIndex 0 to 4 switches to the transfer type whose list failed, so
 					// this order must match comboBoxTransType's items.
-					bool flag3 = !this.checkListViewItem(this.listViewExDev, ref num);
-					if (flag3)
+					if (!this.checkListViewItem(this.listViewExDev, ref num))
 					{
 						this.comboBoxTransType.SelectedIndex = 0;
 						return;
 					}
 					arrayList.Add(this.listViewExDev);
 				}
-				flag2 = (this.listViewExDev_PanelAuthrize_ShouKuan.Items.Count > 0);
-				if (flag2)
+				if (this.listViewExDev_PanelAuthrize_ShouKuan.Items.Count > 0)
 				{
-					bool flag4 = !this.checkListViewItem(this.listViewExDev_PanelAuthrize_ShouKuan, ref num);
-					if (flag4)
+					if (!this.checkListViewItem(this.listViewExDev_PanelAuthrize_ShouKuan, ref num))
 					{
 						this.comboBoxTransType.SelectedIndex = 1;
 						return;
 					}
 					arrayList.Add(this.listViewExDev_PanelAuthrize_ShouKuan);
 				}
-				flag2 = (this.listViewExDev_PanelAuthrize_BoKuan.Items.Count > 0);
-				if (flag2)
+				if (this.listViewExDev_PanelAuthrize_BoKuan.Items.Count > 0)
 				{
-					bool flag5 = !this.checkListViewItem(this.listViewExDev_PanelAuthrize_BoKuan, ref num);
-					if (flag5)
+					if (!this.checkListViewItem(this.listViewExDev_PanelAuthrize_BoKuan, ref num))
 					{
 						this.comboBoxTransType.SelectedIndex = 2;
 						return;
 					}
 					arrayList.Add(this.listViewExDev_PanelAuthrize_BoKuan);
 				}
-				flag2 = (this.listViewExDev_panelTransbySubCor.Items.Count > 0);
-				if (flag2)
+				if (this.listViewExDev_panelTransbySubCor.Items.Count > 0)
 				{
-					bool flag6 = !this.checkListViewItem_SubCor(this.listViewExDev_panelTransbySubCor, ref num);
-					if (flag6)
+					if (!this.checkListViewItem_SubCor(this.listViewExDev_panelTransbySubCor, ref num))
 					{
 						this.comboBoxTransType.SelectedIndex = 3;
 						return;
 					}
 					arrayList.Add(this.listViewExDev_panelTransbySubCor);
 				}
-				flag2 = (this.listViewExDev_FeiYongBaoXiao.Items.Count > 0);
-				if (flag2)
+				if (this.listViewExDev_FeiYongBaoXiao.Items.Count > 0)
 				{
-					bool flag7 = !this.checkListViewItem_FeiYongBaoXiao(this.listViewExDev_FeiYongBaoXiao, ref num);
-					if (flag7)
+					if (!this.checkListViewItem_FeiYongBaoXiao(this.listViewExDev_FeiYongBaoXiao, ref num))
 					{
 						this.comboBoxTransType.SelectedIndex = 4;
 						return;
