@@ -56,8 +56,7 @@ namespace BatchFileGenerationTools
 							payeeinfo.m_strCountType = row["WhetherCorporation"].ToString();
 							payeeinfo.m_strCurrency = row["payee_MoneyType"].ToString();
 							flag = false;
-							result = true;
-							return result;
+							return true;
 						}
 						if (text == "o")
 						{
@@ -69,14 +68,12 @@ namespace BatchFileGenerationTools
 							if (this.comboBoxPayRout_PanelTransBySubCor.Text.Trim() == "")
 							{
 								GlobalInfo.ShowToolTip("错误", "请选择一个汇路！", this.comboBoxPayRout_PanelTransBySubCor, 3000);
-								result = false;
-								return result;
+								return false;
 							}
 							if (this.textBoxBank_PanelTransBySubCor.Text.Trim() == "")
 							{
 								GlobalInfo.ShowToolTip("错误", "请选择一个开户行！", this.textBoxBank_PanelTransBySubCor, 3000);
-								result = false;
-								return result;
+								return false;
 							}
 							payeeinfo.m_strBankRout = this.comboBoxPayRout_PanelTransBySubCor.Text.Trim();
 							// The bank field is stored as "bank/joint-number". Comparing it with
@@ -625,7 +622,6 @@ namespace BatchFileGenerationTools
 			string text = "";
 			string text2 = "";
 			string text3 = "";
-			bool result;
 			try
 			{
 				// Each row must have a route when its bank type is 他行. Each amount must be nonzero
@@ -642,15 +638,13 @@ namespace BatchFileGenerationTools
 					{
 						GlobalInfo.ShowToolTip("错误", "请修改他行收款人汇路信息！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
-						result = false;
-						return result;
+						return false;
 					}
 					if (decimal.Parse(text3) == 0 || !GlobalInfo.NameValidate(text3, this.listViewExDev, "两位小数"))
 					{
 						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
-						result = false;
-						return result;
+						return false;
 					}
 					// Amount is a running total shared by the caller. Rows summed before a failure
 					// stay added, which is harmless only because the caller aborts on false.
@@ -660,20 +654,17 @@ namespace BatchFileGenerationTools
 			catch (FormatException)
 			{
 				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
-				result = false;
-				return result;
+				return false;
 			}
 			catch (OverflowException)
 			{
 				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
-				result = false;
-				return result;
+				return false;
 			}
 			catch (ArgumentException)
 			{
 				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
-				result = false;
-				return result;
+				return false;
 			}
 			return true;
 		}
@@ -683,7 +674,6 @@ namespace BatchFileGenerationTools
 			string text = "";
 			string text2 = "";
 			string text3 = "";
-			bool result;
 			try
 			{
 				foreach (ListViewItem listViewItem in listview.Items)
@@ -697,8 +687,7 @@ namespace BatchFileGenerationTools
 					{
 						GlobalInfo.ShowToolTip("错误", "请修改他行收款人汇路信息！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
-						result = false;
-						return result;
+						return false;
 					}
 					// This works like checkListViewItem but reads the subsidiary panel's columns.
 					// Only the zero or decimals tooltip points at the panel's own amount box.
@@ -706,8 +695,7 @@ namespace BatchFileGenerationTools
 					{
 						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount_PanelTransBySubCor, 3000);
 						listViewItem.Selected = true;
-						result = false;
-						return result;
+						return false;
 					}
 					Amount += decimal.Parse(text3);
 				}
@@ -715,29 +703,24 @@ namespace BatchFileGenerationTools
 			catch (FormatException)
 			{
 				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
-				result = false;
-				return result;
+				return false;
 			}
 			catch (OverflowException)
 			{
 				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
-				result = false;
-				return result;
+				return false;
 			}
 			catch (ArgumentException)
 			{
 				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
-				result = false;
-				return result;
+				return false;
 			}
-			result = true;
-			return result;
+			return true;
 		}
 
 		private bool checkListViewItem_FeiYongBaoXiao(ListView listview, ref decimal Amount)
 		{
 			string text = "";
-			bool result;
 			try
 			{
 				foreach (ListViewItem listViewItem in listview.Items)
@@ -748,8 +731,7 @@ namespace BatchFileGenerationTools
 					{
 						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
-						result = false;
-						return result;
+						return false;
 					}
 					Amount += decimal.Parse(text);
 				}
@@ -757,23 +739,19 @@ namespace BatchFileGenerationTools
 			catch (FormatException)
 			{
 				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
-				result = false;
-				return result;
+				return false;
 			}
 			catch (OverflowException)
 			{
 				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
-				result = false;
-				return result;
+				return false;
 			}
 			catch (ArgumentException)
 			{
 				GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
-				result = false;
-				return result;
+				return false;
 			}
-			result = true;
-			return result;
+			return true;
 		}
 
 		private void buttonMakeFile_Click(object sender, EventArgs e)
