@@ -22,23 +22,23 @@ namespace BatchFileGenerationTools
 		{
 			// The combo text is expected as "account/name". Fewer than two parts means no payee
 			// can be resolved, so it returns false. Any parts after the second are ignored.
-			string[] array = this.comboBoxCount_PanelTransBySubCor.Text.Split(new char[]
+			string[] strsep = this.comboBoxCount_PanelTransBySubCor.Text.Split(new char[]
 			{
 				'/'
 			});
 			bool result;
-			if (array.Length < 2)
+			if (strsep.Length < 2)
 			{
 				result = false;
 			}
 			else
 			{
-				payeeinfo.m_strPayeeCount = array[0];
-				payeeinfo.m_strPayeeCountName = array[1];
+				payeeinfo.m_strPayeeCount = strsep[0];
+				payeeinfo.m_strPayeeCountName = strsep[1];
 				string strSql = string.Format("SELECT * FROM xbft_payee_Corporation WHERE payee_name = '{0}' AND payee_count = '{1}'", EscapeSqlValue(payeeinfo.m_strPayeeCountName), EscapeSqlValue(payeeinfo.m_strPayeeCount));
 				DataSet dataSet = GlobalInfo.dbOper.ExecuteDataSet(strSql);
-				string text = "";
-				bool flag = true;
+				string strSelBankType = "";
+				bool bSaveFlag = true;
 				if (dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
 				{
 					// The first row of type "c" wins and returns straight away, without saving or
@@ -46,23 +46,23 @@ namespace BatchFileGenerationTools
 					// ends the search. Rows of any other type are skipped.
 					foreach (DataRow row in dataSet.Tables[0].Rows)
 					{
-						text = row["payee_type"].ToString();
-						if (text == "c")
+						strSelBankType = row["payee_type"].ToString();
+						if (strSelBankType == "c")
 						{
-							payeeinfo.m_strBankType = text;
+							payeeinfo.m_strBankType = strSelBankType;
 							payeeinfo.m_strBankinfo = row["payee_bankname"].ToString();
 							payeeinfo.m_strBankRout = row["TransWay"].ToString();
 							payeeinfo.m_strCardType = row["payee_cmbc_type"].ToString();
 							payeeinfo.m_strCountType = row["WhetherCorporation"].ToString();
 							payeeinfo.m_strCurrency = row["payee_MoneyType"].ToString();
-							flag = false;
+							bSaveFlag = false;
 							return true;
 						}
-						if (text == "o")
+						if (strSelBankType == "o")
 						{
 							payeeinfo.m_strCountType = row["WhetherCorporation"].ToString();
 							payeeinfo.m_strCurrency = row["payee_MoneyType"].ToString();
-							payeeinfo.m_strBankType = text;
+							payeeinfo.m_strBankType = strSelBankType;
 							// Both route and bank are required for an "o" payee. A blank field
 							// shows a tooltip and returns false before anything is written.
 							if (this.comboBoxPayRout_PanelTransBySubCor.Text.Trim() == "")
@@ -86,7 +86,7 @@ namespace BatchFileGenerationTools
 								{
 									this.UpdatePayeeinfo_TransBySubCorPanel(ref payeeinfo);
 								}
-								flag = false;
+								bSaveFlag = false;
 								break;
 							}
 						}
@@ -94,7 +94,7 @@ namespace BatchFileGenerationTools
 					// The flag stays true when no "o" row matched the chosen route, or no "c" row
 					// was found. The entry is then stored as a new row, keyed by name, account and
 					// route.
-					if (flag)
+					if (bSaveFlag)
 					{
 						this.SavePayeeinfo_TransBySubCorPanel(ref payeeinfo);
 					}
@@ -269,34 +269,34 @@ namespace BatchFileGenerationTools
 			this.textBoxRemark.Visible = true;
 			this.buttonPayeeGroup.Visible = false;
 			this.comboBoxCurrency.SelectedIndex = 0;
-			StringCollection stringCollection = new StringCollection();
-			StringCollection stringCollection2 = new StringCollection();
+			StringCollection useRange = new StringCollection();
+			StringCollection accountTypes = new StringCollection();
 			string[] useList = GetUseList(this.useType, true);
-			stringCollection.AddRange(useList);
+			useRange.AddRange(useList);
 			this.radioButtonSel.Checked = true;
 			this.radioButtonInsert.Checked = false;
 			if (this.useType == GlobalInfo.UseType.对公)
 			{
-				stringCollection2.Add("对公账户");
+				accountTypes.Add("对公账户");
 				this.labelCellPhoneNum.Visible = true;
 				this.textBoxEvouchno.Visible = true;
 				// The corporate list keeps only the first 16 uses and adds "其它". GetUseList must
 				// return at least 16 entries here. Otherwise the index throws, and the Load
 				// handler shows the message.
-				string[] array = new string[16];
+				string[] tempUseItems = new string[16];
 				for (int i = 0; i < 16; i++)
 				{
-					array[i] = useList[i];
+					tempUseItems[i] = useList[i];
 				}
-				stringCollection.Clear();
-				stringCollection.AddRange(array);
-				stringCollection.Add("其它");
+				useRange.Clear();
+				useRange.AddRange(tempUseItems);
+				useRange.Add("其它");
 			}
 			else
 			{
 				if (this.useType == GlobalInfo.UseType.对私)
 				{
-					stringCollection2.AddRange(new string[]
+					accountTypes.AddRange(new string[]
 					{
 						"卡",
 						"折",
@@ -310,7 +310,7 @@ namespace BatchFileGenerationTools
 				{
 					if (this.useType == GlobalInfo.UseType.费用报销)
 					{
-						stringCollection2.AddRange(new string[]
+						accountTypes.AddRange(new string[]
 						{
 							"民生卡",
 							"活期一本通"
@@ -340,9 +340,9 @@ namespace BatchFileGenerationTools
 				}
 			}
 			this.comboBoxUseType.Items.Clear();
-			foreach (string items in stringCollection)
+			foreach (string item in useRange)
 			{
-				this.comboBoxUseType.Items.Add(items);
+				this.comboBoxUseType.Items.Add(item);
 			}
 			// Index 0 needs at least one use entry. Every branch above fills the collection from
 			// useList, so it is never empty unless useList is.
@@ -531,7 +531,7 @@ namespace BatchFileGenerationTools
 					}
 					// The loop counts on its own copy of the fraction, so it appends one "0" per
 					// missing digit. A fraction of two or more digits is left unchanged.
-					for (string text = this.textBoxAmount.Text.Trim().Substring(this.textBoxAmount.Text.Trim().IndexOf('.') + 1); text.Length < 2; text += "0")
+					for (string strDecimal = this.textBoxAmount.Text.Trim().Substring(this.textBoxAmount.Text.Trim().IndexOf('.') + 1); strDecimal.Length < 2; strDecimal += "0")
 					{
 						this.textBoxAmount.Text += "0";
 					}
@@ -568,16 +568,16 @@ namespace BatchFileGenerationTools
 					}
 					else
 					{
-						string text = this.textBoxAmount.Text.Trim();
-						if (text.IndexOf('.') != -1)
+						string strAmount = this.textBoxAmount.Text.Trim();
+						if (strAmount.IndexOf('.') != -1)
 						{
-							string[] array = text.Split(new char[]
+							string[] strParts = strAmount.Split(new char[]
 							{
 								'.'
 							});
 							// Once two decimals exist, typing after the point is blocked. Typing
 							// before the point is still allowed.
-							if (array.Length > 1 && array[1].Length >= 2 && this.textBoxAmount.SelectionStart > text.IndexOf('.'))
+							if (strParts.Length > 1 && strParts[1].Length >= 2 && this.textBoxAmount.SelectionStart > strAmount.IndexOf('.'))
 							{
 								e.SuppressKeyPress = true;
 								e.Handled = true;
@@ -587,7 +587,7 @@ namespace BatchFileGenerationTools
 						{
 							// Without a point, the integer part stops growing after 13 characters.
 							// A key that replaces a selection skips this and the decimal limit.
-							if (text.Length > 12)
+							if (strAmount.Length > 12)
 							{
 								e.SuppressKeyPress = true;
 								e.Handled = true;
@@ -619,9 +619,9 @@ namespace BatchFileGenerationTools
 
 		private bool checkListViewItem(ListView listview, ref decimal Amount)
 		{
-			string text = "";
-			string text2 = "";
-			string text3 = "";
+			string strPayeeType = "";
+			string strRout = "";
+			string strAmount = "";
 			try
 			{
 				// Each row must have a route when its bank type is 他行. Each amount must be nonzero
@@ -629,18 +629,18 @@ namespace BatchFileGenerationTools
 				// checking stops.
 				foreach (ListViewItem listViewItem in listview.Items)
 				{
-					string text4 = listViewItem.SubItems[this.columnHeaderName.Index].Text;
-					text = listViewItem.SubItems[this.columnHeaderBankType.Index].Text;
-					text2 = listViewItem.SubItems[this.columnHeaderRout.Index].Text;
-					text3 = listViewItem.SubItems[this.columnHeaderAmount.Index].Text;
-					string text5 = listViewItem.SubItems[this.columnHeaderUse.Index].Text;
-					if (text == "他行" && text2 == "")
+					string strPayeeName = listViewItem.SubItems[this.columnHeaderName.Index].Text;
+					strPayeeType = listViewItem.SubItems[this.columnHeaderBankType.Index].Text;
+					strRout = listViewItem.SubItems[this.columnHeaderRout.Index].Text;
+					strAmount = listViewItem.SubItems[this.columnHeaderAmount.Index].Text;
+					string strUseType = listViewItem.SubItems[this.columnHeaderUse.Index].Text;
+					if (strPayeeType == "他行" && strRout == "")
 					{
 						GlobalInfo.ShowToolTip("错误", "请修改他行收款人汇路信息！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
 						return false;
 					}
-					if (decimal.Parse(text3) == 0 || !GlobalInfo.NameValidate(text3, this.listViewExDev, "两位小数"))
+					if (decimal.Parse(strAmount) == 0 || !GlobalInfo.NameValidate(strAmount, this.listViewExDev, "两位小数"))
 					{
 						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
@@ -648,7 +648,7 @@ namespace BatchFileGenerationTools
 					}
 					// Amount is a running total shared by the caller. Rows summed before a failure
 					// stay added, which is harmless only because the caller aborts on false.
-					Amount += decimal.Parse(text3);
+					Amount += decimal.Parse(strAmount);
 				}
 			}
 			catch (FormatException)
@@ -671,19 +671,19 @@ namespace BatchFileGenerationTools
 
 		private bool checkListViewItem_SubCor(ListView listview, ref decimal Amount)
 		{
-			string text = "";
-			string text2 = "";
-			string text3 = "";
+			string strPayeeType = "";
+			string strRout = "";
+			string strAmount = "";
 			try
 			{
 				foreach (ListViewItem listViewItem in listview.Items)
 				{
-					string text4 = listViewItem.SubItems[this.columnHeaderName_PanelTransBySubCor.Index].Text;
-					text = listViewItem.SubItems[this.columnHeaderBankType_PanelTransBySubCor.Index].Text;
-					text2 = listViewItem.SubItems[this.columnHeaderRout_PanelTransBySubCor.Index].Text;
-					text3 = listViewItem.SubItems[this.columnHeaderAmount_PanelTransBySubCor.Index].Text;
-					string text5 = listViewItem.SubItems[this.columnHeaderUse_PanelTransBySubCor.Index].Text;
-					if (text == "他行" && text2 == "")
+					string strPayeeName = listViewItem.SubItems[this.columnHeaderName_PanelTransBySubCor.Index].Text;
+					strPayeeType = listViewItem.SubItems[this.columnHeaderBankType_PanelTransBySubCor.Index].Text;
+					strRout = listViewItem.SubItems[this.columnHeaderRout_PanelTransBySubCor.Index].Text;
+					strAmount = listViewItem.SubItems[this.columnHeaderAmount_PanelTransBySubCor.Index].Text;
+					string strUseType = listViewItem.SubItems[this.columnHeaderUse_PanelTransBySubCor.Index].Text;
+					if (strPayeeType == "他行" && strRout == "")
 					{
 						GlobalInfo.ShowToolTip("错误", "请修改他行收款人汇路信息！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
@@ -691,13 +691,13 @@ namespace BatchFileGenerationTools
 					}
 					// This works like checkListViewItem but reads the subsidiary panel's columns.
 					// Only the zero or decimals tooltip points at the panel's own amount box.
-					if (decimal.Parse(text3) == 0 || !GlobalInfo.NameValidate(text3, this.listViewExDev_panelTransbySubCor, "两位小数"))
+					if (decimal.Parse(strAmount) == 0 || !GlobalInfo.NameValidate(strAmount, this.listViewExDev_panelTransbySubCor, "两位小数"))
 					{
 						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount_PanelTransBySubCor, 3000);
 						listViewItem.Selected = true;
 						return false;
 					}
-					Amount += decimal.Parse(text3);
+					Amount += decimal.Parse(strAmount);
 				}
 			}
 			catch (FormatException)
@@ -720,20 +720,20 @@ namespace BatchFileGenerationTools
 
 		private bool checkListViewItem_FeiYongBaoXiao(ListView listview, ref decimal Amount)
 		{
-			string text = "";
+			string strAmount = "";
 			try
 			{
 				foreach (ListViewItem listViewItem in listview.Items)
 				{
-					text = listViewItem.SubItems[this.columnHeaderAmount_FeiYongBaoXiao.Index].Text;
+					strAmount = listViewItem.SubItems[this.columnHeaderAmount_FeiYongBaoXiao.Index].Text;
 					// Expense rows have no route column, so only the amount rule applies.
-					if (decimal.Parse(text) == 0 || !GlobalInfo.NameValidate(text, this.listViewExDev, "两位小数"))
+					if (decimal.Parse(strAmount) == 0 || !GlobalInfo.NameValidate(strAmount, this.listViewExDev, "两位小数"))
 					{
 						GlobalInfo.ShowToolTip("错误", "请正确输入金额！只能由数字及.组成，保留两位小数，不能为零！", this.textBoxAmount, 3000);
 						listViewItem.Selected = true;
 						return false;
 					}
-					Amount += decimal.Parse(text);
+					Amount += decimal.Parse(strAmount);
 				}
 			}
 			catch (FormatException)
@@ -763,59 +763,59 @@ namespace BatchFileGenerationTools
 			}
 			else
 			{
-				ArrayList arrayList = new ArrayList();
-				decimal num = 0m;
+				ArrayList lists = new ArrayList();
+				decimal sum = 0m;
 				if (this.listViewExDev.Items.Count > 0)
 				{
 					// The lists are checked in a fixed order, and the first failure stops the run.
 					// SelectedIndex 0 to 4 switches to the transfer type whose list failed, so
 					// this order must match comboBoxTransType's items.
-					if (!this.checkListViewItem(this.listViewExDev, ref num))
+					if (!this.checkListViewItem(this.listViewExDev, ref sum))
 					{
 						this.comboBoxTransType.SelectedIndex = 0;
 						return;
 					}
-					arrayList.Add(this.listViewExDev);
+					lists.Add(this.listViewExDev);
 				}
 				if (this.listViewExDev_PanelAuthrize_ShouKuan.Items.Count > 0)
 				{
-					if (!this.checkListViewItem(this.listViewExDev_PanelAuthrize_ShouKuan, ref num))
+					if (!this.checkListViewItem(this.listViewExDev_PanelAuthrize_ShouKuan, ref sum))
 					{
 						this.comboBoxTransType.SelectedIndex = 1;
 						return;
 					}
-					arrayList.Add(this.listViewExDev_PanelAuthrize_ShouKuan);
+					lists.Add(this.listViewExDev_PanelAuthrize_ShouKuan);
 				}
 				if (this.listViewExDev_PanelAuthrize_BoKuan.Items.Count > 0)
 				{
-					if (!this.checkListViewItem(this.listViewExDev_PanelAuthrize_BoKuan, ref num))
+					if (!this.checkListViewItem(this.listViewExDev_PanelAuthrize_BoKuan, ref sum))
 					{
 						this.comboBoxTransType.SelectedIndex = 2;
 						return;
 					}
-					arrayList.Add(this.listViewExDev_PanelAuthrize_BoKuan);
+					lists.Add(this.listViewExDev_PanelAuthrize_BoKuan);
 				}
 				if (this.listViewExDev_panelTransbySubCor.Items.Count > 0)
 				{
-					if (!this.checkListViewItem_SubCor(this.listViewExDev_panelTransbySubCor, ref num))
+					if (!this.checkListViewItem_SubCor(this.listViewExDev_panelTransbySubCor, ref sum))
 					{
 						this.comboBoxTransType.SelectedIndex = 3;
 						return;
 					}
-					arrayList.Add(this.listViewExDev_panelTransbySubCor);
+					lists.Add(this.listViewExDev_panelTransbySubCor);
 				}
 				if (this.listViewExDev_FeiYongBaoXiao.Items.Count > 0)
 				{
-					if (!this.checkListViewItem_FeiYongBaoXiao(this.listViewExDev_FeiYongBaoXiao, ref num))
+					if (!this.checkListViewItem_FeiYongBaoXiao(this.listViewExDev_FeiYongBaoXiao, ref sum))
 					{
 						this.comboBoxTransType.SelectedIndex = 4;
 						return;
 					}
-					arrayList.Add(this.listViewExDev_FeiYongBaoXiao);
+					lists.Add(this.listViewExDev_FeiYongBaoXiao);
 				}
-				// num is the total of all checked lists together. Only lists that held rows are
+				// sum is the total of all checked lists together. Only lists that held rows are
 				// passed on.
-				FileForm_OneByOne fileForm_OneByOne = new FileForm_OneByOne(arrayList, num, 2, 1);
+				FileForm_OneByOne fileForm_OneByOne = new FileForm_OneByOne(lists, sum, 2, 1);
 				fileForm_OneByOne.useType = this.useType;
 				fileForm_OneByOne.ShowDialog();
 			}
