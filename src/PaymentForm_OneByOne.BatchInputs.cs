@@ -1016,7 +1016,7 @@ namespace BatchFileGenerationTools
             }
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void radioBtn_Persional_CheckedChanged(object sender, EventArgs e)
         {
 
         }

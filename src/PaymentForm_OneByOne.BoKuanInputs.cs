@@ -634,7 +634,7 @@ namespace BatchFileGenerationTools
 
         }
 
-        private void radioButton2_CheckedChanged_AuthrizePanel_BoKuan(object sender, EventArgs e)
+        private void radioBtn_Persional_CheckedChanged_AuthrizePanel_BoKuan(object sender, EventArgs e)
         {
 
         }
@@ -903,7 +903,7 @@ namespace BatchFileGenerationTools
         /// Phone and email appear only when payee notification is on. Turning it off also clears
         /// both fields so stale contact data is not kept.
         /// </summary>
-        private void checkBox3_CheckStateChanged_AuthrizePanel_BoKuan(object sender,EventArgs e)
+        private void checkBoxCallPayee_CheckStateChanged_AuthrizePanel_BoKuan(object sender,EventArgs e)
         {
             if (checkBoxCallPayee_PanelAuthrize_BoKuan.Checked)
             {

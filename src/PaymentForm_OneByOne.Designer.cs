@@ -601,7 +601,7 @@ namespace BatchFileGenerationTools
             this.radioBtn_Persional.Text = "个人版";
             this.radioBtn_Persional.UseVisualStyleBackColor = true;
             this.radioBtn_Persional.Visible = false;
-            this.radioBtn_Persional.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.radioBtn_Persional.CheckedChanged += new System.EventHandler(this.radioBtn_Persional_CheckedChanged);
             // 
             // groupBoxTransType
             // 
@@ -1178,7 +1178,7 @@ namespace BatchFileGenerationTools
             this.checkBoxCallPayee.TabIndex = 7;
             this.checkBoxCallPayee.Text = "通知收款人";
             this.checkBoxCallPayee.UseVisualStyleBackColor = true;
-            this.checkBoxCallPayee.CheckStateChanged += new System.EventHandler(this.checkBox3_CheckStateChanged);
+            this.checkBoxCallPayee.CheckStateChanged += new System.EventHandler(this.checkBoxCallPayee_CheckStateChanged);
             // 
             // labelPhone
             // 
@@ -2039,7 +2039,7 @@ namespace BatchFileGenerationTools
             this.checkBoxCallPayee_PanelAuthrize_ShouKuan.TabIndex = 7;
             this.checkBoxCallPayee_PanelAuthrize_ShouKuan.Text = "通知收款人";
             this.checkBoxCallPayee_PanelAuthrize_ShouKuan.UseVisualStyleBackColor = true;
-            this.checkBoxCallPayee_PanelAuthrize_ShouKuan.CheckStateChanged += new System.EventHandler(this.checkBox3_CheckStateChanged_AuthrizePanel_ShouKuan);
+            this.checkBoxCallPayee_PanelAuthrize_ShouKuan.CheckStateChanged += new System.EventHandler(this.checkBoxCallPayee_CheckStateChanged_AuthrizePanel_ShouKuan);
             // 
             // labelPhone_PanelAuthrize_ShouKuan
             // 
@@ -2921,7 +2921,7 @@ namespace BatchFileGenerationTools
             this.checkBoxCallPayee_PanelAuthrize_BoKuan.TabIndex = 7;
             this.checkBoxCallPayee_PanelAuthrize_BoKuan.Text = "通知收款人";
             this.checkBoxCallPayee_PanelAuthrize_BoKuan.UseVisualStyleBackColor = true;
-            this.checkBoxCallPayee_PanelAuthrize_BoKuan.CheckStateChanged += new System.EventHandler(this.checkBox3_CheckStateChanged_AuthrizePanel_BoKuan);
+            this.checkBoxCallPayee_PanelAuthrize_BoKuan.CheckStateChanged += new System.EventHandler(this.checkBoxCallPayee_CheckStateChanged_AuthrizePanel_BoKuan);
             // 
             // labelPhone_PanelAuthrize_BoKuan
             // 
@@ -4720,7 +4720,7 @@ namespace BatchFileGenerationTools
             this.checkBoxCallPayee_FeiYongBaoXiao.TabIndex = 7;
             this.checkBoxCallPayee_FeiYongBaoXiao.Text = "通知收款人";
             this.checkBoxCallPayee_FeiYongBaoXiao.UseVisualStyleBackColor = true;
-            this.checkBoxCallPayee_FeiYongBaoXiao.CheckStateChanged += new System.EventHandler(this.checkBox3_CheckStateChanged_FeiYongBaoXiao);
+            this.checkBoxCallPayee_FeiYongBaoXiao.CheckStateChanged += new System.EventHandler(this.checkBoxCallPayee_CheckStateChanged_FeiYongBaoXiao);
             // 
             // labelPhone_FeiYongBaoXiao
             // 

@@ -841,7 +841,7 @@ namespace BatchFileGenerationTools
 
         }
 
-        private void radioButton2_CheckedChanged_FeiYongBaoXiao(object sender, EventArgs e)
+        private void radioBtn_Persional_CheckedChanged_FeiYongBaoXiao(object sender, EventArgs e)
         {
 
         }

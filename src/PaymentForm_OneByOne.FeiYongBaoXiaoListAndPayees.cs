@@ -244,7 +244,7 @@ namespace BatchFileGenerationTools
         /// <summary>
         /// Unticking also clears phone and email, so hidden fields never carry stale contact data.
         /// </summary>
-        private void checkBox3_CheckStateChanged_FeiYongBaoXiao(object sender, EventArgs e)
+        private void checkBoxCallPayee_CheckStateChanged_FeiYongBaoXiao(object sender, EventArgs e)
         {
             if (checkBoxCallPayee_FeiYongBaoXiao.Checked)
             {

@@ -452,7 +452,7 @@ namespace BatchFileGenerationTools {
         /// <summary>
         /// Contact fields appear only when the payee is to be notified.
         /// </summary>
-        private void checkBox3_CheckStateChanged(object sender, System.EventArgs e) {
+        private void checkBoxCallPayee_CheckStateChanged(object sender, System.EventArgs e) {
             if (checkBoxCallPayee.Checked) {
                 this.labelPhone.Visible = true;
                 this.labelEmail.Visible = true;

@@ -105,7 +105,7 @@ namespace BatchFileGenerationTools
         {
         }
 
-        private void radioButton2_CheckedChanged_AuthrizePanel_ShouKuan(object sender, EventArgs e)
+        private void radioBtn_Persional_CheckedChanged_AuthrizePanel_ShouKuan(object sender, EventArgs e)
         {
 
         }
@@ -388,7 +388,7 @@ namespace BatchFileGenerationTools
         /// <summary>
         /// Unchecking also clears the phone and email, so a hidden value is never kept.
         /// </summary>
-        private void checkBox3_CheckStateChanged_AuthrizePanel_ShouKuan(object sender, EventArgs e)
+        private void checkBoxCallPayee_CheckStateChanged_AuthrizePanel_ShouKuan(object sender, EventArgs e)
         {
             if (this.checkBoxCallPayee_PanelAuthrize_ShouKuan.Checked)
             {
