@@ -276,10 +276,10 @@ namespace BatchFileGenerationTools
                     sql = string.Format("SELECT * FROM xbft_paymentinfor_Corporation WHERE payment_name = '{0}' AND payment_account = '{1}' ", QuoteSqlText(strPaymentName), QuoteSqlText(strPaymentAccount));
                     DataSet ds = Global.GlobalInfo.dbOper.ExecuteDataSet(sql);
                     // Payer rows are matched on name and account. A new payer gets an id from
-                    // GetIDMaxNum(21) and is inserted only when no matching row exists.
+                    // GetIDMaxNum(xbft_paymentinfor_Corporation) and is inserted only when no matching row exists.
                     if (ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count <= 0)
                     {
-                        string payment_id = Global.GlobalInfo.GetIDMaxNum(21);
+                        string payment_id = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_paymentinfor_Corporation);
                         sql = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id) VALUES('{0}', '{1}','{2}')", QuoteSqlText(strPaymentName), QuoteSqlText(strPaymentAccount), QuoteSqlText(payment_id));
                         // A result of -1 is treated as failure. Returning here means no list row
                         // is added for this entry.
@@ -586,7 +586,7 @@ namespace BatchFileGenerationTools
                     DataSet ds = Global.GlobalInfo.dbOper.ExecuteDataSet(sql);
                     if (ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count <= 0)
                     {
-                        string payment_id = Global.GlobalInfo.GetIDMaxNum(21);
+                        string payment_id = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_paymentinfor_Corporation);
                         sql = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id) VALUES('{0}', '{1}','{2}')", QuoteSqlText(strPaymentName), QuoteSqlText(strPaymentAccount), QuoteSqlText(payment_id));
                         // A result of -1 is treated as failure. Returning here leaves the list
                         // item's other columns unchanged, although the payer column was already

@@ -249,7 +249,7 @@ namespace BatchFileGenerationTools
                     GlobalInfo.dbOper.BeginTransaction();
                     // An id is fetched before the existence check, so it is unused when the
                     // account already exists.
-                    string sql_SelCount = GlobalInfo.GetIDMaxNum(21);
+                    string sql_SelCount = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_paymentinfor_Corporation);
 
                     string selStrCount = string.Format("SELECT * FROM xbft_paymentinfor_Corporation WHERE payment_name = '{0}' AND payment_account = '{1}' AND payment_WhetherAuthorize = '是'", EscapeSqlValue(name), EscapeSqlValue(count));
 
@@ -283,7 +283,7 @@ namespace BatchFileGenerationTools
                     DataSet ds = GlobalInfo.dbOper.ExecuteDataSet(selStrBgAccount);
                     if (ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count <= 0)
                     {
-                        string sql_SelBgAccount = GlobalInfo.GetIDMaxNum(21);
+                        string sql_SelBgAccount = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_paymentinfor_Corporation);
 
                         selStrBgAccount = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id,payment_WhetherAuthorize) VALUES('{0}', '{1}','{2}','否')"
                             , EscapeSqlValue(bgAccountName), EscapeSqlValue(bgAccountNumber), sql_SelBgAccount);
@@ -498,7 +498,7 @@ namespace BatchFileGenerationTools
                     }
                     else
                     {
-                        string sql_SelAcc = GlobalInfo.GetIDMaxNum(21);
+                        string sql_SelAcc = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_paymentinfor_Corporation);
 
                         string strInser = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_id, payment_name, payment_account,payment_WhetherAuthorize) VALUES('{0}', '{1}', '{2}', '{3}')"
                             , sql_SelAcc, EscapeSqlValue(name), EscapeSqlValue(count), "是");
@@ -528,7 +528,7 @@ namespace BatchFileGenerationTools
                     DataSet ds = GlobalInfo.dbOper.ExecuteDataSet(selStrBgAccount);
                     if (ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count <= 0)
                     {
-                        string sql_SelAcc = GlobalInfo.GetIDMaxNum(21);
+                        string sql_SelAcc = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_paymentinfor_Corporation);
 
                         selStrBgAccount = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id,payment_WhetherAuthorize) VALUES('{0}', '{1}','{2}','否')"
                             , EscapeSqlValue(sAccName), EscapeSqlValue(sAccNum), sql_SelAcc);

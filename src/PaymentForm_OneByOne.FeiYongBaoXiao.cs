@@ -738,7 +738,7 @@ namespace BatchFileGenerationTools
                     }
                     else
                     {
-                        string strIDNo = Global.GlobalInfo.GetIDMaxNum(21);
+                        string strIDNo = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_paymentinfor_Corporation);
 
                         sql = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id,payment_WhetherAuthorize) VALUES('{0}', '{1}','{2}','否')", strPaymentAcName.Replace("'", "''"), strPaymentAc.Replace("'", "''"), strIDNo);
                         // A return value of -1 is treated as failure. The transaction is rolled

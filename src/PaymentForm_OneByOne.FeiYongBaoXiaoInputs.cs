@@ -227,7 +227,7 @@ namespace BatchFileGenerationTools
                     }
                     else
                     {
-                        string strPayeeNumID = Global.GlobalInfo.GetIDMaxNum(21);
+                        string strPayeeNumID = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_paymentinfor_Corporation);
                         strSql = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id,payment_WhetherAuthorize) VALUES('{0}', '{1}','{2}','否')",
                         strPaymentACNAME.Replace("'", "''"), strPaymentAC.Replace("'", "''"), strPayeeNumID);
 

@@ -627,7 +627,7 @@ namespace BatchFileGenerationTools
                 //新增收款人添加收款人账户列表
                 Global.GlobalInfo.dbOper.BeginTransaction();
                 // The new ID is taken before the lookup, whether or not an insert follows.
-                string strID_count  = Global.GlobalInfo.GetIDMaxNum(21);
+                string strID_count  = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_paymentinfor_Corporation);
                 // Quotes in the name and account are doubled so they cannot end the SQL string
                 // literal.
                 string sql          = string.Format("SELECT * FROM xbft_paymentinfor_Corporation WHERE payment_name = '{0}' AND payment_account = '{1}' AND payment_WhetherAuthorize = '{2}'",
@@ -657,7 +657,7 @@ namespace BatchFileGenerationTools
                 {
                     // Payer rows are stored with flag "是" and payee rows with "否". The payer
                     // lookup matches name and account only, without the flag.
-                    string strAccPayableID = Global.GlobalInfo.GetIDMaxNum(21);
+                    string strAccPayableID = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_paymentinfor_Corporation);
                     sql = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id,payment_WhetherAuthorize) VALUES('{0}', '{1}','{2}','是')", EscapeSqlText_ShouKuan(strAcctName), EscapeSqlText_ShouKuan(strAccNum), strAccPayableID);
                     if (Global.GlobalInfo.dbOper.ExecuteNonQuery(sql) == -1)
                     {

@@ -657,7 +657,7 @@ namespace BatchFileGenerationTools
           DataSet ds = GlobalInfo.dbOper.ExecuteDataSet(sql);
           if (ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count <= 0)
           {            
-            string paymentid = GlobalInfo.GetIDMaxNum(21);
+            string paymentid = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_paymentinfor_Corporation);
             sql = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id,payment_WhetherAuthorize) VALUES('{0}', '{1}','{2}','否')", SqlText(paymentname), SqlText(paymentaccount), SqlText(paymentid));            
             // A return of -1 is treated as a failed insert, and the entry is not added to the
             // list.
@@ -676,7 +676,7 @@ namespace BatchFileGenerationTools
           ds = GlobalInfo.dbOper.ExecuteDataSet(sql);
           if (ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count <= 0)
           {
-            string paymentid = GlobalInfo.GetIDMaxNum(21);
+            string paymentid = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_paymentinfor_Corporation);
             sql = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id,payment_WhetherAuthorize ) VALUES('{0}', '{1}','{2}','是')", SqlText(paymentnameAuthrize), SqlText(avymentaccount), SqlText(paymentid));            
             if (-1 == GlobalInfo.dbOper.ExecuteNonQuery(sql))
             {
