@@ -243,7 +243,7 @@ namespace BatchFileGenerationTools.Tests
 		{
 			PaymentForm form = MakeLines();
 			string dir = Path.Combine(Ui.Dir, "xls" + tag), name = "对公" + tag.Substring(4);
-			// The Excel stand-in's COM clean-up throws after the file is saved (see the common brief).
+			// The Excel stand-in's COM clean-up throws after the file is saved (see the README).
 			List<string> messages = MakeFile(form, dir, name, true);
 			form.Dispose();
 
