@@ -466,11 +466,11 @@ namespace Global
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(xlBook);
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
 					//杀掉这个进程
-					IntPtr kk = new IntPtr(xlHwnd);  
-					int k = 0;   
-					GetWindowThreadProcessId(kk,out k);  
-					Process xx=Process.GetProcessById(k);   
-					xx.Kill();
+					IntPtr excelWindow = new IntPtr(xlHwnd);  
+					int excelProcessId = 0;   
+					GetWindowThreadProcessId(excelWindow,out excelProcessId);  
+					Process excelProcess=Process.GetProcessById(excelProcessId);   
+					excelProcess.Kill();
 
 					xlSht = null;
 					xlBook = null;
@@ -483,11 +483,11 @@ namespace Global
 					// leaves no instance behind.
 					try
 					{
-						IntPtr kk = new IntPtr(xlHwnd);  
-						int k = 0;   
-						GetWindowThreadProcessId(kk,out k);  
-						Process xx=Process.GetProcessById(k);   
-						xx.Kill();
+						IntPtr excelWindow = new IntPtr(xlHwnd);  
+						int excelProcessId = 0;   
+						GetWindowThreadProcessId(excelWindow,out excelProcessId);  
+						Process excelProcess=Process.GetProcessById(excelProcessId);   
+						excelProcess.Kill();
 					}
 					catch(System.Exception)
 					{
