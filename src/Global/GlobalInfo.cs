@@ -287,11 +287,10 @@ namespace Global
 			//EXCEL
 			else
 			{
-				// Default template; nType picks a different file below. The value 5 is
-				// SALARY_IMAGE.
+				// Default template; nType picks a different file below.
 				string strCSPath = Application.StartupPath +  @"\Template\批量制单模板.xls";
 				//评价导出	转账数据
-				if(nType == 5)
+				if(nType == GlobalInfo.SALARY_IMAGE)
 				{
 					strCSPath = Application.StartupPath +  @"\Template\代发工资模板.xls";
 				}
