@@ -229,7 +229,7 @@ namespace BatchFileGenerationTools
 
                 // The batch number makes each file name distinct and is the key shared by the
                 // header row and the detail rows.
-                string strBatchNum = GlobalInfo.GetIDMaxNum(8);
+                string strBatchNum = GlobalInfo.GetIDMaxNum(GlobalInfo.HDATA_IMAGE);
                 string strFullFileName = strPath + strFileName;
                 //批量文件内容
                 m_FileInfo.m_strFilename = strFileName;

@@ -147,7 +147,7 @@ namespace BatchFileGenerationTools
                     list[nFirst + i] = strFileFormat == ".xls" ? (object)fields : string.Join("|", fields);
                 }
 
-                string strBatchNum = GlobalInfo.GetIDMaxNum(8);
+                string strBatchNum = GlobalInfo.GetIDMaxNum(GlobalInfo.HDATA_IMAGE);
                 string strTime = DateTime.Now.ToString("yyyyMMdd-HHmmss");
                 string strFiles = strFileName + "_" + strBatchNum + strFileFormat;
                 if (!GlobalInfo.GenFile(list, strPath + strFiles, fileType, GlobalInfo.PAYMENT_CORPORATION))

@@ -116,7 +116,7 @@ namespace BatchFileGenerationTools
                     System.IO.Directory.CreateDirectory(desFile);
                 }
                 //批次号
-                string strBatchNum = GlobalInfo.GetIDMaxNum(8);
+                string strBatchNum = GlobalInfo.GetIDMaxNum(GlobalInfo.HDATA_IMAGE);
 
 
                 string strName = textBoxPath.Text.Trim();

@@ -1104,7 +1104,7 @@ namespace BatchFileGenerationTools
 					{
                         // 产生收款方编号
 
-                        sPayeeID = Global.GlobalInfo.GetIDMaxNum(2);                       
+                        sPayeeID = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_payee);                       
                         
                         strQuery = string.Format("INSERT INTO xbft_payee_Corporation (payee_id,payee_ClientNO,WhetherCorporation,payee_name,payee_type,payee_cytano_type,payee_count,payee_MoneyType,payee_bankname,TransWay,payee_phone,payee_Email) VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}','{6}','{7}','{8}','{9}','{10}','{11}')",
                                     sPayeeID, EscapeSql(sClientNo), EscapeSql(sWhetherCorporation), EscapeSql(sPayeeName), EscapeSql(sPayeeType), EscapeSql(sAccountType), EscapeSql(sAccountCode), EscapeSql(sMoneyType), EscapeSql(sBankName + "/" + sBankCode), EscapeSql(sTransWay), EscapeSql(sPhone), EscapeSql(sEmail));
@@ -1287,7 +1287,7 @@ namespace BatchFileGenerationTools
                             }
                             else
                             {
-                                sPayeeID = Global.GlobalInfo.GetIDMaxNum(2);
+                                sPayeeID = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_payee);
 
                                 // New same-bank payees are inserted with grp_id '00000', an empty
                                 // note and TransWay '行内'.
@@ -1350,7 +1350,7 @@ namespace BatchFileGenerationTools
                             }
                             else
                             {
-                                sPayeeID = Global.GlobalInfo.GetIDMaxNum(2);
+                                sPayeeID = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_payee);
 
                                 // New other-bank payees are inserted with grp_id '00000'.
                                 // payee_cytano_type keeps whatever value sAccountType last held,
@@ -1527,7 +1527,7 @@ namespace BatchFileGenerationTools
                 {
                     // 产生收款方编号
 
-                    sPayeeID = Global.GlobalInfo.GetIDMaxNum(2);                         
+                    sPayeeID = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_payee);                         
 
                     strQuery = string.Format("INSERT INTO xbft_payee_Corporation (payee_id,payee_ClientNO,WhetherCorporation,payee_name,payee_type,payee_cytano_type,payee_count,payee_MoneyType,payee_bankname,TransWay,payee_phone,payee_Email) VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}','{6}','{7}','{8}','{9}','{10}','{11}')",
                                         sPayeeID, EscapeSql(sClientNo), EscapeSql(sWhetherCorporation), EscapeSql(sPayeeName), EscapeSql(sPayeeType), EscapeSql(sAccountType), EscapeSql(sAccountCode), EscapeSql(sMoneyType), EscapeSql(sBankName + "/" + sBankCode), EscapeSql(sTransWay), EscapeSql(sPhone), EscapeSql(sEmail));
@@ -1662,7 +1662,7 @@ namespace BatchFileGenerationTools
 					else
 					{
 						// 生成收款人信息(payee_id)
-						sPayeeID = Global.GlobalInfo.GetIDMaxNum(2);
+						sPayeeID = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_payee);
                         strQuery = string.Format("INSERT INTO xbft_payee_Corporation (payee_id, payee_name, payee_type, payee_cytano_type, payee_count, note, grp_id, payee_phone,payee_othername,WhetherCorporation,TransWay) VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '00000', '{6}','{7}','{8}','行内')",
 							sPayeeID, EscapeSql(sName), sPayeeType, EscapeSql(sAccountType), EscapeSql(sAccCode), "", EscapeSql(sPhone), EscapeSql(sOtherName),sWhetherCorporation);
 						Global.GlobalInfo.dbOper.ExecuteNonQuery(strQuery);
@@ -1713,7 +1713,7 @@ namespace BatchFileGenerationTools
 					else
 					{
 						// 生成收款人信息(payee_id)
-						sPayeeID = Global.GlobalInfo.GetIDMaxNum(2);
+						sPayeeID = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.xbft_payee);
 						strQuery = string.Format("INSERT INTO xbft_payee_Corporation (payee_id, payee_name, payee_type, payee_cytano_type, payee_count, note, grp_id, payee_phone,TransWay,payee_bankname) VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '00000', '{6}','{7}','{8}')",
 												sPayeeID, EscapeSql(sName), sPayeeType, EscapeSql(sAccountType), EscapeSql(sAccCode), "", EscapeSql(sPhone), EscapeSql(sHuiway),EscapeSql(sBank));
 						Global.GlobalInfo.dbOper.ExecuteNonQuery(strQuery);

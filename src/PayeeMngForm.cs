@@ -443,7 +443,7 @@ namespace BatchFileGenerationTools
             {
                 // The new ID stays in strID after the save. buttonAdd puts it into the hidden ID
                 // column, and it keys the route row written below.
-                this.strID = GlobalInfo.GetIDMaxNum(2);
+                this.strID = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_payee);
                 // grp_id is always written as "00000".
                 strCMD = String.Format("INSERT INTO xbft_payee_Corporation (payee_id, payee_ClientNO,WhetherCorporation,payee_name, payee_type, payee_cytano_type, payee_count,payee_MoneyType, note, grp_id, payee_phone,payee_Email,TransWay,payee_bankname) VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}','{6}','{7}','{8}', '{9}', '{10}','{11}','{12}','{13}')",
                                       EscapeSql(this.strID), EscapeSql(strClientNO), EscapeSql(strCType), EscapeSql(strName), EscapeSql(strType), EscapeSql(strCYTANOType), EscapeSql(strCount), EscapeSql(strCM), EscapeSql(strNote), "00000", EscapeSql(strPhoneNum), EscapeSql(strMoneyType), EscapeSql(strWhetherAlvoTra), EscapeSql(strBankname));

@@ -349,7 +349,7 @@ namespace BatchFileGenerationTools
             if (nAction == 0) // 新增
             {
                 // strID is a field, so the ID used here is still readable after SaveInfo returns.
-                strID = GlobalInfo.GetIDMaxNum(2);
+                strID = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_payee);
                 strSql = String.Format("INSERT INTO xbft_payee_Corporation (payee_id, payee_ClientNO,WhetherCorporation,payee_name, payee_type, payee_cytano_type, payee_count,payee_MoneyType, note, grp_id, payee_phone,payee_Email,TransWay,payee_bankname) VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}','{6}','{7}','{8}', '00000', '{9}','{10}','{11}','{12}')", SqlText(strID), "", SqlText(BankType), SqlText(strPayeeName), SqlText(strPayeeType), SqlText(strCytanoType), SqlText(strPayeeCount),
                                                                                                                                                                 SqlText(strPayeeMoneyType), SqlText(strPayeeNote), SqlText(strPayeePhone), SqlText(strPayeeEmail), SqlText(strBankRout), SqlText(strbankname));
             }

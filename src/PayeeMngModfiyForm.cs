@@ -255,7 +255,7 @@ namespace BatchFileGenerationTools
             string strSql;
             if (!bModifiedFlag)
             {
-                strID = GlobalInfo.GetIDMaxNum(2);
+                strID = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_payee);
                 strSql = "INSERT INTO xbft_payee_Corporation (payee_id, payee_ClientNO, WhetherCorporation, payee_name, payee_type, payee_cytano_type, payee_count, payee_MoneyType, note, grp_id, payee_phone, payee_Email, TransWay, payee_bankname, bianhao) VALUES(@0, '', @1, @2, @3, @4, @5, @6, @7, '00000', @8, @9, @10, @11, @12)";
             }
             else

@@ -877,7 +877,7 @@ namespace BatchFileGenerationTools
                     DataSet dsCount = GlobalInfo.dbOper.ExecuteDataSet(strSqlCom);
                     if (null == dsCount || dsCount.Tables.Count <= 0 || dsCount.Tables[0].Rows.Count <= 0)
                     {
-                        string payment_id = GlobalInfo.GetIDMaxNum(21);
+                        string payment_id = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_paymentinfor_Corporation);
                         strSqlCom = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id) VALUES('{0}', '{1}','{2}')",
                                                            EscapeSql(paymentName), EscapeSql(paymentAccount), EscapeSql(payment_id));
 
@@ -1247,7 +1247,7 @@ namespace BatchFileGenerationTools
                     DataSet dsCount = GlobalInfo.dbOper.ExecuteDataSet(strSqlCom);
                     if (null == dsCount || dsCount.Tables.Count <= 0 || dsCount.Tables[0].Rows.Count <= 0)
                     {
-                        string payment_id = GlobalInfo.GetIDMaxNum(21);
+                        string payment_id = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_paymentinfor_Corporation);
                         strSqlCom = string.Format("INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id) VALUES('{0}', '{1}','{2}')",
                                                            EscapeSql(paymentName), EscapeSql(paymentAccount), EscapeSql(payment_id));
 
@@ -2868,7 +2868,7 @@ namespace BatchFileGenerationTools
         private void SavePayeeinfo(ref StructPayeeInfor payeeinfo)
         {
             //构造payee_id+1的值
-            string payee_id = GlobalInfo.GetIDMaxNum(2);
+            string payee_id = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_payee);
             //构造SQL语句
             string strSQlCommand = string.Format("INSERT INTO xbft_payee_Corporation (payee_id, payee_name, payee_type, payee_cytano_type, payee_count, note, grp_id,TransWay,payee_bankname,WhetherCorporation) VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '00000','{6}','{7}','{8}')",
                                                 EscapeSql(payee_id), EscapeSql(payeeinfo.m_strPayeeCountName), EscapeSql(payeeinfo.m_strBankType), EscapeSql(payeeinfo.m_strCardType),

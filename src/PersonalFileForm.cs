@@ -168,7 +168,7 @@ namespace BatchFileGenerationTools
 
                 // A single batch number is shared by the file names, the history record and the
                 // detail rows, so it is fetched once before anything is written.
-                string strBatchNum = Global.GlobalInfo.GetIDMaxNum(8);
+                string strBatchNum = Global.GlobalInfo.GetIDMaxNum(Global.GlobalInfo.HDATA_IMAGE);
                 string fileTmp = tmpPath + fileName;
                 this.m_Fileinfo.m_strFilename = fileName;
 

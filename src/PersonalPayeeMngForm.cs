@@ -347,7 +347,7 @@ namespace BatchFileGenerationTools
             {
                 // The new ID is taken before the INSERT and kept in strID. buttonAdd_Click then
                 // writes it into the hidden ID column.
-                strID = GlobalInfo.GetIDMaxNum(2);
+                strID = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_payee);
                 // The type codes are fixed single letters, so only user text goes through
                 // EscapeSql. grp_id is always "00000" here.
                 strSQL = string.Format("INSERT INTO xbft_payee (payee_id, payee_name, payee_type, payee_cytano_type, payee_count, note, grp_id, payee_phone) VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '00000', '{6}')", EscapeSql(strID), EscapeSql(strName), strPayeeType, strCYTANOType, EscapeSql(strCount), EscapeSql(strNote), EscapeSql(strPhoneNum));

@@ -213,7 +213,7 @@ namespace BatchFileGenerationTools
                     else
                     {
                         // 新增商户信息
-                        string hpa_ID = GlobalInfo.GetIDMaxNum(21);
+                        string hpa_ID = GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_paymentinfor_Corporation);
                         strSql = string.Format(@"INSERT INTO xbft_paymentinfor_Corporation (payment_name,payment_account,payment_id) VALUES('{0}', '{1}','{2}')", strPaymentName.Replace("'", "''"), strPaymentAccount.Replace("'", "''"), hpa_ID);
                         // If the insert reports -1, it is rolled back and the whole add is
                         // abandoned without a message.

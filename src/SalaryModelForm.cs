@@ -130,7 +130,7 @@ namespace BatchFileGenerationTools
             {
                 // The new ID is kept in strModelID so buttonAdd_Click can put it in the new row's
                 // hidden ID column.
-                strModelID = GlobalInfo.GetIDMaxNum(6);
+                strModelID = GlobalInfo.GetIDMaxNum(GlobalInfo.SALARY_MODEL_IMAGE);
                 strSQL = string.Format("INSERT INTO xbft_model (model_id, model_name) VALUES('{0}', '{1}')", strModelID, strModelName.Replace("'", "''"));
             }
             else

@@ -211,7 +211,7 @@ namespace BatchFileGenerationTools
             if (nAction == 0)
             {
                 
-                strID = GlobalInfo.GetIDMaxNum(7);
+                strID = GlobalInfo.GetIDMaxNum(GlobalInfo.STAFF_IMAGE);
                 strSQL = string.Format("INSERT INTO xbft_staff " +
                     "(staff_id, staff_num, staff_name, staff_type, staff_count, staff_currency, email ) VALUES" +
                     "('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}')",
