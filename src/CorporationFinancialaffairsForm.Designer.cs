@@ -233,7 +233,7 @@ namespace BatchFileGenerationTools
             this.radioButtonCard.TabStop = true;
             this.radioButtonCard.Text = "卡/折";
             this.radioButtonCard.UseVisualStyleBackColor = true;
-            this.radioButtonCard.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButtonCard.CheckedChanged += new System.EventHandler(this.radioButtonCard_CheckedChanged);
             // 
             // textBoxRecAcountNO
             // 
@@ -554,7 +554,7 @@ namespace BatchFileGenerationTools
             this.buttonModify.TabIndex = 43;
             this.buttonModify.Text = "修改提交";
             this.buttonModify.UseVisualStyleBackColor = true;
-            this.buttonModify.Click += new System.EventHandler(this.button1_Click);
+            this.buttonModify.Click += new System.EventHandler(this.buttonModify_Click);
             // 
             // radioBtnCorporation
             // 

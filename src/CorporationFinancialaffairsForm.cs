@@ -861,7 +861,7 @@ namespace BatchFileGenerationTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonModify_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1064,7 +1064,7 @@ namespace BatchFileGenerationTools
         /// <summary>
         /// Changing the card type empties the account list, and the next drop-down reloads it.
         /// </summary>
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonCard_CheckedChanged(object sender, EventArgs e)
         {
             this.comboBoxCount.Items.Clear();
         }
