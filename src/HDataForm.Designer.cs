@@ -215,7 +215,7 @@ namespace BatchFileGenerationTools
             this.radioBtn_Corporation.TabIndex = 48;
             this.radioBtn_Corporation.Text = "批量制单";
             this.radioBtn_Corporation.UseVisualStyleBackColor = true;
-            this.radioBtn_Corporation.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioBtn_Corporation.CheckedChanged += new System.EventHandler(this.radioBtnQueryType_CheckedChanged);
             // 
             // radioBtn_Company
             // 
@@ -226,7 +226,7 @@ namespace BatchFileGenerationTools
             this.radioBtn_Company.TabIndex = 48;
             this.radioBtn_Company.Text = "企业账务室制单";
             this.radioBtn_Company.UseVisualStyleBackColor = true;
-            this.radioBtn_Company.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioBtn_Company.CheckedChanged += new System.EventHandler(this.radioBtnQueryType_CheckedChanged);
             // 
             // radioBtn_Proxy
             // 
@@ -237,7 +237,7 @@ namespace BatchFileGenerationTools
             this.radioBtn_Proxy.TabIndex = 48;
             this.radioBtn_Proxy.Text = "代发工资制单";
             this.radioBtn_Proxy.UseVisualStyleBackColor = true;
-            this.radioBtn_Proxy.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioBtn_Proxy.CheckedChanged += new System.EventHandler(this.radioBtnQueryType_CheckedChanged);
             // 
             // groupquerytype
             // 
@@ -265,7 +265,7 @@ namespace BatchFileGenerationTools
             this.radioBtn_All.TabStop = true;
             this.radioBtn_All.Text = "全部";
             this.radioBtn_All.UseVisualStyleBackColor = true;
-            this.radioBtn_All.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioBtn_All.CheckedChanged += new System.EventHandler(this.radioBtnQueryType_CheckedChanged);
             // 
             // HDataForm
             // 

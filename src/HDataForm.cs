@@ -311,7 +311,7 @@ namespace BatchFileGenerationTools
         /// cleared and the one being set, so one switch can run the query twice, each time reading
         /// whichever button is checked.
         /// </summary>
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void radioBtnQueryType_CheckedChanged(object sender, EventArgs e)
         {
             if (radioBtn_Corporation.Checked)
             {

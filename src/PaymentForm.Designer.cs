@@ -1012,7 +1012,7 @@ namespace BatchFileGenerationTools
             this.radioBtn_Persional.Text = "个人版";
             this.radioBtn_Persional.UseVisualStyleBackColor = true;
             this.radioBtn_Persional.Visible = false;
-            this.radioBtn_Persional.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.radioBtn_Persional.CheckedChanged += new System.EventHandler(this.radioBtn_Persional_CheckedChanged);
             // 
             // label10
             // 

@@ -2386,7 +2386,7 @@ namespace BatchFileGenerationTools
             }
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void radioBtn_Persional_CheckedChanged(object sender, EventArgs e)
         {
 
         }
