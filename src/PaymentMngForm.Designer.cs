@@ -695,7 +695,7 @@ namespace BatchFileGenerationTools
             this.Name = "PaymentMngForm";
             this.ShowInTaskbar = false;
             this.Text = "PayeeMngForm";
-            this.Load += new System.EventHandler(this.PayeeMngForm_Load);
+            this.Load += new System.EventHandler(this.PaymentMngForm_Load);
             this.SizeChanged += new System.EventHandler(this.PaymentMngForm_SizeChanged);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

@@ -28,7 +28,7 @@ namespace BatchFileGenerationTools
             return strValue == null ? strValue : strValue.Replace("'", "''");
         }
 
-        private void PayeeMngForm_Load(object sender, EventArgs e)
+        private void PaymentMngForm_Load(object sender, EventArgs e)
         {
             InitForm();
         }

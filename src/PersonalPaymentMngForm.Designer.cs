@@ -510,7 +510,7 @@ namespace BatchFileGenerationTools
             this.Name = "PersonalPaymentMngForm";
             this.ShowInTaskbar = false;
             this.Text = "PayeeMngForm";
-            this.Load += new System.EventHandler(this.PayeeMngForm_Load);
+            this.Load += new System.EventHandler(this.PersonalPaymentMngForm_Load);
             this.SizeChanged += new System.EventHandler(this.PersonalPaymentMngForm_SizeChanged);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

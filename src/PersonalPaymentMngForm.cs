@@ -74,7 +74,7 @@ namespace BatchFileGenerationTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PayeeMngForm_Load(object sender, EventArgs e)
+        private void PersonalPaymentMngForm_Load(object sender, EventArgs e)
         {
             InitForm();
         }
