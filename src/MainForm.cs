@@ -247,7 +247,7 @@ namespace BatchFileGenerationTools
 			this.ToolStripMenuItemBusissOrPersonal.Name = "ToolStripMenuItemBusissOrPersonal";
 			this.ToolStripMenuItemBusissOrPersonal.Size = new System.Drawing.Size(213, 22);
 			this.ToolStripMenuItemBusissOrPersonal.Text = "个人/小微版批量转账制单";
-			this.ToolStripMenuItemBusissOrPersonal.Click += new System.EventHandler(this.AuthorizeToolStripMenuItem_Click);
+			this.ToolStripMenuItemBusissOrPersonal.Click += new System.EventHandler(this.ToolStripMenuItemBusissOrPersonal_Click);
 			// 
 			// ToolStripMenuItemPersonal
 			// 
@@ -695,7 +695,7 @@ namespace BatchFileGenerationTools
 		/// version dialog is shown only when its stored setting asks for it; otherwise the last
 		/// saved selection is used. Cancel leaves the tabs unchanged.
 		/// </summary>
-		private void AuthorizeToolStripMenuItem_Click(object sender, EventArgs e)
+		private void ToolStripMenuItemBusissOrPersonal_Click(object sender, EventArgs e)
 		{
 			bool bshow = m_VersionSelForm.GetShowConf();
 			if (bshow)
