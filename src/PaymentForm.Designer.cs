@@ -222,9 +222,9 @@ namespace BatchFileGenerationTools
             this.textBoxEvouchno.Size = new System.Drawing.Size(147, 21);
             this.textBoxEvouchno.TabIndex = 33;
             this.textBoxEvouchno.Visible = false;
-            this.textBoxEvouchno.TextChanged += new System.EventHandler(this.textBoxPhoneNum_TextChanged);
-            this.textBoxEvouchno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxPhoneNum_KeyDown);
-            this.textBoxEvouchno.Leave += new System.EventHandler(this.textBoxPhoneNum_Leave);
+            this.textBoxEvouchno.TextChanged += new System.EventHandler(this.textBoxEvouchno_TextChanged);
+            this.textBoxEvouchno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxEvouchno_KeyDown);
+            this.textBoxEvouchno.Leave += new System.EventHandler(this.textBoxEvouchno_Leave);
             // 
             // labelReMark
             // 

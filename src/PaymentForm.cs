@@ -2126,7 +2126,7 @@ namespace BatchFileGenerationTools
             return true;
         }
 
-        private void textBoxPhoneNum_TextChanged(object sender, System.EventArgs e)
+        private void textBoxEvouchno_TextChanged(object sender, System.EventArgs e)
         {
             if (!GlobalInfo.NameValidate(sender as System.Windows.Forms.TextBox, "手机号"))
             {
@@ -2142,11 +2142,11 @@ namespace BatchFileGenerationTools
             }
         }
 
-        private void textBoxPhoneNum_Leave(object sender, System.EventArgs e)
+        private void textBoxEvouchno_Leave(object sender, System.EventArgs e)
         {
         }
 
-        private void textBoxPhoneNum_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void textBoxEvouchno_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             GlobalInfo.HideToolTip(this.textBoxEvouchno);
         }
