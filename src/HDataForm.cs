@@ -209,9 +209,9 @@ namespace BatchFileGenerationTools
                 string strType = dsDataContent.Tables[0].Rows[0]["hdata_type"].ToString();
                 // SubItems[1] is the time column and SubItems[2] the batch number column, so
                 // strDateTime is "<time>_<batch number>".
-                string strDate = this.listViewExHData.SelectedItems[0].SubItems[1].Text.ToString();
-                string strTime = this.listViewExHData.SelectedItems[0].SubItems[2].Text.ToString();
-                string strDateTime = strDate + "_" + strTime;
+                string strHDataTime = this.listViewExHData.SelectedItems[0].SubItems[1].Text.ToString();
+                string strHDataBatchNum = this.listViewExHData.SelectedItems[0].SubItems[2].Text.ToString();
+                string strDateTime = strHDataTime + "_" + strHDataBatchNum;
                 string strFileName = dsDataContent.Tables[0].Rows[0]["hdata_files"].ToString();
                 // Only the text before the first '.' is kept, e.g. "abc.part.txt" gives "abc". A
                 // name without a dot is kept whole.
@@ -291,9 +291,9 @@ namespace BatchFileGenerationTools
                 }
                 #endregion
                 string strType = dsDataContent.Tables[0].Rows[0]["hdata_type"].ToString();
-                string strDate = this.listViewExHData.SelectedItems[0].SubItems[1].Text.ToString();
-                string strTime = this.listViewExHData.SelectedItems[0].SubItems[2].Text.ToString();
-                string strDateTime = strDate + "_" + strTime;
+                string strHDataTime = this.listViewExHData.SelectedItems[0].SubItems[1].Text.ToString();
+                string strHDataBatchNum = this.listViewExHData.SelectedItems[0].SubItems[2].Text.ToString();
+                string strDateTime = strHDataTime + "_" + strHDataBatchNum;
 
                 // The dialog is shown modally, so this handler returns only after it closes.
                 HistoryDataReviveForm frmHistoryData = new HistoryDataReviveForm();
