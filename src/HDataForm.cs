@@ -243,15 +243,15 @@ namespace BatchFileGenerationTools
                 }
                 else if (strType == "pPublicOneByOne")//对公
                 {
-                    (this.Parent.Parent.Parent.Parent.Parent as MainForm).ListContentInit(strFileName, 20, strDateTime);
+                    (this.Parent.Parent.Parent.Parent.Parent as MainForm).ListContentInit(strFileName, Global.GlobalInfo.PAYMENT_CORPORATION_ONEBYONE, strDateTime);
                 }   
                 else if (strType == "s")//代发工资主界面
                 {
-                    (this.Parent.Parent.Parent.Parent.Parent as MainForm).ListContentInit(strFileName, 5, strDateTime);
+                    (this.Parent.Parent.Parent.Parent.Parent as MainForm).ListContentInit(strFileName, Global.GlobalInfo.SALARY_IMAGE, strDateTime);
                 }
                 else if (strType == "q")//银企直联
                 {
-                    (this.Parent.Parent.Parent.Parent.Parent as MainForm).ListContentInit(strFileName, 12, strDateTime);
+                    (this.Parent.Parent.Parent.Parent.Parent as MainForm).ListContentInit(strFileName, Global.GlobalInfo.QYCWS_IMAGE, strDateTime);
                 }
             }
             catch (Exception ex)

@@ -64,11 +64,11 @@ namespace Global
             // returns null.
             if (t.GetType() == typeof(int))
             {
-                if ((int)t == 0)
+                if ((int)t == GlobalInfo.GRP_MNG_IMAGE)
                 {
                     return new BatchFileGenerationTools.GrpMngForm();
                 }
-                else if ((int)t == 5)
+                else if ((int)t == GlobalInfo.SALARY_IMAGE)
                 {
                     if (list == null)
                     {
@@ -79,41 +79,41 @@ namespace Global
                         return new BatchFileGenerationTools.SalaryForm(list);
                     }
                 }
-                else if ((int)t == 6)
+                else if ((int)t == GlobalInfo.SALARY_MODEL_IMAGE)
                 {
                     return new BatchFileGenerationTools.SalaryModelForm();
                 }
-                else if ((int)t == 7)
+                else if ((int)t == GlobalInfo.STAFF_IMAGE)
                 {
                     return new BatchFileGenerationTools.StaffMngForm();
                 }
-                else if ((int)t == 8)
+                else if ((int)t == GlobalInfo.HDATA_IMAGE)
                 {
                     // Codes 8 to 11 all open the same history form, passing the code through so it
                     // can tell the four cases apart.
-                    return new BatchFileGenerationTools.HDataForm(8);
+                    return new BatchFileGenerationTools.HDataForm(GlobalInfo.HDATA_IMAGE);
                 }
-                else if ((int)t == 9)
+                else if ((int)t == GlobalInfo.HDATA_PAY_IMAGE)
                 {
-                    return new BatchFileGenerationTools.HDataForm(9);
+                    return new BatchFileGenerationTools.HDataForm(GlobalInfo.HDATA_PAY_IMAGE);
                 }
-                else if ((int)t == 10)
+                else if ((int)t == GlobalInfo.HDATA_SALARY_IMAGE)
                 {
-                    return new BatchFileGenerationTools.HDataForm(10);
+                    return new BatchFileGenerationTools.HDataForm(GlobalInfo.HDATA_SALARY_IMAGE);
                 }
-                else if ((int)t == 11)
+                else if ((int)t == GlobalInfo.HDATA_QYCWS_IMAGE)
                 {
-                    return new BatchFileGenerationTools.HDataForm(11);
+                    return new BatchFileGenerationTools.HDataForm(GlobalInfo.HDATA_QYCWS_IMAGE);
                 }
                 else if ((int)t == 1)
                 {
                     return new BatchFileGenerationTools.HDataImportWebForm();
                 }
-                else if ((int)t == 15)
+                else if ((int)t == GlobalInfo.PAYMENTGRP_MNG_IMAGE)
                 {
                     return new BatchFileGenerationTools.PaymentGrpMngForm();
                 }
-                else if ((int)t == 12)
+                else if ((int)t == GlobalInfo.QYCWS_IMAGE)
                 {
                     if (list == null)
                     {
@@ -121,7 +121,7 @@ namespace Global
                     }
                     return new BatchFileGenerationTools.CorporationFinancialaffairsForm(list);
                 }
-                else if ((int)t == 20)
+                else if ((int)t == GlobalInfo.PAYMENT_CORPORATION_ONEBYONE)
                 {
                     // Code 20 always opens single payment entry as 对公 and passes the list even
                     // when it is null.
