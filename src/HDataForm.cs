@@ -360,7 +360,7 @@ namespace BatchFileGenerationTools
                     // top and the flag in left (0, whole bounds). The call overwrites it with that
                     // cell's bounds.
                     subItemRect.top = i + 1;
-                    subItemRect.left = 0;
+                    subItemRect.left = Win32.LVIR_BOUNDS;
                     try
                     {
                         int n = Win32.SendMessage(this.listViewExHData.Handle, Win32.LVM_GETSUBITEMRECT, item.Index, ref subItemRect);
@@ -412,7 +412,7 @@ namespace BatchFileGenerationTools
                     // Same hit test as in MouseMove. The rectangle must be refilled on every pass
                     // because the call overwrites it.
                     subItemRect.top = i + 1;
-                    subItemRect.left = 0;
+                    subItemRect.left = Win32.LVIR_BOUNDS;
                     try
                     {
                         int n = Win32.SendMessage(this.listViewExHData.Handle, Win32.LVM_GETSUBITEMRECT, item.Index, ref subItemRect);
