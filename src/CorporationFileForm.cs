@@ -334,7 +334,7 @@ namespace BatchFileGenerationTools
 
                     // When generation fails, the message is shown and DialogResult.None keeps the
                     // dialog open; nothing is recorded.
-                    if (!GlobalInfo.GenFile(list, strFullFileName, fileType, 19))//生成文件函数
+                    if (!GlobalInfo.GenFile(list, strFullFileName, fileType, GlobalInfo.PAYMENT_CORPORATION))//生成文件函数
                     {
                         MessageBox.Show("生成文件失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         DialogResult = DialogResult.None;
@@ -357,7 +357,7 @@ namespace BatchFileGenerationTools
                     int nBankTypeBenHangCount = GetTypeCount("本行");
                     if (nBankTypeBenHangCount > 0)
                     {
-                        if (!GlobalInfo.GenFile(GetDataList_Corporation_Batch(strFileFormat, "本行"), strBankTypeBenHangFileName,fileType, 19))
+                        if (!GlobalInfo.GenFile(GetDataList_Corporation_Batch(strFileFormat, "本行"), strBankTypeBenHangFileName,fileType, GlobalInfo.PAYMENT_CORPORATION))
                         {
                             MessageBox.Show("生成文件失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             DialogResult = DialogResult.None;
@@ -370,7 +370,7 @@ namespace BatchFileGenerationTools
                     if (nBankTypeTaHangCount > 0)
                     {
                         string strBankTypeTaHangFileName = strFullFileName + "_他行" + strBatchNum + strFiles + strFileFormat;
-                        if (!GlobalInfo.GenFile(GetDataList_Corporation_Batch(strFileFormat, "他行"), strBankTypeTaHangFileName,fileType, 19))
+                        if (!GlobalInfo.GenFile(GetDataList_Corporation_Batch(strFileFormat, "他行"), strBankTypeTaHangFileName,fileType, GlobalInfo.PAYMENT_CORPORATION))
                         {
                             MessageBox.Show("生成文件失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             DialogResult = DialogResult.None;
