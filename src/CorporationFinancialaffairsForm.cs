@@ -666,7 +666,7 @@ namespace BatchFileGenerationTools
                 GlobalInfo.ShowToolTip("错误", "请正确输入实发工资金额！", this.textBoxAmount, 3000);
                 return;
             }
-            CorporationFileForm form = new CorporationFileForm(listViewExDev, sumdec, 12);
+            CorporationFileForm form = new CorporationFileForm(listViewExDev, sumdec, (int)GlobalInfo.PayType.企业财务室);
 
             form.ShowDialog();           
         }

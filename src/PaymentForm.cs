@@ -618,7 +618,7 @@ namespace BatchFileGenerationTools
             }
 
             //生成批量转账文件
-            CorporationFileForm FileFormObj = new CorporationFileForm(this.listViewExDev, sum, 2, 1);
+            CorporationFileForm FileFormObj = new CorporationFileForm(this.listViewExDev, sum, (int)GlobalInfo.PayType.转账, 1);
             FileFormObj.useType = useType;
             // Shown modally, so this handler returns only after the file dialog closes.
             FileFormObj.ShowDialog();
