@@ -83,7 +83,7 @@ namespace BatchFileGenerationTools
 
         private void buttonAdd_Click(object sender, EventArgs e)
         {
-            NewGrpForm newGrpForm = new NewGrpForm(0);
+            NewGrpForm newGrpForm = new NewGrpForm(Global.GlobalInfo.ADD_ACTION);
 
             if (newGrpForm.ShowDialog() == DialogResult.OK)
             {
@@ -99,7 +99,7 @@ namespace BatchFileGenerationTools
         private void buttonMod_Click(object sender, EventArgs e)
         {
             //群组变更
-            NewGrpForm newGrpForm = new NewGrpForm(1);
+            NewGrpForm newGrpForm = new NewGrpForm(Global.GlobalInfo.MOD_ACTION);
             // The id comes from the zero-width ID column. Modify is enabled only when exactly one
             // group is selected.
             newGrpForm.strGrpID = this.listViewExDev.SelectedItems[0].SubItems[this.columnHeaderID.Index].Text; ;

@@ -73,7 +73,7 @@ namespace BatchFileGenerationTools
 
         private void buttonAdd_Click(object sender, EventArgs e)
         {
-            NewGrpForm fm = new NewGrpForm(0);
+            NewGrpForm fm = new NewGrpForm(GlobalInfo.ADD_ACTION);
             if (fm.ShowDialog() == DialogResult.OK)
             {
                 InitForm();
@@ -87,7 +87,7 @@ namespace BatchFileGenerationTools
 
         private void buttonMod_Click(object sender, EventArgs e)
         {
-            NewGrpForm fm = new NewGrpForm(1);
+            NewGrpForm fm = new NewGrpForm(GlobalInfo.MOD_ACTION);
             // Relies on edit being enabled only with exactly one selection.
             fm.strGrpID = listViewExDev.SelectedItems[0].SubItems[columnHeaderID.Index].Text;
             if (fm.ShowDialog() == DialogResult.OK)
