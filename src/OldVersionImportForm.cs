@@ -353,7 +353,7 @@ namespace BatchFileGenerationTools
         {
             try
             {
-                int iDataNum = 17; // Excel列数
+                int nTemplateType = Global.GlobalInfo.PAYEEGRP_MNG_CORPORATION; // Excel模板
 
                 string sTableSuffix = "c"; // 收款方类型，本行为c，他行为o
                 string sBank = "本行";
@@ -504,13 +504,13 @@ namespace BatchFileGenerationTools
                         sPayeeType = "0";
                     }
 
-                    // There are 11 values per row, while iDataNum passes 17 to GenFile as the
-                    // column count.
+                    // There are 11 values per row, written into the 收款单位导出模版.xls template
+                    // that nTemplateType picks in GenFile.
                     al.Add(new string[] {sAccountCode,  sPayeeName, sMoneyType, sPhone,
                                              sEmail, sPayeeType, sRegionalCode, sTransWay,sNote,sWhetherCorporation,sAccountType});
                 }
 
-                if (!Global.GlobalInfo.GenFile(al, sFileName, Global.GlobalInfo.FileType.excel, iDataNum))
+                if (!Global.GlobalInfo.GenFile(al, sFileName, Global.GlobalInfo.FileType.excel, nTemplateType))
                 {
                     return false;
                 }
@@ -535,16 +535,16 @@ namespace BatchFileGenerationTools
 		{
 			try
 			{
-				// 13 columns for the same-bank sheet and 14 for the other-bank sheet, while each
-				// row array holds 6 values.
-				int iDataNum = 13; // Excel列数
+				// The same-bank and other-bank sheets are written into their own templates (本行.xls,
+				// 他行.xls); each row array holds 6 values.
+				int nTemplateType = Global.GlobalInfo.PAYEE_CYTANO_IMAGE; // Excel模板
 
                 string sTableSuffix = "c"; // 收款方类型，本行为c，他行为o
 				string sBank = "本行";
 
 				if (type == Global.GlobalInfo.DevType.Other)
 				{
-					iDataNum = 14; 
+					nTemplateType = Global.GlobalInfo.PAYEE_OTHER_IMAGE; 
 					sTableSuffix = "o";
 					sBank = "他行";
                 }
@@ -645,7 +645,7 @@ namespace BatchFileGenerationTools
 
 				}
 
-				if (!Global.GlobalInfo.GenFile(al, sFileName, Global.GlobalInfo.FileType.excel, iDataNum))
+				if (!Global.GlobalInfo.GenFile(al, sFileName, Global.GlobalInfo.FileType.excel, nTemplateType))
 				{
 					return false;
 				}
