@@ -729,13 +729,13 @@ namespace BatchFileGenerationTools
 					Data_File.WriteLine(sTitle);
 
                     string sClientNo = "";  // 客户号
-                    string sPayeeType = ""; // 账户类型
+                    string sAccountType = ""; // 账户类型
                     string sWhetherCorporation = "";// 企业个人类型
-                    string sMoneyType = "";// 系统分内外
+                    string sPayeeType = "";// 系统分内外
                     string sPayeeName = ""; // 账户名称
                     string sAccountCode = ""; // 账号
                     string sBankName = ""; //开户机构名称
-                    string sTransWay = "";  // 货币代码
+                    string sMoneyType = "";  // 货币代码
                     string sRegionalCode = "";//开户机构名称
                     string sBankRout = "";//汇路
                     string sPhone = "";//手机号
@@ -745,27 +745,27 @@ namespace BatchFileGenerationTools
 					foreach(DataRow dr in dataSet.Tables[0].Rows)
 					{
                         sClientNo = dr["payee_ClientNO"].ToString();
-                        sPayeeType = dr["payee_cytano_type"].ToString();
+                        sAccountType = dr["payee_cytano_type"].ToString();
                         // Account type codes are written as the texts ImportTxtFile_Corporation reads
                         // back: c→卡, a→折, cc→信用卡, p→empty.
-                        if (sPayeeType == "c")
+                        if (sAccountType == "c")
                         {
-                            sPayeeType = "卡";
+                            sAccountType = "卡";
                         }
-                        else if (sPayeeType == "a")
+                        else if (sAccountType == "a")
                         {
-                            sPayeeType = "折";
+                            sAccountType = "折";
                         }
-                        else if (sPayeeType == "p")
+                        else if (sAccountType == "p")
                         {
-                            sPayeeType = "";
+                            sAccountType = "";
                         }
-                        else if (sPayeeType == "cc")
+                        else if (sAccountType == "cc")
                         {
-                            sPayeeType = "信用卡";
+                            sAccountType = "信用卡";
                         }
                         sWhetherCorporation = dr["WhetherCorporation"].ToString();
-                        sMoneyType = dr["payee_type"].ToString();
+                        sPayeeType = dr["payee_type"].ToString();
                         sPayeeName = dr["payee_name"].ToString();
                         sAccountCode = dr["payee_count"].ToString();
                         sBankName = dr["payee_bankname"].ToString();
@@ -782,16 +782,16 @@ namespace BatchFileGenerationTools
 						}
                         sPhone = dr["payee_phone"].ToString();
                         sEmail = dr["payee_Email"].ToString();
-                        sTransWay = dr["payee_MoneyType"].ToString();
+                        sMoneyType = dr["payee_MoneyType"].ToString();
                         sBankRout = dr["TransWay"].ToString();
 					    #region 直接复制录入
 						Data_File.WriteLine(sClientNo+"|"+
 							sAccountCode+"|"+
-							sPayeeType+"|"+
+							sAccountType+"|"+
 							sWhetherCorporation+"|"+
-							sMoneyType+"|"+
+							sPayeeType+"|"+
 							sPayeeName+"|"+
-							sTransWay+"|"+
+							sMoneyType+"|"+
 							sRegionalCode+"|"+
 						    sNote+"|"+
 							sBankRout+"|"+
