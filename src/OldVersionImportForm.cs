@@ -427,7 +427,7 @@ namespace BatchFileGenerationTools
                 string sRegionalCode = "";//开户机构
                 string sPhone = "";//手机号
                 string sEmail = "";// Email
-                string sNote = "";
+                string sBankCode = "";
 
                 string[] saBankInfo;
 
@@ -473,16 +473,16 @@ namespace BatchFileGenerationTools
                     saBankInfo = sBankName.Split('/');
 
                     // payee_bankname holds "name/code". Without a '/', the whole value is used as
-                    // the first part and the note is left empty.
+                    // the first part and the code is left empty.
                     if (saBankInfo.Length == 2)
                     {
                         sRegionalCode = saBankInfo[0];
-                        sNote = saBankInfo[1];
+                        sBankCode = saBankInfo[1];
                     }
                     else
                     {
                         sRegionalCode = saBankInfo[0];
-                        sNote = "";
+                        sBankCode = "";
                     }
                     sPhone = dr["payee_phone"].ToString();
                     sEmail = dr["payee_Email"].ToString();
@@ -496,7 +496,7 @@ namespace BatchFileGenerationTools
                     {
                         sPayeeType = "1";
                         sRegionalCode = "";
-                        sNote = "";
+                        sBankCode = "";
                         sTransWay = "I";
                     }
                     else
@@ -507,7 +507,7 @@ namespace BatchFileGenerationTools
                     // There are 11 values per row, written into the 收款单位导出模版.xls template
                     // that nTemplateType picks in GenFile.
                     al.Add(new string[] {sAccountCode,  sPayeeName, sMoneyType, sPhone,
-                                             sEmail, sPayeeType, sRegionalCode, sTransWay,sNote,sWhetherCorporation,sAccountType});
+                                             sEmail, sPayeeType, sRegionalCode, sTransWay,sBankCode,sWhetherCorporation,sAccountType});
                 }
 
                 if (!Global.GlobalInfo.GenFile(al, sFileName, Global.GlobalInfo.FileType.excel, nTemplateType))
@@ -740,7 +740,7 @@ namespace BatchFileGenerationTools
                     string sBankRout = "";//汇路
                     string sPhone = "";//手机号
                     string sEmail = "";// Email
-                    string sNote = "";
+                    string sBankCode = "";
                     string[] saBankInfo;
 					foreach(DataRow dr in dataSet.Tables[0].Rows)
 					{
@@ -773,12 +773,12 @@ namespace BatchFileGenerationTools
 						if (saBankInfo.Length==2)
 						{
 							sRegionalCode=saBankInfo[0];
-							sNote=saBankInfo[1];
+							sBankCode=saBankInfo[1];
 						} 
 						else
 						{
 							sRegionalCode=saBankInfo[0];
-							sNote="";
+							sBankCode="";
 						}
                         sPhone = dr["payee_phone"].ToString();
                         sEmail = dr["payee_Email"].ToString();
@@ -793,7 +793,7 @@ namespace BatchFileGenerationTools
 							sPayeeName+"|"+
 							sMoneyType+"|"+
 							sRegionalCode+"|"+
-						    sNote+"|"+
+						    sBankCode+"|"+
 							sBankRout+"|"+
 							sPhone+"|"+
 							sEmail+"|"
