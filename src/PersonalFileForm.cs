@@ -456,11 +456,11 @@ namespace BatchFileGenerationTools
         public ArrayList GetDataList(string strType)
         {
             ArrayList arrayList = new ArrayList();
-            int index12 = listViewExDev.Columns[6].Index;
-            int index2 = listViewExDev.Columns[4].Index;
-            int index3 = listViewExDev.Columns[5].Index;
-            int index5 = listViewExDev.Columns[7].Index;
-            int index6 = listViewExDev.Columns[8].Index;
+            int indexAccount = listViewExDev.Columns[6].Index;
+            int indexAccountType = listViewExDev.Columns[4].Index;
+            int indexName = listViewExDev.Columns[5].Index;
+            int indexAmount = listViewExDev.Columns[7].Index;
+            int indexUse = listViewExDev.Columns[8].Index;
             int indexbs = listViewExDev.Columns[3].Index;
             int indexbsType = listViewExDev.Columns[2].Index;
             int indextransFeeType = listViewExDev.Columns[9].Index;
@@ -476,7 +476,7 @@ namespace BatchFileGenerationTools
                     // The amount is normalised to two decimals, e.g. "1500" becomes "1500.00". A
                     // blank or non-numeric cell throws here and aborts the whole generation in
                     // buttonOK_Click.
-                    strNum = decimal.Parse(item.SubItems[index5].Text).ToString("0.00");
+                    strNum = decimal.Parse(item.SubItems[indexAmount].Text).ToString("0.00");
 
                     int intNum = item.SubItems.Count;
                     string str1 = item.SubItems[1].Text;
@@ -497,10 +497,10 @@ namespace BatchFileGenerationTools
                         {
                             strPhoneNum = item.SubItems[listViewExDev.Columns[10].Index].Text;
                             arrayList.Add(new string[8]{ 
-												item.SubItems[index12].Text,
-												item.SubItems[index2].Text,
-												item.SubItems[index3].Text,strNum,
-												item.SubItems[index6].Text,
+												item.SubItems[indexAccount].Text,
+												item.SubItems[indexAccountType].Text,
+												item.SubItems[indexName].Text,strNum,
+												item.SubItems[indexUse].Text,
                                                 "0",
                                                 "00000",
                                                 strPhoneNum
@@ -509,10 +509,10 @@ namespace BatchFileGenerationTools
                         else
                         {
                             arrayList.Add(new string[7]{ 
-												item.SubItems[index12].Text,
-												item.SubItems[index2].Text,
-												item.SubItems[index3].Text,strNum,
-												item.SubItems[index6].Text,
+												item.SubItems[indexAccount].Text,
+												item.SubItems[indexAccountType].Text,
+												item.SubItems[indexName].Text,strNum,
+												item.SubItems[indexUse].Text,
                                                 "0",
                                                 "00000"
                                                 });
@@ -556,10 +556,10 @@ namespace BatchFileGenerationTools
                         {
                             strPhoneNum = item.SubItems[listViewExDev.Columns[10].Index].Text;
                             arrayList.Add(new string[8]{ 
-												item.SubItems[index12].Text,
+												item.SubItems[indexAccount].Text,
 												"他行",
-												item.SubItems[index3].Text,strNum,
-												item.SubItems[index6].Text,
+												item.SubItems[indexName].Text,strNum,
+												item.SubItems[indexUse].Text,
                                                 strUnionPayType,strBankNum,
                                                 strPhoneNum
                                                 });
@@ -567,10 +567,10 @@ namespace BatchFileGenerationTools
                         else
                         {
                             arrayList.Add(new string[7]{ 
-												item.SubItems[index12].Text,
+												item.SubItems[indexAccount].Text,
 												"他行",
-												item.SubItems[index3].Text,strNum,
-												item.SubItems[index6].Text,
+												item.SubItems[indexName].Text,strNum,
+												item.SubItems[indexUse].Text,
                                                 strUnionPayType,strBankNum
                                                 });
                         }
@@ -583,7 +583,7 @@ namespace BatchFileGenerationTools
             double tmpTotalAmount = 0f;
             foreach (ListViewItem item in listViewExDev.Items)
             {
-                tmpTotalAmount += Convert.ToDouble(item.SubItems[index5].Text);
+                tmpTotalAmount += Convert.ToDouble(item.SubItems[indexAmount].Text);
             }
             // "{0:F}" gives two decimals, e.g. 1234.5 becomes "1234.50", which is then parsed back
             // for the upper-case amount text.
