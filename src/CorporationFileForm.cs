@@ -871,10 +871,10 @@ namespace BatchFileGenerationTools
             ArrayList list = new ArrayList();
             int nPayerIndex = listViewExDev.Columns[1].Index;
             int nAccountIndex = listViewExDev.Columns[3].Index;
-            int nColumn9Index = listViewExDev.Columns[9].Index;
+            int nAccountTypeIndex = listViewExDev.Columns[9].Index;
             int nNameIndex = listViewExDev.Columns[2].Index;
             int nAmountIndex = listViewExDev.Columns[6].Index;
-            int nColumn7Index = listViewExDev.Columns[7].Index;
+            int nUseIndex = listViewExDev.Columns[7].Index;
             int nBankIndex = listViewExDev.Columns[8].Index;
             int nBankTypeIndex = listViewExDev.Columns[5].Index;
             int nPathIndex = listViewExDev.Columns[10].Index;
@@ -899,10 +899,10 @@ namespace BatchFileGenerationTools
                             list.Add(new string[] {
                                 item.SubItems[nPayerIndex].Text,
                                 item.SubItems[nAccountIndex].Text,
-                                item.SubItems[nColumn9Index].Text,
+                                item.SubItems[nAccountTypeIndex].Text,
                                 item.SubItems[nNameIndex].Text,
                                 strAmount,
-                                item.SubItems[nColumn7Index].Text,
+                                item.SubItems[nUseIndex].Text,
                                 "0",
                                 "00000",
                                 strPhone });
@@ -912,10 +912,10 @@ namespace BatchFileGenerationTools
                             list.Add(new string[] {
                                 item.SubItems[nPayerIndex].Text,
                                 item.SubItems[nAccountIndex].Text,
-                                item.SubItems[nColumn9Index].Text,
+                                item.SubItems[nAccountTypeIndex].Text,
                                 item.SubItems[nNameIndex].Text,
                                 strAmount,
-                                item.SubItems[nColumn7Index].Text,
+                                item.SubItems[nUseIndex].Text,
                                 "0",
                                 "00000" });
                         }
@@ -964,7 +964,7 @@ namespace BatchFileGenerationTools
                                 "他行",
                                 item.SubItems[nNameIndex].Text,
                                 strAmount,
-                                item.SubItems[nColumn7Index].Text,
+                                item.SubItems[nUseIndex].Text,
                                 strPathType,
                                 strBankCode,
                                 strPhone });
@@ -977,7 +977,7 @@ namespace BatchFileGenerationTools
                                 "他行",
                                 item.SubItems[nNameIndex].Text,
                                 strAmount,
-                                item.SubItems[nColumn7Index].Text,
+                                item.SubItems[nUseIndex].Text,
                                 strPathType,
                                 strBankCode });
                         }
