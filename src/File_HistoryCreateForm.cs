@@ -85,8 +85,8 @@ namespace BatchFileGenerationTools
                     return;
                 }
                 //文件名称
-                string strPath = strFullName.Substring(nindex1 + 1, strFullName.Length - nindex1 - 1);
-                if (strPath == "")
+                string strFileName = strFullName.Substring(nindex1 + 1, strFullName.Length - nindex1 - 1);
+                if (strFileName == "")
                 {
                     GlobalInfo.ShowToolTip("错误", "请正确输入文件名称及路径！", textBoxPath, 2000);
    
@@ -95,7 +95,7 @@ namespace BatchFileGenerationTools
                     return;
                 }
                 //判断文件名字长度
-                if (strPath.Length > 12)
+                if (strFileName.Length > 12)
                 {
                     GlobalInfo.ShowToolTip("错误", "文件名称不能大于12个字符或汉字！", textBoxPath, 3000);
    
@@ -120,7 +120,7 @@ namespace BatchFileGenerationTools
 
 
                 string strName = textBoxPath.Text.Trim();
-                string strRelationName = strPath;
+                string strRelationName = strFileName;
                 //保存时间
                 string strTime;
                 string strFiles;
@@ -136,7 +136,7 @@ namespace BatchFileGenerationTools
 
                 strCount = listViewExDev.Items.Count.ToString();
                 //文件真实保存地址
-                string strSave = strName.Substring(0, strName.Length - strPath.Length);
+                string strSave = strName.Substring(0, strName.Length - strFileName.Length);
                 if (!System.IO.Directory.Exists(strSave))
                 {
                     MessageBox.Show("路径不存在！", "错误",MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -278,16 +278,16 @@ namespace BatchFileGenerationTools
                 {
                     nCount += 1;
                     strSql = " INSERT INTO  ";
-                    ArrayList a = new ArrayList();
-                    // Column 0 is skipped. The insert reads a[0]..a[8], so fewer than 10 columns
+                    ArrayList cells = new ArrayList();
+                    // Column 0 is skipped. The insert reads cells[0]..cells[8], so fewer than 10 columns
                     // throws ArgumentOutOfRangeException. The grid has no reserve flag or client
                     // number, so those two columns stay empty.
                     for (int i = 1; i < listViewExDev.Columns.Count; i++)
                     {
-                        a.Add(lvi.SubItems[listViewExDev.Columns[i].Index].Text);
+                        cells.Add(lvi.SubItems[listViewExDev.Columns[i].Index].Text);
                     }
                     strSql += string.Format("xbft_hd_TransRecord (Record_id, PaymentAC, PayeeName, PayeeAC, PayeeType, Amount, use, BankName, TransWay, PayeePhone, filetime_batchnum) Values({0},'{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}')",
-                        nCount, EscapeSql(a[0]), EscapeSql(a[1]), EscapeSql(a[2]), EscapeSql(a[3]), EscapeSql(a[4]), EscapeSql(a[5]), EscapeSql(a[6]), EscapeSql(a[7]), EscapeSql(a[8]), strTime + '_' + strBatchNum);
+                        nCount, EscapeSql(cells[0]), EscapeSql(cells[1]), EscapeSql(cells[2]), EscapeSql(cells[3]), EscapeSql(cells[4]), EscapeSql(cells[5]), EscapeSql(cells[6]), EscapeSql(cells[7]), EscapeSql(cells[8]), strTime + '_' + strBatchNum);
 
                     try
                     {
@@ -311,15 +311,15 @@ namespace BatchFileGenerationTools
                 {
                     nCount += 1;
                     strSql = " INSERT INTO  ";
-                    ArrayList a = new ArrayList();
-                    // Payroll rows start at column 2. The insert reads a[0]..a[4], so at least 7
+                    ArrayList cells = new ArrayList();
+                    // Payroll rows start at column 2. The insert reads cells[0]..cells[4], so at least 7
                     // columns are needed.
                     for (int i = 2; i < listViewExDev.Columns.Count; i++)
                     {
-                        a.Add(lvi.SubItems[listViewExDev.Columns[i].Index].Text);
+                        cells.Add(lvi.SubItems[listViewExDev.Columns[i].Index].Text);
                     }
                     strSql += string.Format("xbft_hd_salaryrecord Values({0},'{1}','{2}','{3}','{4}','{5}','{6}')",
-                        nCount, EscapeSql(a[0]), EscapeSql(a[1]), EscapeSql(a[2]), EscapeSql(a[3]), EscapeSql(a[4]), strTime + '_' + strBatchNum);
+                        nCount, EscapeSql(cells[0]), EscapeSql(cells[1]), EscapeSql(cells[2]), EscapeSql(cells[3]), EscapeSql(cells[4]), strTime + '_' + strBatchNum);
 
                     try
                     {
@@ -399,13 +399,13 @@ namespace BatchFileGenerationTools
                 // Throws FormatException when the amount cell is not a number, and the exception
                 // escapes buttonOK_Click through its catch; nothing is written.
                 dem= decimal.Parse(lvi.SubItems[Index5].Text);
-                string a = dem.ToString("0.00");
+                string strAmount = dem.ToString("0.00");
                 int count = lvi.SubItems.Count;
                 count.ToString();
                 strNote = lvi.SubItems[listViewExDev.Columns[9].Index].Text;
                 All.Add(
                     new string[] { lvi.SubItems[Index1].Text, lvi.SubItems[Index2].Text, lvi.SubItems[Index3].Text, 
-                    lvi.SubItems[Index4].Text, a, lvi.SubItems[Index6].Text,
+                    lvi.SubItems[Index4].Text, strAmount, lvi.SubItems[Index6].Text,
                     lvi.SubItems[Index8].Text,  lvi.SubItems[Index7].Text, strNote }
                     );
             }
