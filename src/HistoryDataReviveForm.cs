@@ -273,17 +273,17 @@ namespace BatchFileGenerationTools
         {
             // The new row is numbered Count+1 and gets six subitems, seven cells in all, the
             // same width as the salary layout. In salary mode the hidden counter cell is filled.
-            ListViewItem lvi4 = new ListViewItem(listView1.Items.Count + 1 + "");
-            lvi4.UseItemStyleForSubItems = false;
-            ListViewItem.ListViewSubItem lvsi4 = new ListViewItem.ListViewSubItem();
-            lvsi4.Text = m_strType == "s" ? (listView1.Items.Count + 1 + "") : "";
-            lvi4.SubItems.Add(lvsi4);
-            lvi4.SubItems.Add("");
-            lvi4.SubItems.Add("");
-            lvi4.SubItems.Add("");
-            lvi4.SubItems.Add("");
-            lvi4.SubItems.Add("");
-            listView1.Items.Add(lvi4);
+            ListViewItem newItem = new ListViewItem(listView1.Items.Count + 1 + "");
+            newItem.UseItemStyleForSubItems = false;
+            ListViewItem.ListViewSubItem counterCell = new ListViewItem.ListViewSubItem();
+            counterCell.Text = m_strType == "s" ? (listView1.Items.Count + 1 + "") : "";
+            newItem.SubItems.Add(counterCell);
+            newItem.SubItems.Add("");
+            newItem.SubItems.Add("");
+            newItem.SubItems.Add("");
+            newItem.SubItems.Add("");
+            newItem.SubItems.Add("");
+            listView1.Items.Add(newItem);
 
         }
 
