@@ -2691,8 +2691,8 @@ namespace BatchFileGenerationTools
 
             // 取出文本的Unicode字节码
             System.Text.Encoding ascii = System.Text.Encoding.ASCII;
-            System.Text.Encoding gb = System.Text.Encoding.Unicode;
-            byte[] array = gb.GetBytes(strTotal);
+            System.Text.Encoding unicode = System.Text.Encoding.Unicode;
+            byte[] array = unicode.GetBytes(strTotal);
 
             // Counts the UTF-16 bytes of use text plus remark and subtracts every zero byte, so an
             // ASCII character counts 1 and a typical Chinese character counts 2. Example: use "工资"
