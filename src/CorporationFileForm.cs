@@ -132,9 +132,7 @@ namespace BatchFileGenerationTools
 
             // The default output folder is the desktop. A trailing backslash is added so that path
             // plus file name concatenate directly.
-            string str = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-
-            textBoxPath.Text = str + "\\";          
+            textBoxPath.Text = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + "\\";          
 
             // Example: a note of "代发工资" gives the default name "代发工资制单文件".
             textBoxFileName.Text = richTextBoxNote.Text + "制单文件";
@@ -1538,8 +1536,7 @@ namespace BatchFileGenerationTools
             saveFileDialog.Title = "请选择一个路径并输入文件名称";
             saveFileDialog.FileName = textBoxFileName.Text.Trim();
             saveFileDialog.OverwritePrompt = false;
-            string strInitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-            saveFileDialog.InitialDirectory = strInitialDirectory;
+            saveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string strFileName = saveFileDialog.FileName;

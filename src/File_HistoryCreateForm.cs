@@ -46,8 +46,7 @@ namespace BatchFileGenerationTools
                     richTextBoxNote.Text = "企业财务室";
                 }
             }
-		    string strPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-            textBoxPath.Text = strPath+"\\制单文件";
+            textBoxPath.Text = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory)+"\\制单文件";
 		}
         private void buttonOK_Click(object sender, System.EventArgs e)
         {
@@ -430,8 +429,7 @@ namespace BatchFileGenerationTools
 			// No overwrite prompt is shown because the batch number makes every generated name
 			// unique. The file picked here is never written under exactly this name.
 			saveFileDlg.OverwritePrompt=false;
-            string strPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-            saveFileDlg.InitialDirectory = strPath ;
+            saveFileDlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
 			if(saveFileDlg.ShowDialog()==DialogResult.OK)
 			{
 				string strFullName=saveFileDlg.FileName;

@@ -123,8 +123,7 @@ namespace BatchFileGenerationTools
                     // There is no overwrite prompt. The exports open their files with append set
                     // to false, so existing files with the derived names are replaced.
                     saveFileDialog.OverwritePrompt = false;
-                    string SavePath = Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory);
-                    saveFileDialog.InitialDirectory = SavePath;
+                    saveFileDialog.InitialDirectory = Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory);
 
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {

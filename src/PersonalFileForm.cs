@@ -94,8 +94,7 @@ namespace BatchFileGenerationTools
                 richTextBoxNote.Text = "跨行公转私批量";
             }
             // The desktop path gets a trailing "\" so that a file name can be appended directly.
-            string path = System.Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-            textBoxPath.Text = path + "\\";
+            textBoxPath.Text = System.Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + "\\";
             textBoxFileName.Text = richTextBoxNote.Text + "制单文件";
             if (ntype == 12)
             {
@@ -617,8 +616,7 @@ namespace BatchFileGenerationTools
             saveFileDialog.Title = "请选择一个路径并输入文件名称";
             saveFileDialog.FileName = textBoxFileName.Text;
             saveFileDialog.OverwritePrompt = false;
-            string strPath = System.Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-            saveFileDialog.InitialDirectory = strPath;
+            saveFileDialog.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string strTmp = saveFileDialog.FileName;
