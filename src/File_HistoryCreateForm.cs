@@ -124,8 +124,7 @@ namespace BatchFileGenerationTools
                 string strTime;
                 string strFiles;
                 string strType;
-                DateTime today = DateTime.Now;
-                strTime = today.ToString("yyyyMMdd-HHmmss");
+                strTime = DateTime.Now.ToString("yyyyMMdd-HHmmss");
                 //生成文件相对地址
 
                 strFiles = "";
@@ -399,8 +398,6 @@ namespace BatchFileGenerationTools
                 // escapes buttonOK_Click through its catch; nothing is written.
                 dem= decimal.Parse(lvi.SubItems[Index5].Text);
                 string strAmount = dem.ToString("0.00");
-                int count = lvi.SubItems.Count;
-                count.ToString();
                 strNote = lvi.SubItems[listViewExDev.Columns[9].Index].Text;
                 All.Add(
                     new string[] { lvi.SubItems[Index1].Text, lvi.SubItems[Index2].Text, lvi.SubItems[Index3].Text, 

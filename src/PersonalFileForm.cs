@@ -249,10 +249,9 @@ namespace BatchFileGenerationTools
                         arrayList = GetDataList();
                     }
 
-                    string sss = fileTmp;
                     // Final name is name_batch+typeDigit+ext. For example, a name of "pay", batch
                     // "00000180", type "1" and txt give "pay_000001801.txt".
-                    fileTmp = sss + "_" + strBatchNum + strType + strFileExtendName;
+                    fileTmp = fileTmp + "_" + strBatchNum + strType + strFileExtendName;
                     if (!Global.GlobalInfo.GenFile(arrayList, fileTmp, fileType, ntype))
                     {
                         MessageBox.Show(null, "生成文件失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -770,8 +770,7 @@ namespace Global
 				int iLength=webIP.Length;
 				string _url=webIP.Remove(iSplitPos,iLength-iSplitPos);
 				string _port=webIP.Remove(0,iSplitPos+1);
-				Uri newUri=new Uri("http://"+_url+":"+_port);
-				return newUri;
+				return new Uri("http://"+_url+":"+_port);
 			}
 			return null;
 			}
