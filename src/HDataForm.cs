@@ -209,8 +209,8 @@ namespace BatchFileGenerationTools
                 string strType = dsDataContent.Tables[0].Rows[0]["hdata_type"].ToString();
                 // SubItems[1] is the time column and SubItems[2] the batch number column, so
                 // strDateTime is "<time>_<batch number>".
-                string strHDataTime = this.listViewExHData.SelectedItems[0].SubItems[1].Text.ToString();
-                string strHDataBatchNum = this.listViewExHData.SelectedItems[0].SubItems[2].Text.ToString();
+                string strHDataTime = this.listViewExHData.SelectedItems[0].SubItems[1].Text;
+                string strHDataBatchNum = this.listViewExHData.SelectedItems[0].SubItems[2].Text;
                 string strDateTime = strHDataTime + "_" + strHDataBatchNum;
                 string strFileName = dsDataContent.Tables[0].Rows[0]["hdata_files"].ToString();
                 // Only the text before the first '.' is kept, e.g. "abc.part.txt" gives "abc". A
@@ -291,8 +291,8 @@ namespace BatchFileGenerationTools
                 }
                 #endregion
                 string strType = dsDataContent.Tables[0].Rows[0]["hdata_type"].ToString();
-                string strHDataTime = this.listViewExHData.SelectedItems[0].SubItems[1].Text.ToString();
-                string strHDataBatchNum = this.listViewExHData.SelectedItems[0].SubItems[2].Text.ToString();
+                string strHDataTime = this.listViewExHData.SelectedItems[0].SubItems[1].Text;
+                string strHDataBatchNum = this.listViewExHData.SelectedItems[0].SubItems[2].Text;
                 string strDateTime = strHDataTime + "_" + strHDataBatchNum;
 
                 // The dialog is shown modally, so this handler returns only after it closes.

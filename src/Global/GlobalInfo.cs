@@ -146,7 +146,7 @@ namespace Global
 		{
 			if(c == '9')		c='A';
 			else if(c == 'Z')	{c='0'; bFlag=true;}
-			else	c=(char)((int)(c)+1);
+			else	c=(char)(c+1);
 			return c;
 		}
 
@@ -375,7 +375,7 @@ namespace Global
 								rg = (Excel.Range)xlSht.Cells[i+1, j+1];
 								// The leading apostrophe makes Excel store each value as text,
 								// keeping leading zeros and long account numbers intact.
-								rg.Value2 = "'" + nRows[j].ToString().Trim();
+								rg.Value2 = "'" + nRows[j].Trim();
 							}
 						}
 					}
@@ -450,7 +450,7 @@ namespace Global
 								}
 
 								//没有这行代码会导致生成excel文件时出错
-								rg.Value2 = "'" + nRows[j].ToString().Trim();
+								rg.Value2 = "'" + nRows[j].Trim();
 							}
 
 						}
