@@ -106,7 +106,7 @@ namespace BatchFileGenerationTools
 
             string strSql = string.Format(@"SELECT staff_id, staff_name, staff_count FROM xbft_staff");
             DataSet ds = GlobalInfo.dbOper.ExecuteDataSet(strSql);
-            List<string> p = new List<string>();
+            List<string> staffItems = new List<string>();
             if (ds.Tables.Count > 0)
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -114,10 +114,10 @@ namespace BatchFileGenerationTools
                     string hStaff_id = ds.Tables[0].Rows[i]["staff_id"].ToString();
                     string hStaff_Name = ds.Tables[0].Rows[i]["staff_name"].ToString();
                     string hStaff_Account = ds.Tables[0].Rows[i]["staff_count"].ToString();
-                    p.Add(hStaff_Account + "/" + hStaff_Name);
+                    staffItems.Add(hStaff_Account + "/" + hStaff_Name);
 
                 }
-                this.comboBoxCount.Items.AddRange(p.ToArray());
+                this.comboBoxCount.Items.AddRange(staffItems.ToArray());
             }
         }
 
