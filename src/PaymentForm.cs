@@ -1907,8 +1907,8 @@ namespace BatchFileGenerationTools
 
         private void comboBoxBankBranch_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            //银行行名
-            string strName = "";
+            //银行行号
+            string strBankCode = "";
             //用户选择的银行总行名称
             string strBank = comboBoxBankHead.SelectedItem.ToString();
             //用户选择的银行分行名称
@@ -1929,10 +1929,10 @@ namespace BatchFileGenerationTools
                 return;
             }
 
-            strName = ds.Tables[0].Rows[0]["code"].ToString();
+            strBankCode = ds.Tables[0].Rows[0]["code"].ToString();
 
             // Shown as "branch/code", the same form the bank lookup dialogs return.
-            textBoxBank.Text = strBranch + "/" + strName;
+            textBoxBank.Text = strBranch + "/" + strBankCode;
 
         }
 
@@ -1987,9 +1987,9 @@ namespace BatchFileGenerationTools
             // Only the first matching row is read, although one name and account may be stored
             // under several routes.
             DataRow row = ds.Tables[0].Rows[0];
-            string strPayRout = row["payee_type"].ToString();
+            string strPayeeType = row["payee_type"].ToString();
             //本行账号的情况
-            if (strPayRout == "c")
+            if (strPayeeType == "c")
             {
                 groupBoxBank.Visible = false;
                 radioButtonOther.Checked = false;
