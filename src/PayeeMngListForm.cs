@@ -305,8 +305,7 @@ namespace BatchFileGenerationTools
             // Bank text filled from comboBoxBankHead has the form "name/code", and only the part
             // before the first '/' is stored, so "X/123" gives "X". Split always returns at least
             // one element, so an empty box gives "".
-            string sCity = textBoxBank.Text;
-            string[] NewText = sCity.Split(new char[] { '/' });
+            string[] NewText = textBoxBank.Text.Split(new char[] { '/' });
             string strbankname = NewText[0];
 
             // Own-bank payees always get payee_type "c" and the fixed bank name. Other-bank payees
