@@ -811,8 +811,8 @@ namespace BatchFileGenerationTools
         {
        
 
-            string databankName;
-            databankName = "";
+            string strBankCode;
+            strBankCode = "";
             comboBoxBankBranch.Items.Clear();
             string strHead = this.comboBoxBankHead.SelectedItem.ToString();
             if (strHead == "")
@@ -830,8 +830,8 @@ namespace BatchFileGenerationTools
                 return;
             }
             
-            databankName = tmpDataSet.Tables[0].Rows[0]["code"].ToString();
-            this.textBoxBank.Text = strHead + "/" + databankName;
+            strBankCode = tmpDataSet.Tables[0].Rows[0]["code"].ToString();
+            this.textBoxBank.Text = strHead + "/" + strBankCode;
             this.labelBranch.Visible = false;
             this.comboBoxBankBranch.Visible = false;
         }

@@ -673,7 +673,7 @@ namespace BatchFileGenerationTools
         /// </summary>
         private void comboBoxBankHead_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string strAreaNum = "";
+            string strBankCode = "";
             string sql = "";
             DataSet ds;
             this.comboBoxBankBranch.Items.Clear();
@@ -690,9 +690,9 @@ namespace BatchFileGenerationTools
             // No table or no row leaves the bank box as it was.
             if (ds.Tables.Count != 1 || ds.Tables[0].Rows.Count == 0) return;
 
-            strAreaNum = ds.Tables[0].Rows[0]["code"].ToString();
+            strBankCode = ds.Tables[0].Rows[0]["code"].ToString();
             // This "name/code" text is what SaveInfo splits on '/'.
-            textBoxBank.Text = strBankHead + "/" + strAreaNum;
+            textBoxBank.Text = strBankHead + "/" + strBankCode;
 
             labelBranch.Visible = false;
             comboBoxBankBranch.Visible = false;
