@@ -89,7 +89,7 @@ namespace BatchFileGenerationTools
                     richTextBoxNote.Text = "企业财务室";
                 }
             }
-            else if (ntype == 22)
+            else if (ntype == Global.GlobalInfo.KUAHANGGONGZHAUNSI)
             {
                 richTextBoxNote.Text = "跨行公转私批量";
             }
@@ -219,7 +219,7 @@ namespace BatchFileGenerationTools
                         ntype = 12;
                     }
                 }
-                else if (ntype == 22)
+                else if (ntype == Global.GlobalInfo.KUAHANGGONGZHAUNSI)
                 {
                     strType = "1";
                 }
@@ -237,7 +237,7 @@ namespace BatchFileGenerationTools
 
                     // ntype 12 can only be reached here through the 费用报销 branch above, which
                     // rewrites ntype before this test.
-                    if (ntype == 2 || ntype == 12 || ntype == 22)
+                    if (ntype == 2 || ntype == 12 || ntype == Global.GlobalInfo.KUAHANGGONGZHAUNSI)
                     {
                         arrayList = GetDataList(null);
                     }
