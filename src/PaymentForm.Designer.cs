@@ -33,7 +33,7 @@ namespace BatchFileGenerationTools
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.checkBoxReserve = new System.Windows.Forms.CheckBox();
-            this.labelCellPhoneNum = new System.Windows.Forms.Label();
+            this.labelEvouchno = new System.Windows.Forms.Label();
             this.comboBoxUseType = new System.Windows.Forms.ComboBox();
             this.label6 = new System.Windows.Forms.Label();
             this.textBoxRemark = new System.Windows.Forms.TextBox();
@@ -148,7 +148,7 @@ namespace BatchFileGenerationTools
             // groupBox6
             // 
             this.groupBox6.Controls.Add(this.checkBoxReserve);
-            this.groupBox6.Controls.Add(this.labelCellPhoneNum);
+            this.groupBox6.Controls.Add(this.labelEvouchno);
             this.groupBox6.Controls.Add(this.comboBoxUseType);
             this.groupBox6.Controls.Add(this.label6);
             this.groupBox6.Controls.Add(this.textBoxRemark);
@@ -173,16 +173,16 @@ namespace BatchFileGenerationTools
             this.checkBoxReserve.UseVisualStyleBackColor = true;
             this.checkBoxReserve.Visible = false;
             // 
-            // labelCellPhoneNum
+            // labelEvouchno
             // 
-            this.labelCellPhoneNum.Enabled = false;
-            this.labelCellPhoneNum.Location = new System.Drawing.Point(1, 18);
-            this.labelCellPhoneNum.Name = "labelCellPhoneNum";
-            this.labelCellPhoneNum.Size = new System.Drawing.Size(108, 12);
-            this.labelCellPhoneNum.TabIndex = 32;
-            this.labelCellPhoneNum.Text = "企业自制凭证号：";
-            this.labelCellPhoneNum.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            this.labelCellPhoneNum.Visible = false;
+            this.labelEvouchno.Enabled = false;
+            this.labelEvouchno.Location = new System.Drawing.Point(1, 18);
+            this.labelEvouchno.Name = "labelEvouchno";
+            this.labelEvouchno.Size = new System.Drawing.Size(108, 12);
+            this.labelEvouchno.TabIndex = 32;
+            this.labelEvouchno.Text = "企业自制凭证号：";
+            this.labelEvouchno.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.labelEvouchno.Visible = false;
             // 
             // comboBoxUseType
             // 
@@ -1185,7 +1185,7 @@ namespace BatchFileGenerationTools
         private System.Windows.Forms.Label labelBranch;
         private System.Windows.Forms.Button buttonFind;
         private System.Windows.Forms.TextBox textBoxBank;
-        private System.Windows.Forms.Label labelCellPhoneNum;
+        private System.Windows.Forms.Label labelEvouchno;
         private System.Windows.Forms.TextBox textBoxEvouchno;
         private System.Windows.Forms.Button buttonPayeeGroup;
         private System.Windows.Forms.TextBox textBoxRemark;

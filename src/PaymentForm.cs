@@ -126,7 +126,7 @@ namespace BatchFileGenerationTools
                 case GlobalInfo.UseType.对公:
                     accountTypes.Add("对公账户");
                     //手机号输入框
-                    labelCellPhoneNum.Visible = false;
+                    labelEvouchno.Visible = false;
                     textBoxEvouchno.Visible = false;
                     // Added after the designer columns, so its cell is always the last subitem of
                     // a row.
@@ -150,7 +150,7 @@ namespace BatchFileGenerationTools
                 case GlobalInfo.UseType.对私:
                     accountTypes.AddRange(new string[] { "卡", "折", "信用卡", "对公账户" });
                     //手机号输入框
-                    labelCellPhoneNum.Visible = false;
+                    labelEvouchno.Visible = false;
                     textBoxEvouchno.Visible = false;
                     listViewExDev.Columns.Add(columnPhoneNum);
                     break;
@@ -158,7 +158,7 @@ namespace BatchFileGenerationTools
                 case GlobalInfo.UseType.费用报销:
                     accountTypes.AddRange(new string[2] { "示范卡", "活期一本通" });
                     //手机号输入框
-                    labelCellPhoneNum.Visible = false;
+                    labelEvouchno.Visible = false;
                     textBoxEvouchno.Visible = false;
                     radioBtnCorporation.Visible = false;
                     radioBtnCorporation.Enabled = false;
@@ -168,7 +168,7 @@ namespace BatchFileGenerationTools
 
                 case GlobalInfo.UseType.跨行公转私:
                     //手机号输入框
-                    labelCellPhoneNum.Visible = false;
+                    labelEvouchno.Visible = false;
                     textBoxEvouchno.Visible = false;
                     listViewExDev.Columns.Add(columnPhoneNum);
 

@@ -68,7 +68,7 @@ namespace BatchFileGenerationTools
             this.groupBoxBank = new System.Windows.Forms.GroupBox();
             this.buttonFind = new System.Windows.Forms.Button();
             this.textBoxBank = new System.Windows.Forms.TextBox();
-            this.labelCellPhoneNum = new System.Windows.Forms.Label();
+            this.labelEvouchno = new System.Windows.Forms.Label();
             this.textBoxEvouchno = new System.Windows.Forms.TextBox();
             this.buttonPayeeGroup = new System.Windows.Forms.Button();
             this.textBoxRemark = new System.Windows.Forms.TextBox();
@@ -1088,7 +1088,7 @@ namespace BatchFileGenerationTools
             this.groupBox6.Controls.Add(this.comboBoxUseType);
             this.groupBox6.Controls.Add(this.label8);
             this.groupBox6.Controls.Add(this.textBoxRemark);
-            this.groupBox6.Controls.Add(this.labelCellPhoneNum);
+            this.groupBox6.Controls.Add(this.labelEvouchno);
             this.groupBox6.Controls.Add(this.textBoxEvouchno);
             this.groupBox6.Controls.Add(this.checkBoxReserve);
             this.groupBox6.Controls.Add(this.checkBoxCallPayee);
@@ -1137,14 +1137,14 @@ namespace BatchFileGenerationTools
             this.textBoxRemark.TabIndex = 3;
             this.textBoxRemark.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxRemark_KeyDown);
             // 
-            // labelCellPhoneNum
+            // labelEvouchno
             // 
-            this.labelCellPhoneNum.Location = new System.Drawing.Point(3, 69);
-            this.labelCellPhoneNum.Name = "labelCellPhoneNum";
-            this.labelCellPhoneNum.Size = new System.Drawing.Size(108, 12);
-            this.labelCellPhoneNum.TabIndex = 4;
-            this.labelCellPhoneNum.Text = "企业自制凭证号：";
-            this.labelCellPhoneNum.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.labelEvouchno.Location = new System.Drawing.Point(3, 69);
+            this.labelEvouchno.Name = "labelEvouchno";
+            this.labelEvouchno.Size = new System.Drawing.Size(108, 12);
+            this.labelEvouchno.TabIndex = 4;
+            this.labelEvouchno.Text = "企业自制凭证号：";
+            this.labelEvouchno.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // textBoxEvouchno
             // 

@@ -112,7 +112,7 @@ namespace BatchFileGenerationTools
 
             if (useType == Global.GlobalInfo.UseType.费用报销)
             {
-                this.labelCellPhoneNum.Visible = true;
+                this.labelEvouchno.Visible = true;
                 textBoxEvouchno.Visible = true;
             }
 

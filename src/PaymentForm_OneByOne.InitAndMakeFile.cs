@@ -278,7 +278,7 @@ namespace BatchFileGenerationTools
 			if (this.useType == GlobalInfo.UseType.对公)
 			{
 				accountTypes.Add("对公账户");
-				this.labelCellPhoneNum.Visible = true;
+				this.labelEvouchno.Visible = true;
 				this.textBoxEvouchno.Visible = true;
 				// The corporate list keeps only the first 16 uses and adds "其它". GetUseList must
 				// return at least 16 entries here. Otherwise the index throws, and the Load
@@ -303,7 +303,7 @@ namespace BatchFileGenerationTools
 						"信用卡",
 						"对公账户"
 					});
-					this.labelCellPhoneNum.Visible = true;
+					this.labelEvouchno.Visible = true;
 					this.textBoxEvouchno.Visible = true;
 				}
 				else
@@ -315,7 +315,7 @@ namespace BatchFileGenerationTools
 							"民生卡",
 							"活期一本通"
 						});
-						this.labelCellPhoneNum.Visible = false;
+						this.labelEvouchno.Visible = false;
 						this.textBoxEvouchno.Visible = false;
 						this.radioBtnCorporation.Visible = false;
 						this.radioBtnCorporation.Enabled = false;
@@ -326,7 +326,7 @@ namespace BatchFileGenerationTools
 					{
 						if (this.useType == GlobalInfo.UseType.跨行公转私)
 						{
-							this.labelCellPhoneNum.Visible = true;
+							this.labelEvouchno.Visible = true;
 							this.textBoxEvouchno.Visible = true;
 							this.columnHeaderRout.Text = "汇路";
 							this.buttonInqPayee.Visible = false;

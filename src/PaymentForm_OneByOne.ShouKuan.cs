@@ -58,7 +58,7 @@ namespace BatchFileGenerationTools
             strCountType.Add("对公账户");
             if (this.useType == Global.GlobalInfo.UseType.代发工资)
             {
-                this.labelCellPhoneNum.Visible = true;
+                this.labelEvouchno.Visible = true;
                 this.textBoxEvouchno.Visible = true;
 
                 //去掉 其他代发工资用途。

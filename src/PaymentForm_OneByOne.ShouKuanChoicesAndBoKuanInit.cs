@@ -464,7 +464,7 @@ namespace BatchFileGenerationTools
 
                 this.comboBoxUseType_PanelAuthrize_BoKuan.DropDownStyle = ComboBoxStyle.DropDownList;
 
-                this.labelCellPhoneNum.Visible = true;
+                this.labelEvouchno.Visible = true;
                 this.textBoxEvouchno.Visible = true;
 
                 // For corporate use only the first 16 use types are kept, and "其它" is added after

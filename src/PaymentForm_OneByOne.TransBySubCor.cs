@@ -69,7 +69,7 @@ namespace BatchFileGenerationTools
       sc.AddRange(s2);
 
       sc1.Add("对公账户");
-      labelCellPhoneNum.Visible = true;      
+      labelEvouchno.Visible = true;      
       this.textBoxEvouchno_PanelTransBySubCor.Visible = true;
 
       // Only the first 16 use types go into the combo, followed by "其它". A list shorter than 16

@@ -65,7 +65,7 @@ namespace BatchFileGenerationTools
         private GroupBox groupBoxBank;
         private Button buttonFind;
         private TextBox textBoxBank;
-        private Label labelCellPhoneNum;
+        private Label labelEvouchno;
         private TextBox textBoxEvouchno;
         private Button buttonPayeeGroup;
         private TextBox textBoxRemark;
