@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
@@ -745,8 +745,16 @@ namespace BatchFileGenerationTools
                 if (strarrayPayment.Length < 2)
                     return;
                 
-                // Only the name, account and amount are rewritten. The values in subitems 1 and 2
-                // are kept from before.
+                // The chosen employee's ID and number are looked up as the add does, so the row
+                // keeps one employee.
+                DataSet dsStaff = GlobalInfo.dbOper.ExecuteDataSet("SELECT staff_id, staff_num FROM xbft_staff WHERE staff_name = @0 AND staff_count = @1", strarrayPayment[1], strarrayPayment[0]);
+                if (dsStaff.Tables.Count != 1 || dsStaff.Tables[0].Rows.Count != 1)
+                {
+                    MessageBox.Show("数据库错误！");
+                    return;
+                }
+                item.SubItems[1].Text = dsStaff.Tables[0].Rows[0]["staff_id"].ToString();
+                item.SubItems[2].Text = dsStaff.Tables[0].Rows[0]["staff_num"].ToString();
                 item.SubItems[3].Text = strarrayPayment[1];
                 item.SubItems[4].Text = strarrayPayment[0];
                 item.SubItems[5].Text = textBoxAmount.Text;

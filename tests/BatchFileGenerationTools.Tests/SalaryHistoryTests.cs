@@ -178,6 +178,16 @@ namespace BatchFileGenerationTools.Tests
 			Ui.Click(form, "buttonAdd_Click");
 			Assert.Equal(new[] {"编号", "ID", "员工编号", "员工姓名", "工资账号", "实发工资"}, Headers(list));
 			Assert.Equal(new[] {"2", "J2-002", "薪乙", "6226100002", "800.00"}, Cells(list.Items[1], 0, 2, 3, 4, 5));
+			// 修改提交 with another employee gives the row that employee's number too; then back.
+			AddStaff("J2-003", "薪丁", "6226100003");
+			foreach (string[] pick in new[] {new[] {"J2-003", "薪丁", "6226100003"}, new[] {"J2-002", "薪乙", "6226100002"}})
+			{
+				list.Items[1].Selected = true;
+				Ui.Click(form, "comboBoxCount_DropDown");
+				staff.SelectedItem = pick[2] + "/" + pick[1];
+				Ui.Click(form, "buttonModify_Click");
+				Assert.Equal(pick, Cells(list.Items[1], 2, 3, 4));
+			}
 
 			List<string> messages = Ui.Run(() => Ui.Click(form, "buttonMakeFile_Click"), FileDialog("代发T", false, "6220000001/代发单位"));
 			Assert.Contains("总金额：2000.50\n金额大写：贰仟元伍角", messages[0]);
