@@ -441,6 +441,10 @@ namespace BatchFileGenerationTools
                 }
                 list.Add(listTemp);
             }
+            // The closing message's count and amount, from the list and the batch total.
+            m_Fileinfo.m_strAmount = string.Format("{0:F}", amount);
+            m_Fileinfo.m_strCapitalAmount = new Global.Money(amount).ToString();
+            m_Fileinfo.m_strTotalCount = string.Format("{0:D}", listViewExDev.Items.Count);
 
             return list;
         }
@@ -588,9 +592,6 @@ namespace BatchFileGenerationTools
             m_Fileinfo.m_strAmount = string.Format("{0:F}", tmpTotalAmount);
             Global.Money hj = new Global.Money(decimal.Parse(m_Fileinfo.m_strAmount));
             m_Fileinfo.m_strCapitalAmount = hj.ToString();
-            // These summary fields are filled only by this overload and the payroll one never sets
-            // them, so the closing message for payroll rows shows whatever m_Fileinfo already
-            // held.
             m_Fileinfo.m_strTotalCount = string.Format("{0:D}", listViewExDev.Items.Count);
 
             return arrayList;
