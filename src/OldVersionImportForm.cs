@@ -810,7 +810,7 @@ namespace BatchFileGenerationTools
 			catch(Exception e)
 			{
 				MessageBox.Show(e.Message);
-				return true;
+				return false;
 			}	
 
 			return true;
