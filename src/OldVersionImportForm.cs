@@ -957,7 +957,7 @@ namespace BatchFileGenerationTools
 			catch(Exception e)
 			{
 				MessageBox.Show(e.Message);
-				return true;
+				return false;
 			}	
 
 			return true;

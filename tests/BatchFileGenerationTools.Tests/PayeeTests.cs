@@ -251,10 +251,15 @@ namespace BatchFileGenerationTools.Tests
 			// xls: the same-bank file is saved from 收款单位导出模版.xls (rows from row 2) before GenFile's COM
 			// clean-up fails under Mono and ends the export with a message.
 			Run(export, Path("payees.xls"), true);
-			// A same-bank text file that cannot be written (a folder holds its name) fails the export
+			// A same-bank text file that cannot be written (a folder holds its name) fails the export in either edition
 			Directory.CreateDirectory(Ui.Dir + "/locked本行.txt");
+			File.Delete(Ui.Dir + "/locked他行.txt");
 			Assert.Equal("导出文本文件(.txt)失败！", Run(export, Path("locked.txt"), false)[1]);
 			Assert.Equal(DialogResult.None, export.DialogResult);
+			Ui.Click(export, "radioBtnPersonal_Click");
+			Assert.Equal("导出文本文件(.txt)失败！", Run(export, Path("locked.txt"), false)[1]);
+			Assert.Equal(DialogResult.None, export.DialogResult);
+			Assert.False(File.Exists(Ui.Dir + "/locked他行.txt"));
 			export.Dispose();
 			List<string> cells = new List<string>();
 			using(FileStream fs = File.OpenRead(Ui.Dir + "/payees本行.xls"))
