@@ -18,6 +18,10 @@ namespace BatchFileGenerationTools
         /// Written by SaveInfo.
         /// </summary>
         string strID;
+        /// <summary>
+        /// Counts the list loads, so a load that pumps messages sees when a newer one has started.
+        /// </summary>
+        int nListLoad = 0;
 
         public PayeeMngListForm()
         {
@@ -707,6 +711,7 @@ namespace BatchFileGenerationTools
         /// </summary>
         private void radioButtonPayee_CheckedChanged(object sender, EventArgs e)
         {
+            int nLoad = ++nListLoad;
             // With 全部 checked no WHERE clause is added and every payee is listed.
             string strWhere = "";
             if (radioButtonPayeeCYTANO.Checked == true)
@@ -816,8 +821,10 @@ namespace BatchFileGenerationTools
                         }
 
                         // Pumps messages every 10 rows so the window stays responsive. User input
-                        // is handled while the loop is still running.
+                        // is handled while the loop is still running; if it started a newer load,
+                        // that load has filled the list and this one stops.
                         if (i % 10 == 0) Application.DoEvents();
+                        if (nLoad != nListLoad) return;
 
                         i++;
                     }

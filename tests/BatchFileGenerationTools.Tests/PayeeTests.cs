@@ -108,6 +108,12 @@ namespace BatchFileGenerationTools.Tests
 			form.buttonReset_Click(null, null);
 			Assert.Equal(Ui.Count("SELECT count(*) FROM xbft_payee_Corporation"), Ui.Get<ListView>(form, "listViewExDev").Items.Count);
 			Assert.NotNull(Row(form, "listViewExDev", "6201000101"));
+
+			// 他行 clicked while the 全部 list still loads (the load pumps messages): only the 他行 list is shown
+			form.BeginInvoke((Action)(() => Ui.Get<RadioButton>(form, "radioButtonPayeeOther").Checked = true));
+			Ui.Click(form, "radioButtonPayee_CheckedChanged");
+			Assert.Equal(Ui.Count("SELECT count(*) FROM xbft_payee_Corporation WHERE payee_type = 'o'"), Ui.Get<ListView>(form, "listViewExDev").Items.Count);
+			Assert.Null(Row(form, "listViewExDev", "6201000101"));
 			form.Dispose();
 		}
 
