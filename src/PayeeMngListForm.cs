@@ -968,7 +968,7 @@ namespace BatchFileGenerationTools
                     this.labelType.Visible = false;//账户类型框隐藏
                     this.comboBoxType.Visible = false;
                     this.comboBoxType.SelectedIndex = 0;
-                    payeeType = GlobalInfo.PayeeType.CYTANO;
+                    payeeType = GlobalInfo.PayeeType.Other;
                 }
             }
         }

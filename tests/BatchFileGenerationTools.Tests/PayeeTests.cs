@@ -114,6 +114,19 @@ namespace BatchFileGenerationTools.Tests
 			Ui.Click(form, "radioButtonPayee_CheckedChanged");
 			Assert.Equal(Ui.Count("SELECT count(*) FROM xbft_payee_Corporation WHERE payee_type = 'o'"), Ui.Get<ListView>(form, "listViewExDev").Items.Count);
 			Assert.Null(Row(form, "listViewExDev", "6201000101"));
+
+			// The form's own entry fields (SaveInfo): 他行, then 对公, saves the other-bank payee with its route row
+			Ui.Get<RadioButton>(form, "radioButtonOther").Checked = true;
+			Ui.Get<RadioButton>(form, "radioBtnType_Personal").Checked = true;
+			Ui.Get<RadioButton>(form, "radioBtnType_Corporation").Checked = true;
+			Ui.Get<TextBox>(form, "textBoxName").Text = "面板他行企业";
+			Ui.Get<TextBox>(form, "textBoxCount").Text = "6201000105";
+			Ui.Get<TextBox>(form, "textBoxBank").Text = "中国工商银行北京海淀支行/102100000051";
+			Ui.Get<ComboBox>(form, "comboBoxMoneyType").SelectedItem = "人民币";
+			Assert.True((bool)Ui.Call(form, "SaveInfo", 0));
+			id = Field("xbft_payee_Corporation", "payee_count", "6201000105", "payee_id");
+			Assert.Equal("o", Field("xbft_payee_Corporation", "payee_id", id, "payee_type"));
+			Assert.Equal("中国工商银行北京海淀支行/102100000051", Field("xbft_payee_bankrout", "payee_id", id, "bank_code"));
 			form.Dispose();
 		}
 
