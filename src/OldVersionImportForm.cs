@@ -1029,6 +1029,8 @@ namespace BatchFileGenerationTools
                     if (saFiled.Length != 13)
                     {
                         MessageBox.Show("文件格式不正确");
+                        streamReader.Close();
+                        fileStream.Close();
                         return false;
                     }
 
@@ -1127,8 +1129,8 @@ namespace BatchFileGenerationTools
                 // 提交事务
                 Global.GlobalInfo.dbOper.CommitTransaction();
 
-				// The reader and the stream are closed only after the commit. On failure, the
-				// catch block below closes them.
+				// The reader and the stream are closed after the commit. On failure, the early
+				// return above or the catch block below closes them.
 				streamReader.Close();
 				fileStream.Close();	
 				return true;
@@ -1218,6 +1220,8 @@ namespace BatchFileGenerationTools
 						}
 						else
 						{
+							streamReader.Close();
+							fileStream.Close();
 							return false;
 						}
                     }
@@ -1232,6 +1236,8 @@ namespace BatchFileGenerationTools
                             if (saFiled.Length != 5)
                             {
                                 MessageBox.Show("文件格式不正确.");
+                                streamReader.Close();
+                                fileStream.Close();
                                 return false;
                             }
 
@@ -1302,6 +1308,8 @@ namespace BatchFileGenerationTools
                             if (saFiled.Length != 6)
                             {
                                 MessageBox.Show("文件格式不正确.");
+                                streamReader.Close();
+                                fileStream.Close();
                                 return false;
                             }
 

@@ -377,6 +377,19 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal(DialogResult.None, form.DialogResult);
 			form.Dispose();
 			Assert.Equal(0, Ui.Count("SELECT count(*) FROM xbft_payee_Corporation WHERE payee_count LIKE '62050002%'"));
+			// The refused file is closed again: it can be opened for writing alone
+			File.Open(Ui.Dir + "/bad本行.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+
+			// The corporate text layout: a line without its 13 '|'-fields is refused the same way
+			File.WriteAllText(Ui.Dir + "/bad企业.txt", "客户号|账号|账户类型|账号企业个人类型|本行系统分内外|账户名称|货币代码|开户机构名称|联行号|汇路|手机号|Email|\r\n|6205000203|卡|个人|行内|企业半截|人民币|示例银行||行内|||\r\n|6205000204|卡|个人|\r\n", Encoding.GetEncoding("gb2312"));
+			form = new OldVersionImportForm(true);
+			form.Show();
+			Ui.Click(form, "radioBtnCorporation_Click");
+			Ui.Get<TextBox>(form, "textBoxPath").Text = Ui.Dir + "/bad企业.txt";
+			Assert.Equal(new[] {"文件格式不正确", "导入文本文件(.txt)失败！"}, Ui.Run(Ui.Get<Button>(form, "buttonOK").PerformClick));
+			form.Dispose();
+			Assert.Equal(0, Ui.Count("SELECT count(*) FROM xbft_payee_Corporation WHERE payee_count LIKE '62050002%'"));
+			File.Open(Ui.Dir + "/bad企业.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 		}
 
 		[Fact]
