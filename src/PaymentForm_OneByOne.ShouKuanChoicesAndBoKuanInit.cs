@@ -337,8 +337,8 @@ namespace BatchFileGenerationTools
             {
                 panelBatch.Enabled = true;
                 panelBatch.Visible = true;
-                panelAuthrize_ShouKuan.Enabled = false;
-                panelAuthrize_ShouKuan.Visible = false;
+                panelAuthrize_BoKuan.Enabled = false;
+                panelAuthrize_BoKuan.Visible = false;
 
                 panelAuthrize_ShouKuan.Enabled = false;
                 panelAuthrize_ShouKuan.Visible = false;
@@ -351,8 +351,8 @@ namespace BatchFileGenerationTools
             {
                 panelBatch.Enabled = false;
                 panelBatch.Visible = false;
-                panelAuthrize_ShouKuan.Enabled = false;
-                panelAuthrize_ShouKuan.Visible = false;
+                panelAuthrize_BoKuan.Enabled = false;
+                panelAuthrize_BoKuan.Visible = false;
                 panelAuthrize_ShouKuan.Enabled = true;
                 panelAuthrize_ShouKuan.Visible = true;
                 panelTransbySubCor.Enabled = false;
@@ -362,8 +362,8 @@ namespace BatchFileGenerationTools
             {
                 panelBatch.Enabled = false;
                 panelBatch.Visible = false;
-                panelAuthrize_ShouKuan.Enabled = true;
-                panelAuthrize_ShouKuan.Visible = true;
+                panelAuthrize_BoKuan.Enabled = true;
+                panelAuthrize_BoKuan.Visible = true;
                 panelAuthrize_ShouKuan.Enabled = false;
                 panelAuthrize_ShouKuan.Visible = false;
                 panelTransbySubCor.Enabled = false;
@@ -373,8 +373,8 @@ namespace BatchFileGenerationTools
             {
                 panelBatch.Enabled = false;
                 panelBatch.Visible = false;
-                panelAuthrize_ShouKuan.Enabled = false;
-                panelAuthrize_ShouKuan.Visible = false;
+                panelAuthrize_BoKuan.Enabled = false;
+                panelAuthrize_BoKuan.Visible = false;
                 panelAuthrize_ShouKuan.Enabled = false;
                 panelAuthrize_ShouKuan.Visible = false;
 
