@@ -639,6 +639,7 @@ namespace BatchFileGenerationTools
                 {
                     item.SubItems[columnHeaderReserve.Index].Text = "否";
                 }
+                item.SubItems[columnHeaderClientNO.Index].Text = textBoxClientNO.Text;
                 if (this.checkBoxCallPayee.Checked)
                 {
                     item.SubItems[columnHeaderWhetherCallPayee.Index].Text = "是";

@@ -160,6 +160,8 @@ namespace BatchFileGenerationTools.Tests
 				Assert.True(Ui.Get<Button>(form, "buttonMod").Enabled);
 				Assert.Equal("6201000001/逐笔本行甲", Ui.Get<ComboBox>(form, "comboBoxCount").Text);
 				Set(form, "textBoxAmount", "350.00");
+				// the client number corrected on the line is kept with it
+				Set(form, "textBoxClientNO", "1000000002");
 				Ui.Click(form, "buttonMod_Click");
 				Pick(list, 1);
 				Ui.Click(form, "buttonDel_Click");
@@ -168,6 +170,7 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal(new[] {"1", "P6201000001/逐笔付款方6201000001", "逐笔本行甲", "6201000001", "录入", "本行", "100.50"}, Cells(list.Items[0], 7));
 			Assert.Equal(new[] {"2", "P6201000001/逐笔付款方6201000001", "逐笔本行甲", "6201000001", "选择", "本行", "350.00"}, Cells(list.Items[1], 7));
 			Assert.Equal("行内", list.Items[1].SubItems[10].Text);
+			Assert.Equal("1000000002", list.Items[1].SubItems[12].Text);
 			Assert.Equal("各类型制单总额:450.50元", Ui.Get<Label>(form, "labelTotalMoney").Text);
 			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_payee_Corporation WHERE payee_name = '逐笔他行乙' AND payee_type = 'o' AND TransWay = '大额实时支付' AND payee_bankname = '中国工商银行上海浦东分行/102290000011'"));
 			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_paymentinfor_Corporation WHERE payment_account = 'P6201000002'"));
