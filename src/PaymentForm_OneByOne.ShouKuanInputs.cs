@@ -55,7 +55,7 @@ namespace BatchFileGenerationTools
                 }
 
                 if ((radioBtnRecSel_PanelAuthrize_ShouKuan.Checked == false) &&
-                    (textBoxCountName_PanelAuthrize_ShouKuan.Text == "") && radioBtnPaymentInsert_PanelAuthrize_ShouKuan.Checked == true)
+                    (textBoxCountName_PanelAuthrize_ShouKuan.Text == "") && radioBtnRecInsert_PanelAuthrize_ShouKuan.Checked == true)
                 {
                     GlobalInfo.ShowToolTip("错误", "请输入账户名称！", textBoxCountName_PanelAuthrize_ShouKuan, 3000);
 
@@ -63,7 +63,7 @@ namespace BatchFileGenerationTools
                 }
 
                 if ((radioBtnRecSel_PanelAuthrize_ShouKuan.Checked == false) &&
-                    (textBoxCountAdd_PanelAuthrize_ShouKuan.Text == "")&&radioBtnPaymentInsert_PanelAuthrize_ShouKuan.Checked==true)
+                    (textBoxCountAdd_PanelAuthrize_ShouKuan.Text == "")&&radioBtnRecInsert_PanelAuthrize_ShouKuan.Checked==true)
                 {
                     GlobalInfo.ShowToolTip("错误", "请输入收款账号！", textBoxCountAdd_PanelAuthrize_ShouKuan, 3000);
 
@@ -135,7 +135,7 @@ namespace BatchFileGenerationTools
                 string[] strTemp;
                 // Combo entries use the "account/name" format, so [0] is the account and [1] is
                 // the name. Text with no '/' returns silently, leaving the row unchanged.
-                if (radioBtnPaymentSel_PanelAuthrize_ShouKuan.Checked == true)
+                if (radioBtnRecSel_PanelAuthrize_ShouKuan.Checked == true)
                 {
                     strAction = "选择";
 

@@ -217,6 +217,27 @@ namespace BatchFileGenerationTools.Tests
 					// the voucher number takes digits only
 					Set(form, "textBoxEvouchno" + kind[0], "12a");
 					Assert.Equal("12", Ui.Get<TextBox>(form, "textBoxEvouchno" + kind[0]).Text);
+					if (kind[0] == "_PanelAuthrize_ShouKuan")
+					{
+						// 总公司主动收款: a typed payer with a saved payee picked from the drop-down
+						Pick(list, 0);
+						Press(form, "radioBtnRecSel" + kind[0]);
+						Ui.Click(form, "comboBoxCount_DropDown" + kind[1]);
+						Ui.Get<ComboBox>(form, "comboBoxCount" + kind[0]).SelectedItem = "6202000002/逐笔收款0";
+						Ui.Click(form, "buttonMod_Click" + kind[1]);
+						Assert.Equal(new[] {"1", "P6202000001/逐笔付款方6202000001", "逐笔收款0", "6202000002", "选择"}, Cells(list.Items[0], 5));
+						// a payer picked from the drop-down with a typed payee, which must have a name
+						Pick(list, 1);
+						Press(form, "radioBtnPaymentSel" + kind[0]);
+						Ui.Click(form, "comboBoxPaymentAcName_DropDown" + kind[1]);
+						Ui.Get<ComboBox>(form, "comboBoxPaymentAcName" + kind[0]).SelectedItem = "P6202000001/逐笔付款方6202000001";
+						Set(form, "textBoxCountName" + kind[0], "");
+						Ui.Click(form, "buttonMod_Click" + kind[1]);
+						Assert.Equal("请输入账户名称！", Ui.ToolTipText());
+						Set(form, "textBoxCountName" + kind[0], "逐笔收款0改");
+						Ui.Click(form, "buttonMod_Click" + kind[1]);
+						Assert.Equal(new[] {"2", "P6202000001/逐笔付款方6202000001", "逐笔收款0改", "6202000003", "录入"}, Cells(list.Items[1], 5));
+					}
 				}
 				Kind(form, 3);
 				SubCorLine(form, "6202000009/逐笔本行丙", "0");
