@@ -217,8 +217,8 @@ namespace BatchFileGenerationTools
                         return;
                     }
                     //以下部分处理授权 改变：从xbft表中查找将授权账户和账号查找出来
-                    string strAuthorize_name = textBoxPaymentACName_PanelAuthrize_BoKuan.Text.Trim();
-                    string strAuthorize_account = textBoxPaymentAccount_PanelAuthrize_BoKuan.Text.Trim();
+                    string strAuthorize_name = textBoxPaymentACName_PanelAuthrize_ShouKuan.Text.Trim();
+                    string strAuthorize_account = textBoxPaymentAccount_PanelAuthrize_ShouKuan.Text.Trim();
                     string sql =
                     string.Format(
                         "SELECT * FROM xbft_paymentinfor_Corporation WHERE payment_name = '{0}' AND payment_account = '{1}' ", strTemp[1].Replace("'", "''"), strTemp[0].Replace("'", "''"));

@@ -237,6 +237,14 @@ namespace BatchFileGenerationTools.Tests
 						Set(form, "textBoxCountName" + kind[0], "逐笔收款0改");
 						Ui.Click(form, "buttonMod_Click" + kind[1]);
 						Assert.Equal(new[] {"2", "P6202000001/逐笔付款方6202000001", "逐笔收款0改", "6202000003", "录入"}, Cells(list.Items[1], 5));
+						// a typed payer renamed on a line is stored as typed when the line is modified again
+						Press(form, "radioBtnPaymentInsert" + kind[0]);
+						Pick(list, 0);
+						Set(form, "textBoxPaymentACName" + kind[0], "逐笔改付款方");
+						Ui.Click(form, "buttonMod_Click" + kind[1]);
+						Ui.Click(form, "buttonMod_Click" + kind[1]);
+						Assert.Equal("P6202000001/逐笔改付款方", list.Items[0].SubItems[1].Text);
+						Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_paymentinfor_Corporation WHERE payment_name = '逐笔改付款方' AND payment_account = 'P6202000001' AND payment_WhetherAuthorize = '是'"));
 					}
 				}
 				Kind(form, 3);
