@@ -249,6 +249,11 @@ namespace BatchFileGenerationTools
                     item.SubItems[1].Text = this.comboBoxPaymentAcName_FeiYongBaoXiao.Text.Split('/')[0];
                     item.SubItems[2].Text = this.comboBoxPaymentAcName_FeiYongBaoXiao.Text.Split('/')[1];
                 }
+                else if (this.radioBtnPaymentInsert_FeiYongBaoXiao.Checked)
+                {
+                    item.SubItems[1].Text = this.textBoxPaymentACName_FeiYongBaoXiao.Text;
+                    item.SubItems[2].Text = this.textBoxPaymentACName_FeiYongBaoXiao.Text;
+                }
 
 
                 item.SubItems[3].Text = payeeInfor.m_strPayeeCount;

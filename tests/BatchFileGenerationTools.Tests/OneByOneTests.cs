@@ -217,6 +217,14 @@ namespace BatchFileGenerationTools.Tests
 					// the voucher number takes digits only
 					Set(form, "textBoxEvouchno" + kind[0], "12a");
 					Assert.Equal("12", Ui.Get<TextBox>(form, "textBoxEvouchno" + kind[0]).Text);
+					if (kind[0] == "_FeiYongBaoXiao")
+					{
+						// a payer typed anew on a line replaces the line's payer
+						Pick(list, 0);
+						Set(form, "textBoxPaymentACName" + kind[0], "逐笔改付款方");
+						Ui.Click(form, "buttonMod_Click" + kind[1]);
+						Assert.Equal("逐笔改付款方", list.Items[0].SubItems[2].Text);
+					}
 					if (kind[0] == "_PanelAuthrize_ShouKuan")
 					{
 						// 总公司主动收款: a typed payer with a saved payee picked from the drop-down
