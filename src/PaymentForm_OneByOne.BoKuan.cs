@@ -463,8 +463,8 @@ namespace BatchFileGenerationTools
                 string cntrtp = "对公活期";
                 string name, count, options, outsiee = "";
 
-                // This branch follows payeeType, while the add handler follows the radio button.
-                if (payeeType == GlobalInfo.SelectType.Select)
+                // Like the add handler, this branch follows the payee radio button.
+                if (radioBtnRecSel_PanelAuthrize_BoKuan.Checked)
                 {
                     options = "选择";
                     string[] arr = comboBoxCount_PanelAuthrize_BoKuan.Text.Split(new char[] { '/' });

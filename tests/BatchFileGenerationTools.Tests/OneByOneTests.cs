@@ -217,6 +217,16 @@ namespace BatchFileGenerationTools.Tests
 					// the voucher number takes digits only
 					Set(form, "textBoxEvouchno" + kind[0], "12a");
 					Assert.Equal("12", Ui.Get<TextBox>(form, "textBoxEvouchno" + kind[0]).Text);
+					if (kind[0] == "_PanelAuthrize_BoKuan")
+					{
+						// 总公司拨款: a saved payer picked for a line whose payee is typed
+						Pick(list, 1);
+						Press(form, "radioBtnPaymentSel" + kind[0]);
+						Ui.Click(form, "comboBoxPaymentAcName_DropDown" + kind[1]);
+						Ui.Get<ComboBox>(form, "comboBoxPaymentAcName" + kind[0]).SelectedItem = "P6202001001/逐笔付款方6202001001";
+						Ui.Click(form, "buttonMod_Click" + kind[1]);
+						Assert.Equal(new[] {"2", "P6202001001/逐笔付款方6202001001", "逐笔收款1", "6202001003", "录入"}, Cells(list.Items[1], 5));
+					}
 					if (kind[0] == "_FeiYongBaoXiao")
 					{
 						// a payer typed anew on a line replaces the line's payer
