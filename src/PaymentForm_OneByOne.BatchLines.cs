@@ -44,19 +44,19 @@ namespace BatchFileGenerationTools
                     Global.GlobalInfo.ShowToolTip("错误", "请输入付款账号！", textBoxPaymentAccount, 3000);
                     return;
                 }
-                if (payeeType == Global.GlobalInfo.SelectType.Select && comboBoxCount.Text == "")
+                if (radioButtonSel.Checked && comboBoxCount.Text == "")
                 {
                     Global.GlobalInfo.ShowToolTip("错误", "请选择一个收款账号！", comboBoxCount, 3000);
                     return;
                 }
                 // A payee name and account are only required when the insert radio button is
-                // checked as well.
-                if (payeeType == Global.GlobalInfo.SelectType.Insert && textBoxCountName.Text == "" && radioButtonInsert.Checked)
+                // checked.
+                if (radioButtonInsert.Checked && textBoxCountName.Text == "")
                 {
                     Global.GlobalInfo.ShowToolTip("错误", "请输入账户名称！", textBoxCountName, 3000);
                     return;
                 }
-                if (payeeType == Global.GlobalInfo.SelectType.Insert && textBoxCountAdd.Text == "" && radioButtonInsert.Checked)
+                if (radioButtonInsert.Checked && textBoxCountAdd.Text == "")
                 {
                     Global.GlobalInfo.ShowToolTip("错误", "请输入收款账号！", textBoxCountAdd, 3000);
                     return;
@@ -378,18 +378,17 @@ namespace BatchFileGenerationTools
         {
             try
             {
-                if (payeeType == Global.GlobalInfo.SelectType.Select && comboBoxCount.Text == "")
+                if (radioButtonSel.Checked && comboBoxCount.Text == "")
                 {
                     Global.GlobalInfo.ShowToolTip("错误", "请选择一个收款账号！", comboBoxCount, 3000);
                     return;
                 }
-                // Unlike adding, this check does not also require radioButtonInsert to be checked.
-                if (payeeType == Global.GlobalInfo.SelectType.Insert && textBoxCountName.Text == "")
+                if (radioButtonInsert.Checked && textBoxCountName.Text == "")
                 {
                     Global.GlobalInfo.ShowToolTip("错误", "请输入账户名称！", textBoxCountName, 3000);
                     return;
                 }
-                if (payeeType == Global.GlobalInfo.SelectType.Insert && textBoxCountAdd.Text == "")
+                if (radioButtonInsert.Checked && textBoxCountAdd.Text == "")
                 {
                     Global.GlobalInfo.ShowToolTip("错误", "请输入收款账号！", textBoxCountAdd, 3000);
                     return;

@@ -165,6 +165,18 @@ namespace BatchFileGenerationTools.Tests
 				Ui.Click(form, "buttonMod_Click");
 				Pick(list, 1);
 				Ui.Click(form, "buttonDel_Click");
+
+				// a typed payee must have a name, whichever payer radio was clicked last
+				Pick(list, 0);
+				Press(form, "radioBtnPaymentInsert");
+				Press(form, "radioBtnPaymentSel");
+				Set(form, "textBoxCountName", "");
+				Ui.ToolTipText();
+				Ui.Click(form, "buttonMod_Click");
+				Assert.Equal("请输入账户名称！", Ui.ToolTipText());
+				list.SelectedItems.Clear();
+				Ui.Click(form, "buttonAdd_Click");
+				Assert.Equal("请输入账户名称！", Ui.ToolTipText());
 			});
 			Assert.Equal(2, list.Items.Count);
 			Assert.Equal(new[] {"1", "P6201000001/逐笔付款方6201000001", "逐笔本行甲", "6201000001", "录入", "本行", "100.50"}, Cells(list.Items[0], 7));
