@@ -1025,11 +1025,14 @@ namespace BatchFileGenerationTools
 
                 foreach (ListViewItem item in listViewExDev.Items)
                 {
-                    // strExpressurgent is never reset inside the loop. Once a row says "是", it and
-                    // every later row carry bookflag 1.
+                    // bookflag is 1 only for a row that says "是" in column 11, 0 for the others.
                     if (item.SubItems[11].Text == "是")
                     {
                         strExpressurgent = "1";
+                    }
+                    else
+                    {
+                        strExpressurgent = "0";
                     }
                     scjsaccount.Clear();
                     // Column 1 must hold "account/name". Without a '/', index 1 does not exist and
@@ -1153,6 +1156,10 @@ namespace BatchFileGenerationTools
                     if (item.SubItems[11].Text == "是")
                     {
                         strExpressurgent = "1";
+                    }
+                    else
+                    {
+                        strExpressurgent = "0";
                     }
                     scjsaccount.Clear();
                     scjsaccount.AddRange(item.SubItems[1].Text.Split('/'));
@@ -1303,6 +1310,10 @@ namespace BatchFileGenerationTools
                     {
                         strExpressurgent = "1";
                     }
+                    else
+                    {
+                        strExpressurgent = "0";
+                    }
                     scjsaccount.Clear();
                     scjsaccount.AddRange(item.SubItems[1].Text.Split('/'));
                     string strfkinfo1 = scjsaccount[0];
@@ -1407,6 +1418,10 @@ namespace BatchFileGenerationTools
                     if (item.SubItems[11].Text == "是")
                     {
                         strExpressurgent = "1";
+                    }
+                    else
+                    {
+                        strExpressurgent = "0";
                     }
                     scjsaccount.Clear();
                     scjsaccount.AddRange(item.SubItems[1].Text.Split('/'));

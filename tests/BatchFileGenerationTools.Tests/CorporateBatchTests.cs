@@ -128,7 +128,7 @@ namespace BatchFileGenerationTools.Tests
 			string bank = "中国工商银行上海浦东分行";
 			return new[] {
 				new[] {"FILETYPE", "1"}, new[] {"TOAM", "30599.99"}, new[] {"COUT", "3"}, h,
-				Rec(h, "ordertype", "2", "custid", "8001", "bookflag", "0", "payeracct", p[0], "payername", p[1], "payeramt", "30000.00",
+				Rec(h, "ordertype", "2", "custid", "8001", "bookflag", "1", "payeracct", p[0], "payername", p[1], "payeramt", "30000.00",
 					"payeeacct", "2002" + tag, "payeename", "乙公司" + tag, "payeebranchname", bank, "payeecurr", "01", "pathcode", "11",
 					"infoinputacctflag", "0", "bnkcode", "102290000011&" + bank),
 				Rec(h, "ordertype", "1", "custid", "8001", "bookflag", "0", "payeracct", p[0], "payername", p[1], "payeramt", "99.99",
@@ -150,7 +150,10 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Empty(Add(form, "1200.50", 0));
 			PickPayer(form, payer);
 			Typed(form, "乙公司" + tag, "2002" + tag, false);
+			// Only this line is booked (是否预约, hidden in the designer); the lines after it are not.
+			C<CheckBox>(form, "checkBoxReserve").Checked = true;
 			Assert.Empty(Add(form, "30000", 1));
+			C<CheckBox>(form, "checkBoxReserve").Checked = false;
 			PickPayer(form, payer);
 			Stored(form, "1001" + tag + "/甲公司" + tag);
 			Assert.Empty(Add(form, "88.8", 2));
@@ -177,7 +180,7 @@ namespace BatchFileGenerationTools.Tests
 			ListView list = C<ListView>(form, "listViewExDev");
 			string bank = "中国工商银行上海浦东分行/102290000011";
 			Assert.Equal(new[] {
-				new[] {"1", payer, "乙公司" + tag, "2002" + tag, "录入", "他行", "30000.00", "服务费", bank, "", "网银互联", "否", "8001", ""},
+				new[] {"1", payer, "乙公司" + tag, "2002" + tag, "录入", "他行", "30000.00", "服务费", bank, "", "网银互联", "是", "8001", ""},
 				new[] {"2", payer, "甲公司" + tag, "1001" + tag, "选择", "本行", "99.99", "工程款", "示范行", "对公账户", "行内", "否", "8001", ""},
 				new[] {"3", payer, "乙公司" + tag, "2002" + tag, "选择", "他行", "500.00", "租金", bank, "", "网银互联", "否", "8001", ""}},
 				list.Items.Cast<ListViewItem>().Select(Ui.Cells).ToArray());
@@ -208,7 +211,7 @@ namespace BatchFileGenerationTools.Tests
 				new[] {"hdata_type", "hdata_count", "hdata_amount", "hdata_note", "hdata_files"}.Select(c => hdata[c].ToString()).ToArray());
 			var details = GlobalInfo.dbOper.ExecuteDataSet("SELECT * FROM xbft_hd_TransRecord WHERE filetime_batchnum = @0 ORDER BY Record_id", hdata["hdata_time"] + "_" + batch).Tables[0];
 			Assert.Equal(new[] {
-				new[] {payer, "乙公司" + tag, "2002" + tag, "", "30000.00", "服务费", "中国工商银行上海浦东分行/102290000011", "网银互联", "", "否", "8001"},
+				new[] {payer, "乙公司" + tag, "2002" + tag, "", "30000.00", "服务费", "中国工商银行上海浦东分行/102290000011", "网银互联", "", "是", "8001"},
 				new[] {payer, "甲公司" + tag, "1001" + tag, "对公账户", "99.99", "工程款", "示范行", "行内", "", "否", "8001"},
 				new[] {payer, "乙公司" + tag, "2002" + tag, "", "500.00", "租金", "中国工商银行上海浦东分行/102290000011", "网银互联", "", "否", "8001"}},
 				details.Rows.Cast<System.Data.DataRow>().Select(r => new[] {"PaymentAC", "PayeeName", "PayeeAC", "PayeeType", "Amount", "use", "BankName", "TransWay", "PayeePhone", "WhetherReserve", "ClientNO"}.Select(c => r[c].ToString()).ToArray()).ToArray());
