@@ -1269,8 +1269,8 @@ namespace BatchFileGenerationTools
 
         /// <summary>
         /// Same layout as the one-argument version, but it keeps only rows whose bank-type text
-        /// equals strBankType, for the split files. TOAM and COUT are computed over all rows before
-        /// the filter, and m_FileInfo is not updated.
+        /// equals strBankType, for the split files. TOAM and COUT cover only those rows, and
+        /// m_FileInfo is not updated.
         /// </summary>
         public ArrayList GetDataList_Corporation_Batch(string strType,string strBankType)
         {
@@ -1282,12 +1282,13 @@ namespace BatchFileGenerationTools
                 double dmoney = 0.00;
                 foreach (ListViewItem item in listViewExDev.Items)
                 {
+                    if (item.SubItems[5].Text != strBankType) continue;
                     dmoney += Convert.ToDouble(item.SubItems[6].Text);
                 }
                 string strmoney = string.Format("{0:F}", dmoney);
                 list.Add(new string[] { "TOAM", strmoney });
        
-                string strpeople = string.Format("{0:D}", listViewExDev.Items.Count);
+                string strpeople = string.Format("{0:D}", GetTypeCount(strBankType));
                 list.Add(new string[] { "COUT", strpeople });
           
                 //转账
@@ -1393,12 +1394,13 @@ namespace BatchFileGenerationTools
                 double dmoney = 0.00;
                 foreach (ListViewItem item in listViewExDev.Items)
                 {
+                    if (item.SubItems[5].Text != strBankType) continue;
                     dmoney += Convert.ToDouble(item.SubItems[6].Text);
                 }
                 string strmoney = string.Format("TOAM:{0:F}", dmoney);
                 list.Add(strmoney);
             
-                string strpeople = string.Format("COUT:{0:D}", listViewExDev.Items.Count);
+                string strpeople = string.Format("COUT:{0:D}", GetTypeCount(strBankType));
               
                 list.Add(strpeople);
                 list.Add("--------------------------------------------------------");

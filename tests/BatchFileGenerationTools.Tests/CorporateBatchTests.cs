@@ -91,8 +91,8 @@ namespace BatchFileGenerationTools.Tests
 			list.Items[index].Selected = true;
 		}
 
-		// 生成文件 with the dialog filled in as the user would: folder, name, txt or xls, then OK.
-		static List<string> MakeFile(PaymentForm form, string dir, string name, bool bExcel)
+		// 生成文件 with the dialog filled in as the user would: folder, name, txt or xls, one file or split by bank, then OK.
+		static List<string> MakeFile(PaymentForm form, string dir, string name, bool bExcel, bool bSplit = false)
 		{
 			Directory.CreateDirectory(dir);
 			return Ui.Run(() => Ui.Click(form, "buttonMakeFile_Click"), (Action<Form>)(f =>
@@ -100,6 +100,7 @@ namespace BatchFileGenerationTools.Tests
 				C<TextBox>(f, "textBoxPath").Text = dir;
 				C<TextBox>(f, "textBoxFileName").Text = name;
 				C<RadioButton>(f, bExcel ? "radioButtonExcel" : "radioButtonTxt").Checked = true;
+				C<RadioButton>(f, bSplit ? "radioButtonSplit" : "radioButtonAll").Checked = true;
 				f.BeginInvoke((Action)delegate
 				{
 					C<Button>(f, "buttonOK").PerformClick();
@@ -193,6 +194,9 @@ namespace BatchFileGenerationTools.Tests
 			PaymentForm form = MakeLines();
 			string dir = Path.Combine(Ui.Dir, "out" + tag), name = "对公" + tag.Substring(4);
 			List<string> messages = MakeFile(form, dir, name, false);
+			// 分别生成 (the split choice, hidden in the designer): one file per bank type, each with the total, count and booking flags of its own lines.
+			string dirSplit = Path.Combine(Ui.Dir, "split" + tag);
+			Assert.Contains("生成成功", MakeFile(form, dirSplit, name, false, true).Single());
 			form.Dispose();
 
 			string file = Directory.GetFiles(dir).Single();
@@ -205,6 +209,10 @@ namespace BatchFileGenerationTools.Tests
 			byte[] content = File.ReadAllBytes(file);
 			Assert.Equal(Encoding.GetEncoding("gb2312").GetBytes(text), content);
 			Assert.Equal(content, File.ReadAllBytes(Path.Combine(Ui.Dir, "data", name + "_" + batch + "0.txt")));
+			Func<string, string, string[][], string> Split = (toam, cout, recs) => string.Join(Environment.NewLine, new[] {"FILETYPE:1", "TOAM:" + toam, "COUT:" + cout, new string('-', 56)}
+				.Concat(new[] {rows[3]}.Concat(recs).Select(r => string.Join("|", r) + "|")));
+			Assert.Equal(Split("30500.00", "2", new[] {rows[4], rows[6]}), File.ReadAllText(Directory.GetFiles(dirSplit, name + "_他行*.txt").Single(), Encoding.GetEncoding("gb2312")));
+			Assert.Equal(Split("99.99", "1", new[] {rows[5]}), File.ReadAllText(Directory.GetFiles(dirSplit, name + "_本行*.txt").Single(), Encoding.GetEncoding("gb2312")));
 
 			var hdata = GlobalInfo.dbOper.ExecuteDataSet("SELECT * FROM xbft_hdata WHERE batch_num = @0", batch).Tables[0].Rows.Cast<System.Data.DataRow>().Single();
 			Assert.Equal(new object[] {"pPublic", "3", "30599.99", "对公批量转账", name + "_" + batch + "0.txt"},
