@@ -359,6 +359,7 @@ namespace BatchFileGenerationTools
                         {
                             MessageBox.Show("生成文件失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             DialogResult = DialogResult.None;
+                            return;
                         }
                         strBankTypeBenHangFullFileName = appPath + strFileAllName + "_本行" + strBatchNum + strFiles + strFileFormat;
                         System.IO.File.Copy(strBankTypeBenHangFileName, strBankTypeBenHangFullFileName, true);
@@ -372,6 +373,7 @@ namespace BatchFileGenerationTools
                         {
                             MessageBox.Show("生成文件失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             DialogResult = DialogResult.None;
+                            return;
                         }
                         strBankTypeBenHangFullFileName = appPath + strFileAllName + "_他行" + strBatchNum + strFiles + strFileFormat;
                         System.IO.File.Copy(strBankTypeTaHangFileName, strBankTypeBenHangFullFileName, true);
@@ -434,6 +436,7 @@ namespace BatchFileGenerationTools
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                DialogResult = DialogResult.None;
             }
         }
 

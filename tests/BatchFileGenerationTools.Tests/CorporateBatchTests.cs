@@ -91,6 +91,9 @@ namespace BatchFileGenerationTools.Tests
 			list.Items[index].Selected = true;
 		}
 
+		// How the file dialog was left by its OK button: None keeps it open for the user to correct.
+		static DialogResult okResult;
+
 		// 生成文件 with the dialog filled in as the user would: folder, name, txt or xls, one file or split by bank, then OK.
 		static List<string> MakeFile(PaymentForm form, string dir, string name, bool bExcel, bool bSplit = false)
 		{
@@ -104,6 +107,7 @@ namespace BatchFileGenerationTools.Tests
 				f.BeginInvoke((Action)delegate
 				{
 					C<Button>(f, "buttonOK").PerformClick();
+					okResult = f.DialogResult;
 					if(f.Visible)
 						f.DialogResult = DialogResult.Cancel;
 				});
@@ -273,10 +277,12 @@ namespace BatchFileGenerationTools.Tests
 			PaymentForm form = MakeLines();
 			string template = Path.Combine(Ui.Dir, "Template", "企业批量制单文件.xls"), name = "失败" + tag.Substring(4);
 			File.Move(template, template + ".away");
-			List<string> messages;
+			List<string> messages, split;
 			try
 			{
 				messages = MakeFile(form, Path.Combine(Ui.Dir, "bad" + tag), name, true);
+				// Split by bank: the first file that fails ends the work, as with one file.
+				split = MakeFile(form, Path.Combine(Ui.Dir, "bad" + tag), name, true, true);
 			}
 			finally
 			{
@@ -284,6 +290,22 @@ namespace BatchFileGenerationTools.Tests
 			}
 			form.Dispose();
 			Assert.Equal(new[] {"指定路径的Excel模板文件不存在！导出文件失败！", "生成文件失败！"}, messages);
+			Assert.Equal(messages, split);
+			Assert.Equal(DialogResult.None, okResult);
+			Assert.Equal(0, Ui.Count("SELECT count(*) FROM xbft_hdata WHERE hdata_files LIKE '" + name + "%'"));
+
+			// A stored payee whose bank is not in the bank list: generation throws, and the dialog stays open.
+			StorePayer();
+			GlobalInfo.dbOper.ExecuteNonQuery("INSERT INTO xbft_payee_Corporation (payee_id, payee_name, payee_type, payee_cytano_type, payee_count, payee_bankname, TransWay, WhetherCorporation, grp_id) VALUES (@0, @1, 'c', 'p', @2, @3, '行内', '企业', '00000')",
+				GlobalInfo.GetIDMaxNum(GlobalInfo.xbft_payee), "无行公司" + tag, "7007" + tag, "无此银行" + tag);
+			form = Open();
+			PickPayer(form, payer);
+			Stored(form, "7007" + tag + "/无行公司" + tag);
+			Assert.Empty(Add(form, "10.00", 0));
+			messages = MakeFile(form, Path.Combine(Ui.Dir, "bad" + tag), name, false);
+			form.Dispose();
+			Assert.DoesNotContain(messages, m => m.Contains("生成成功"));
+			Assert.Equal(DialogResult.None, okResult);
 			Assert.Equal(0, Ui.Count("SELECT count(*) FROM xbft_hdata WHERE hdata_files LIKE '" + name + "%'"));
 		}
 
