@@ -1285,6 +1285,7 @@ namespace BatchFileGenerationTools
                 }
 
                 item.SubItems[this.columnHeaderRout.Index].Text = strucPayee.m_strBankRout;
+                item.SubItems[this.columnHeaderClientNO.Index].Text = this.textBoxClientNO.Text;
 
                 //根据是否选择手机号，来判断是否加载手机号列
                 if (listViewExDev.Columns.Contains(this.columnPhoneNum))

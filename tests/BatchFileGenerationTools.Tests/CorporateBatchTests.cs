@@ -136,7 +136,7 @@ namespace BatchFileGenerationTools.Tests
 				Rec(h, "ordertype", "2", "custid", "8001", "bookflag", "1", "payeracct", p[0], "payername", p[1], "payeramt", "30000.00",
 					"payeeacct", "2002" + tag, "payeename", "乙公司" + tag, "payeebranchname", bank, "payeecurr", "01", "pathcode", "11",
 					"infoinputacctflag", "0", "bnkcode", "102290000011&" + bank),
-				Rec(h, "ordertype", "1", "custid", "8001", "bookflag", "0", "payeracct", p[0], "payername", p[1], "payeramt", "99.99",
+				Rec(h, "ordertype", "1", "custid", "8002", "bookflag", "0", "payeracct", p[0], "payername", p[1], "payeramt", "99.99",
 					"payeeacct", "1001" + tag, "payeename", "甲公司" + tag, "payeecurr", "01", "infoinputacctflag", "0", "bnkcode", "305100000001&示范行"),
 				Rec(h, "ordertype", "2", "custid", "8001", "bookflag", "0", "payeracct", p[0], "payername", p[1], "payeramt", "500.00",
 					"payeeacct", "2002" + tag, "payeename", "乙公司" + tag, "payeebranchname", bank, "payeecurr", "01", "pathcode", "11",
@@ -170,6 +170,8 @@ namespace BatchFileGenerationTools.Tests
 			Assert.Equal("88.80", C<TextBox>(form, "textBoxAmount").Text);
 			C<TextBox>(form, "textBoxAmount").Text = "99.99";
 			Assert.Equal("玖拾玖元玖角玖分", C<TextBox>(form, "textBoxAmountInWords").Text);
+			Assert.Equal("8001", C<TextBox>(form, "textBoxClientNO").Text);
+			C<TextBox>(form, "textBoxClientNO").Text = "8002";
 			Assert.Empty(Ui.Run(() => Ui.Click(form, "buttonMod_Click")));
 			// A 录入 row needs a second click: the first switches the form to 录入, which clears the selection.
 			Select(form, 0);
@@ -186,7 +188,7 @@ namespace BatchFileGenerationTools.Tests
 			string bank = "中国工商银行上海浦东分行/102290000011";
 			Assert.Equal(new[] {
 				new[] {"1", payer, "乙公司" + tag, "2002" + tag, "录入", "他行", "30000.00", "服务费", bank, "", "网银互联", "是", "8001", ""},
-				new[] {"2", payer, "甲公司" + tag, "1001" + tag, "选择", "本行", "99.99", "工程款", "示范行", "对公账户", "行内", "否", "8001", ""},
+				new[] {"2", payer, "甲公司" + tag, "1001" + tag, "选择", "本行", "99.99", "工程款", "示范行", "对公账户", "行内", "否", "8002", ""},
 				new[] {"3", payer, "乙公司" + tag, "2002" + tag, "选择", "他行", "500.00", "租金", bank, "", "网银互联", "否", "8001", ""}},
 				list.Items.Cast<ListViewItem>().Select(Ui.Cells).ToArray());
 			form.Dispose();
@@ -224,7 +226,7 @@ namespace BatchFileGenerationTools.Tests
 			var details = GlobalInfo.dbOper.ExecuteDataSet("SELECT * FROM xbft_hd_TransRecord WHERE filetime_batchnum = @0 ORDER BY Record_id", hdata["hdata_time"] + "_" + batch).Tables[0];
 			Assert.Equal(new[] {
 				new[] {payer, "乙公司" + tag, "2002" + tag, "", "30000.00", "服务费", "中国工商银行上海浦东分行/102290000011", "网银互联", "", "是", "8001"},
-				new[] {payer, "甲公司" + tag, "1001" + tag, "对公账户", "99.99", "工程款", "示范行", "行内", "", "否", "8001"},
+				new[] {payer, "甲公司" + tag, "1001" + tag, "对公账户", "99.99", "工程款", "示范行", "行内", "", "否", "8002"},
 				new[] {payer, "乙公司" + tag, "2002" + tag, "", "500.00", "租金", "中国工商银行上海浦东分行/102290000011", "网银互联", "", "否", "8001"}},
 				details.Rows.Cast<System.Data.DataRow>().Select(r => new[] {"PaymentAC", "PayeeName", "PayeeAC", "PayeeType", "Amount", "use", "BankName", "TransWay", "PayeePhone", "WhetherReserve", "ClientNO"}.Select(c => r[c].ToString()).ToArray()).ToArray());
 		}
