@@ -571,7 +571,7 @@ namespace BatchFileGenerationTools
                     }
 
                     if ((useType == GlobalInfo.UseType.费用报销) &&
-                        Decimal.Parse(strAmount) >= new decimal(50000) && IsUseLimited(useType, comboBoxUseType.Text))
+                        Decimal.Parse(strAmount) >= new decimal(50000) && IsUseLimited(useType, strUseType))
                     {
                         GlobalInfo.ShowToolTip("错误", "部分转账用途，金额不能大于等于50000元人民币！", this.textBoxAmount, 3000);
                         item.Selected = true;

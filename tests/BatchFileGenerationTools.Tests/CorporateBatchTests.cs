@@ -389,6 +389,18 @@ namespace BatchFileGenerationTools.Tests
 			Ui.Click(form, "buttonReset_Click");
 			Assert.Equal(14, C<ListView>(form, "listViewExDev").Columns.Count);
 			form.Dispose();
+
+			// 费用报销: on 生成文件 each line's 50000 limit follows that line's use, not the use the box shows then.
+			form = new PaymentForm(GlobalInfo.UseType.费用报销);
+			Ui.Run(form.Show);
+			PickPayer(form, payer);
+			Typed(form, "戊公司" + tag, "6006" + tag, true);
+			Assert.Empty(Add(form, "60000", 0));	// 差旅费, free of the limit
+			C<ComboBox>(form, "comboBoxUseType").SelectedIndex = 1;	// 办公费
+			Ui.ToolTipText();
+			Ui.Run(() => Ui.Click(form, "buttonMakeFile_Click"));
+			Assert.Equal("", Ui.ToolTipText());
+			form.Dispose();
 		}
 	}
 }
