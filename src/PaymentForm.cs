@@ -648,20 +648,20 @@ namespace BatchFileGenerationTools
                     return;
                 }
 
-                if (payeeType == GlobalInfo.SelectType.Select && this.comboBoxCount.Text == "")
+                if (radioButtonSel.Checked && this.comboBoxCount.Text == "")
                 {
                     GlobalInfo.ShowToolTip("错误", "请选择一个收款账号！", this.comboBoxCount, 3000);
                     return;
                 }
 
-                if (payeeType == GlobalInfo.SelectType.Insert && this.textBoxCountName.Text == ""
+                if (this.textBoxCountName.Text == ""
                     && radioButtonInsert.Checked)
                 {
                     GlobalInfo.ShowToolTip("错误", "请输入账户名称！", this.textBoxCountName, 3000);
                     return;
                 }
 
-                if (payeeType == GlobalInfo.SelectType.Insert && this.textBoxCountAdd.Text == ""
+                if (this.textBoxCountAdd.Text == ""
                     && radioButtonInsert.Checked)
                 {
                     GlobalInfo.ShowToolTip("错误", "请输入收款账号！", this.textBoxCountAdd, 3000);
@@ -1013,20 +1013,20 @@ namespace BatchFileGenerationTools
                     return;
                 }
 
-                if (payeeType == GlobalInfo.SelectType.Select && this.comboBoxCount.Text == "")
+                if (radioButtonSel.Checked && this.comboBoxCount.Text == "")
                 {
                     GlobalInfo.ShowToolTip("错误", "请选择一个收款账号！", this.comboBoxCount, 3000);
                     return;
                 }
 
-                if (payeeType == GlobalInfo.SelectType.Insert && this.textBoxCountName.Text == ""
+                if (this.textBoxCountName.Text == ""
                     && radioButtonInsert.Checked)
                 {
                     GlobalInfo.ShowToolTip("错误", "请输入账户名称！", this.textBoxCountName, 3000);
                     return;
                 }
 
-                if (payeeType == GlobalInfo.SelectType.Insert && this.textBoxCountAdd.Text == ""
+                if (this.textBoxCountAdd.Text == ""
                     && radioButtonInsert.Checked)
                 {
                     GlobalInfo.ShowToolTip("错误", "请输入收款账号！", this.textBoxCountAdd, 3000);
@@ -2188,9 +2188,8 @@ namespace BatchFileGenerationTools
                 labelPaymentAccount.Visible = false;
                 textBoxPaymentAccount.Visible = false;
 
-                // payeeType is also written by radioButtonSel_CheckedChanged; whichever payer or
-                // payee radio changed last decides it, and buttonAdd and buttonMod read it to
-                // decide which payee inputs are required.
+                // payeeType is also written by radioButtonSel_CheckedChanged; buttonAdd and
+                // buttonMod read the payee radios to decide which payee inputs are required.
                 payeeType = GlobalInfo.SelectType.Select;
                 groupBoxCYTANO.Visible = false;
                 buttonQueryPayment.Visible = true;

@@ -338,6 +338,18 @@ namespace BatchFileGenerationTools.Tests
 			form.Dispose();
 			Assert.Equal(1, Ui.Count("SELECT count(*) FROM xbft_payee_Corporation WHERE payee_count = '4004" + tag
 				+ "' AND payee_bankname = '中国银行上海浦东分行/104290000011' AND payee_phone = '13800138000'"));
+
+			// A typed payee stays typed when the payer is switched to 选择 after it.
+			form = Open();
+			Ui.Click(form, "radioBtnPaymentInsert_Click");
+			Typed(form, "己公司" + tag, "8008" + tag, true);
+			Ui.Click(form, "radioBtnPaymentSel_Click");
+			PickPayer(form, "6227" + tag + "/录入付款" + tag);
+			Ui.ToolTipText();
+			Assert.Empty(Add(form, "30.00", 0));
+			Assert.Equal("", Ui.ToolTipText());
+			Assert.Equal("己公司" + tag, C<ListView>(form, "listViewExDev").Items.Cast<ListViewItem>().Single().SubItems[2].Text);
+			form.Dispose();
 		}
 
 		[Fact]
