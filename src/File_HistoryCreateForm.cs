@@ -205,12 +205,14 @@ namespace BatchFileGenerationTools
                     {
                         MessageBox.Show("生成文件失败！", "错误",MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.DialogResult = DialogResult.None;
+                        return;
                     }
                     strNameOut = strName + "_他行" + strBatchNum + strType + strUrlEnd;
                     if (!GlobalInfo.GenFile(GetDataList("他行"), strNameOut, this.fileType, ntype))
                     {
                         MessageBox.Show("生成文件失败！", "错误",MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.DialogResult = DialogResult.None;
+                        return;
                     }
                     //把本行文件复制到路径下
                     strResourcesPath = desFile + strRelationName + "_本行" + strBatchNum + strType + strUrlEnd;
@@ -376,10 +378,10 @@ namespace BatchFileGenerationTools
             return All;
 		}
         /// <summary>
-        /// Overload for the typed transfer formats (ntype 2 or 12). The argument is ignored, so
-        /// "本行" and "他行" get the same rows. Each row is nine strings taken from columns 1, 3, 4, 2,
-        /// 5, 6, 8, 7, 9 in that order; column 5 is reformatted to two decimals. No header row is
-        /// added, unlike the parameterless overload.
+        /// Overload for the typed transfer formats (ntype 2 or 12). "本行" or "他行" keeps the rows of
+        /// that bank type (汇路 行内 is the own bank), null keeps all. Each row is nine strings taken
+        /// from columns 1, 3, 4, 2, 5, 6, 8, 7, 9 in that order; column 5 is reformatted to two
+        /// decimals. No header row is added, unlike the parameterless overload.
         /// </summary>
         public ArrayList GetDataList(string strType)
         {
@@ -393,6 +395,7 @@ namespace BatchFileGenerationTools
 
             foreach (ListViewItem lvi in listViewExDev.Items)
             {
+                if (strType != null && (lvi.SubItems[Index8].Text == "行内" ? "本行" : "他行") != strType) continue;
                 decimal dem;
                 // Throws FormatException when the amount cell is not a number, and the exception
                 // escapes buttonOK_Click through its catch; nothing is written.

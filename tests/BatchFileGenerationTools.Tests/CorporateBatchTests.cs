@@ -371,7 +371,17 @@ namespace BatchFileGenerationTools.Tests
 				C<TextBox>(f, "textBoxPath").Text = dir + "\\重制";
 				f.BeginInvoke((Action)(() => C<Button>(f, "buttonOK").PerformClick()));
 			}));
+			// 分别生成: each file holds the lines of its own bank type (汇路 行内 is the own bank).
+			Ui.Run(() => Ui.Click(revive, "Btn_Create_Click"), DialogResult.Yes, (Action<Form>)(f =>
+			{
+				C<TextBox>(f, "textBoxPath").Text = dir + "\\分";
+				C<RadioButton>(f, "radioButtonSplit").Checked = true;
+				f.BeginInvoke((Action)(() => C<Button>(f, "buttonOK").PerformClick()));
+			}));
 			revive.Dispose();
+			Func<string, string[]> Names = bank => File.ReadAllLines(Directory.GetFiles(dir, "分_" + bank + "*.txt").Single(), Encoding.GetEncoding("gb2312")).Select(l => l.Split(',')[3]).ToArray();
+			Assert.Equal(new[] {"甲公司" + tag}, Names("本行"));
+			Assert.Equal(new[] {"乙公司" + tag, "乙公司" + tag}, Names("他行"));
 			Assert.Equal(new[] {"请确定代发工资信息金额是否正确无误！"}, messages);
 			string file = Directory.GetFiles(dir, "重制_*.txt").Single();
 			string batch = Path.GetFileNameWithoutExtension(file).Substring(3, 5);
