@@ -262,6 +262,7 @@ namespace BatchFileGenerationTools
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+                this.DialogResult = DialogResult.None;
             }
         }
         //保存文件内容到数据库

@@ -337,6 +337,7 @@ namespace BatchFileGenerationTools
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                this.DialogResult = DialogResult.None;
             }
         }
 
