@@ -102,8 +102,8 @@ namespace BatchFileGenerationTools
             radioButtonTxt.Checked = true;
             radioButtonAll.Checked = true;
 
-            // Payroll and expense claims disable the one-file/split choice, so radioButtonAll
-            // stays checked and a single file is produced.
+            // Payroll, expense claims and finance-office batches (below) disable the one-file/split
+            // choice, so radioButtonAll stays checked and a single file is produced.
             if (ntype == Convert.ToInt32(GlobalInfo.PayType.代发工资))
             {
                 groupBox1.Enabled = false;
@@ -140,6 +140,7 @@ namespace BatchFileGenerationTools
             // Corporate finance-office batches never split by own bank and other bank.
             if (ntype == Convert.ToInt32(GlobalInfo.PayType.企业财务室))
             {
+                groupBox1.Enabled = false;
                 radioButtonSplit.Checked = false;
             }
         }
